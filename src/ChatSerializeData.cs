@@ -1,0 +1,9 @@
+public class ChatSerializeData : ChatData
+{
+	public bool qf;
+	public long timeStamp;
+	public long senderID;
+	public long receiverID;
+	public string sendTime;
+	public string content;
+}

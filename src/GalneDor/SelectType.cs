@@ -1,0 +1,19 @@
+namespace GalneDor
+{
+    /// <summary>
+    /// 响应类型
+    /// </summary>
+public  enum SelectType {
+	NULL,//
+	Alone,//单一
+    Multi,//多选
+    ToFight,//
+    FromFight,//
+    TiredFromFight,
+    Block,
+    Summon,
+    FightDebugTiredFromFight,
+    FightDebugCorrectionValue,
+    MultiArea,
+}
+}

@@ -1,0 +1,15 @@
+namespace GalneDor
+{
+    /// <summary>
+    /// 科技类型
+    /// </summary>
+    public enum TechType {
+	    LUCK,
+	    O,
+	    F,
+	    E,
+	    H,
+	    M,
+	    B,
+    }
+}

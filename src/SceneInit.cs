@@ -1,0 +1,19 @@
+using GalneDor;
+using UnityEngine;
+using DG.Tweening;
+using Sirenix.OdinInspector;
+
+public class SceneInit : MonoBehaviour
+{
+	public static SceneInit self;
+	void Awake()
+	{
+		self = this;
+		
+		RenderSettings.fog=true;
+		RenderSettings.fogColor =new Color(0.5f,0.5f,0.5f);
+		RenderSettings.fogMode=FogMode.Linear;
+		RenderSettings.fogStartDistance=650;
+		RenderSettings.fogEndDistance=1300;
+	}
+}
