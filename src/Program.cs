@@ -1,0 +1,7 @@
+// The start: Unity's first scene held what this creates.
+public static class Program
+{
+    public static void Main(string[] args)
+    {
+    }
+}
