@@ -1,7 +1,5 @@
 using System;
-using GalneDor.Shared;
 using Lorlania;
-using Surpvs.Proto;
 using BrinoVex;
 using GalneDor;
 using UnityEngine;

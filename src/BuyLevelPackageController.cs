@@ -3,7 +3,6 @@ using Google.Protobuf;
 using Lorlania;
 using TMPro;
 using UnityEngine;
-using UnityEngine.EventSystems; 
 using UnityEngine.UI;
 using BrinoVex;
 using GalneDor;

@@ -1,10 +1,5 @@
-using UnityEngine;
-using UnityEngine.UI;
-using DG.Tweening;
 using Lorlania;
 using BrinoVex;
-using Sirenix.OdinInspector;
-using TapTap.Bootstrap;
 using Zero;
 using GalneDor;
 

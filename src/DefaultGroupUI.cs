@@ -2,7 +2,6 @@ using DG.Tweening;
 using Google.Protobuf;
 using GalneDor;
 using LitJson;
-using Sirenix.OdinInspector;
 using Lorlania;
 using System;
 using System.Collections.Generic;

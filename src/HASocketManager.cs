@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using UnityEngine;
 using Zero;
 
 public class HASocketManager : ASingletonMonoBehaviour<HASocketManager>

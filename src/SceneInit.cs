@@ -1,7 +1,5 @@
 using GalneDor;
 using UnityEngine;
-using DG.Tweening;
-using Sirenix.OdinInspector;
 
 public class SceneInit : MonoBehaviour
 {

@@ -1,6 +1,4 @@
-using GalneDor.Shared;
 using Lorlania;
-using Surpvs.Proto;
 using BrinoVex;
 using GalneDor;
 using UnityEngine;

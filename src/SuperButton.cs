@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using UnityEngine;
 using UnityEngine.EventSystems;
-using UnityEngine.UI;
 using Button = UnityEngine.UI.Button;
 
 public class SuperButton : Button

@@ -1,20 +1,9 @@
 using UnityEngine;
 using GalneDor;
 
-using Sirenix.OdinInspector;
-using UnityEngine.UI;
-using UnityEngine.Networking;
 using LitJson;
-using ILRuntime.Runtime;
-using ILRuntime.CLR.Method;
 using Lorlania;
-using UnityEngine.SceneManagement;
-using DG.Tweening;
 using System;
-using Spine;
-using Spine.Unity;
-using AnimationState = Spine.AnimationState;
-using Event = Spine.Event;
 using TapTap.Bootstrap;
 using TapTap.TapDB;
 

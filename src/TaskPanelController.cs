@@ -4,15 +4,12 @@ using DG.Tweening;
 using Google.Protobuf;
 using GalneDor;
 using UnityEngine;
-using UnityEngine.UI;
-using UnityEngine.VA;
 using Zero;
 using Object = UnityEngine.Object;
 using BrinoVex;
 using System.IO;
 using Lorlania;
 using LitJson;
-using BrinoVex.UI;
 
 /// <summary>
 /// 任务界面管理控制器

@@ -1,4 +1,3 @@
-using Google.Protobuf;
 using GalneDor;
 using System;
 using UnityEngine;

@@ -1,8 +1,6 @@
-using Google.Protobuf;
 using GalneDor;
 using System;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Zero;
 using BrinoVex;

@@ -1,14 +1,11 @@
-using LitJson;
 using UnityEngine;
 using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using System;
 using BrinoVex;
-using Abelkhan;
 using Google.Protobuf;
 using Lorlania;
-using Kcp;
 using Zero;
 using GalneDor;
 

@@ -1,6 +1,4 @@
 	using System;
-	using UnityEngine;
-	using Spine.Unity;
 	
 	namespace BrinoVex
 	{

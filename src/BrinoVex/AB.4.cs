@@ -1,4 +1,3 @@
-using UnityEngine;
 using System.Runtime.CompilerServices;
 
 namespace BrinoVex

@@ -1,6 +1,4 @@
 using System;
-using Cysharp.Text;
-using UnityEngine;
 using Object = UnityEngine.Object;
 namespace BrinoVex{
 public sealed partial class AB{

@@ -1,4 +1,3 @@
-using UnityEngine;
 namespace BrinoVex
 {
 	public sealed partial class AB

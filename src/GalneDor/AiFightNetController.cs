@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Net.Sockets;
 using Google.Protobuf;
-using UnityEngine.SceneManagement;
 using Lorlania;
 using UnityEngine;
 using Zero;

@@ -1,7 +1,4 @@
-using Spine.Unity;
-using TMPro;
 using UnityEngine;
-using UnityEngine.UI;
 
 namespace GalneDor
 {

@@ -4,8 +4,6 @@ namespace GalneDor {
     using UnityEngine;
     using UnityEngine.UI;
     using BrinoVex;
-    using UI;
-    using UnityEngine.EventSystems;
     using Lorlania;
     using DG.Tweening;
 

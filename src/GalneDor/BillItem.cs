@@ -2,7 +2,6 @@ using Lorlania;
 using UnityEngine;
 using Zero;
 using BrinoVex;
-using BrinoVex.Bio;
 
 namespace GalneDor
 {

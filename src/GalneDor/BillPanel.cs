@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DG.Tweening;
-using HotUpdate.SHGame;
 using TMPro;
-using Tools;
 using UnityEngine;
 using UnityEngine.UI;
 using Zero;

@@ -1,15 +1,9 @@
-using DG.Tweening;
-using Renvoro.Framework.Runtime;
-using Renvoro.Framework.Runtime.UIRuntime;
-using Spine;
-using Spine.Unity;
 using Lorlania;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 
 namespace GalneDor
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using DG.Tweening;
 using Zero;
-using UI;
 using UnityEngine.UI;
 using BrinoVex;
 using TMPro;

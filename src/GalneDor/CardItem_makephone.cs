@@ -1,9 +1,7 @@
 using DG.Tweening;
-using Spine.Unity;
 using System;
 using System.Collections.Generic;
 using TMPro;
-using DG.Tweening.Plugins.Options;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

@@ -4,7 +4,6 @@ using UnityEngine;
 using DG.Tweening;
 using Zero;
 using BrinoVex;
-using SG;
 using static CombatEum;
 
 namespace GalneDor

@@ -2,12 +2,10 @@ using Lorlania;
 using System;
 using GalneDor;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Zero;
 using BrinoVex;
-using DG.Tweening;
 
 namespace GalneDor
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using BrinoVex;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Lorlania;
 using Zero;

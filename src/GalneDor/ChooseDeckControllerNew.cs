@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Spine.Unity;
 using Lorlania;
 using TMPro;
 using UnityEngine;
@@ -11,7 +10,6 @@ using GalneDor;
 using UnityEngine.UI;
 using Zero;
 using BrinoVex;
-using SimpleJson;
 using Google.Protobuf;
 
 namespace GalneDor

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Spine;
-using Spine.Unity;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using BrinoVex;
 using DG.Tweening;
-using Beelzebub.Data;
 
 
 namespace GalneDor

@@ -1,6 +1,4 @@
 using DG.Tweening;
-using DuloGames.UI;
-using Spine.Unity;
 using Lorlania;
 using System;
 using System.Collections.Generic;

@@ -9,7 +9,6 @@ using UnityEngine.UI;
 using Zero;
 using BrinoVex;
 using Lorlania;
-using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
 using System.Text.RegularExpressions;
 using static Lorlania.FightCard.Types;

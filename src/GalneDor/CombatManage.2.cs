@@ -1,15 +1,8 @@
-using DG.Tweening;
-using Spine;
-using Spine.Unity;
 using Lorlania;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.UI;
 using BrinoVex;
-using ILProto;
-using ILTGame;
-using DHotUpdate;
 
 namespace GalneDor
 {

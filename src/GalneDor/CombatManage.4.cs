@@ -2,11 +2,9 @@ using System;
 using DG.Tweening;
 using System.IO;
 using UnityEngine;
-using Google.Protobuf.Collections;
 using System.Collections.Generic;
 using BrinoVex;
 using Lorlania;
-using Zero.UI;
 
 namespace GalneDor
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UnityEngine;
 using DG.Tweening;
 using BrinoVex;
 using System.Linq;

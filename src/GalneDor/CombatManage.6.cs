@@ -3,7 +3,6 @@ using System.IO;
 using DG.Tweening;
 using LitJson;
 using UnityEngine;
-using UnityEngine.UI;
 using BrinoVex;
 using Random = UnityEngine.Random;
 

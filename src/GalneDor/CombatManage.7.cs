@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DG.Tweening;
-using Google.Protobuf;
 using LitJson;
 using UnityEngine;
 using BrinoVex;

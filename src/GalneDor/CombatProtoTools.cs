@@ -1,6 +1,3 @@
-using Google.Protobuf;
-using LitJson;
-using UnityEngine;
 
 namespace GalneDor
 {

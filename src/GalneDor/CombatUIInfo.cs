@@ -1,14 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Algorithm.Sequence;
-using DG.Tweening;
-using Spine.Unity;
-using Spine;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.EventSystems;
 using TMPro;
-using Google.Protobuf.Collections;
 using Lorlania;
 using Zero;
 using BrinoVex;

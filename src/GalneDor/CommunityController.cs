@@ -3,8 +3,6 @@ using UnityEngine;
 using Zero;
 using BrinoVex;
 using DG.Tweening;
-using UnityEngine.UI;
-using TMPro;
 using Lorlania;
 using System;
 

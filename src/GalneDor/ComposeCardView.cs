@@ -3,7 +3,6 @@ using System;
 using DG.Tweening;
 using UnityEngine.UI;
 using Lorlania;
-using TMPro;
 using BrinoVex;
 using Google.Protobuf;
 

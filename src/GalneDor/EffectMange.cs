@@ -2,13 +2,8 @@ using System.Collections.Generic;
 using UnityEngine;
 using System;
 using System.Linq;
-using ILFramework;
 using DG.Tweening;
 using Lorlania;
-using CodeStage.AntiCheat.ObscuredTypes;
-using LitJson;
-using CodeStage.AntiCheat.Storage;
-using Bright.Serialization;
 using Zero;
 
 namespace GalneDor

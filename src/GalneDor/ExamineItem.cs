@@ -1,5 +1,4 @@
 using Zero;
-using FrameKit;
 using UnityEngine.UI;
 using Google.Protobuf;
 using Lorlania;

@@ -1,18 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Spine.Unity;
 using Lorlania;
 using UnityEngine;
-using UnityEngine.Video;
 using BrinoVex;
 using Space = UnityEngine.Space;
 using Zero;
-using UnityEngine.Events;
 using UnityEngine.UI;
 using static UnityEngine.Screen;
 using Input=UnityEngine.Input;
-using SystemInformation=UnityEngine.Device.SystemInfo;
 using Application=UnityEngine.Application;
 using File = System.IO.File;
 using Random=UnityEngine.Random;

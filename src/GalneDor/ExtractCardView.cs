@@ -3,7 +3,6 @@ using Google.Protobuf;
 using Lorlania;
 using TMPro;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
 using Zero;
 using BrinoVex;

@@ -1,7 +1,4 @@
 using System;
-using DG.Tweening;
-using Spine;
-using Spine.Unity;
 using Lorlania;
 using UnityEngine;
 using UnityEngine.EventSystems;

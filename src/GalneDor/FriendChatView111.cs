@@ -1,9 +1,7 @@
 using UnityEngine;
-using DG.Tweening;
 using UnityEngine.UI;
 using System;
 using System.Text.RegularExpressions;
-using UnityEngine.EventSystems;
 using BrinoVex;
 using Zero;
 using Lorlania;

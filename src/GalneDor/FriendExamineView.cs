@@ -2,7 +2,6 @@ using System;
 using DG.Tweening;
 using Lorlania;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
 using Zero;
 using System.Collections.Generic;

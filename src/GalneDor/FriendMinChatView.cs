@@ -4,11 +4,9 @@ using Google.Protobuf;
 using GalneDor;
 using Lorlania;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using BrinoVex;
 using Zero;
-using DG.Tweening;
 
 namespace GalneDor
 {

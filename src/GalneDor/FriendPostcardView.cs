@@ -7,7 +7,6 @@ using UnityEngine.UI;
 using Google.Protobuf;
 using Lorlania;
 using DG.Tweening;
-using TMPro;
 using Zero;
 using BrinoVex;
 

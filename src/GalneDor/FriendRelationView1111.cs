@@ -1,14 +1,9 @@
 using System.Linq;
 using System.Text.RegularExpressions;
 using DG.Tweening;
-using Sirenix.OdinInspector;
-using Spine.Unity;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
-using TMPro;
 using GalneDor;
-using LitJson;
 using Lorlania;
 using BrinoVex;
 

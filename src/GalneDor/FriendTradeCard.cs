@@ -4,7 +4,6 @@ using Lorlania;
 using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using UnityEngine.UI;
 using Zero;
 using BrinoVex;
 

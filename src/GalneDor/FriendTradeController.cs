@@ -1,10 +1,7 @@
 using Google.Protobuf;
-using Google.Protobuf.Collections;
 using Lorlania;
 using UnityEngine;
-using UnityEngine.UI;
 using Zero;
-using Zero.J;
 using BrinoVex;
 
 namespace GalneDor

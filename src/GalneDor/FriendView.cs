@@ -1,12 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using ILLCodeGen;
 using UnityEngine;
 using UnityEngine.UI;
-using LS;
 using Lorlania;
-using StarForce;
 using System.IO;
 using GalneDor;
 using Zero;

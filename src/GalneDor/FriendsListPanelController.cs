@@ -5,11 +5,9 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Zero;
-using Zero.AssetLoader;
 using Lorlania;
 using BrinoVex;
 using LitJson;
-using UnityEngine.Events;
 using System.IO;
 using Google.Protobuf;
 

@@ -9,9 +9,6 @@ using Zero;
 using Lorlania;
 using GalneDor;
 using BrinoVex;
-using UnityGameFramework.Runtime;
-using GameFramework;
-using Guide;
 
 namespace GalneDor
 {

@@ -1,16 +1,8 @@
 using System.Collections.Generic;
-using DG.Tweening;
-using UnityEngine;
 using Zero;
 using Lorlania;
-using UnityGameFramework.Runtime;
-using GameFramework;
 using BrinoVex;
 using GalneDor;
-using Sirenix.OdinInspector;
-using Spine.Unity;
-using TMPro;
-using Guide;
 
 namespace GalneDor
 {

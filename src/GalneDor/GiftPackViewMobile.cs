@@ -9,7 +9,6 @@ namespace GalneDor
     using UnityEngine.UI;
     using Zero;
     using BrinoVex;
-    using BrinoVex.Ani;
 
     /// <summary>
     /// Store screen listing gift packs from the catalogue; each pack becomes a child view that

@@ -2,16 +2,11 @@ using Lorlania;
 using System.Collections.Generic;
 using UnityEngine;
 using BrinoVex;
-using Spine.Unity;
 using DG.Tweening;
 using UnityEngine.UI;
-using Google.Protobuf;
-using Sirenix.OdinInspector;
-using Google.Protobuf.Collections;
 using UnityEngine.EventSystems;
 using System;
 using System.Linq;
-using TMPro;
 
 namespace GalneDor
 {

@@ -9,7 +9,6 @@ namespace GalneDor
     using UnityEngine.UI;
     using Zero;
     using BrinoVex;
-    using BrinoVex.Ani;
 
     /// <summary>
     /// Store screen selling gold coin bundles; every buy button sends its request at once, and a

@@ -1,9 +1,4 @@
-using UnityEngine;
-using UnityEngine.UI;
 using Lorlania;
-using DG.Tweening;
-using View;
-using Zero.AD;
 
 namespace GalneDor
 {

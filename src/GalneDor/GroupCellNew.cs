@@ -1,12 +1,9 @@
-using Spine.Unity;
 using System;
 using UnityEngine;
 using TMPro;
-using UnityEngine.Playables;
 using UnityEngine.UI;
 using Zero;
 using BrinoVex;
-using DG.Tweening;
 using Lorlania;
 
 /* 自制牌组界面中左边的牌组显示  */

@@ -1,12 +1,10 @@
 using System;
 using DG.Tweening;
 using LitJson;
-using StarForce;
 using Lorlania;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Events;
 using BrinoVex;
 
 namespace GalneDor;

@@ -4,7 +4,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using Zero;
 using BrinoVex;
-using BrinoVex.Network;
 using TMPro;
 using System;
 

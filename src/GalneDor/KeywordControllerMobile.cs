@@ -1,6 +1,5 @@
 using System;
 using DG.Tweening;
-using UnityEngine;
 using Zero;
 using BrinoVex;
 

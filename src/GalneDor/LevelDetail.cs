@@ -1,7 +1,5 @@
 using UnityEngine;
 using BrinoVex;
-using UnityEngine.EventSystems;
-using TMPro;
 using UnityEngine.UI;
 using Zero;
 

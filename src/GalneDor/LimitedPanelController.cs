@@ -1,13 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using DG.Tweening;
-using Google.Protobuf;
 using UnityEngine;
 using UnityEngine.UI;
 using Zero;
 using BrinoVex;
-using BrinoVex.Network;
 using Random = UnityEngine.Random;
 using System.IO;
 using TMPro;

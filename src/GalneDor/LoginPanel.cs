@@ -7,7 +7,6 @@ using Lorlania;
 using System.Collections.Generic;
 using System;
 using System.Net.Sockets;
-using UnityEngine.Networking;
 using System.IO;
 
 namespace GalneDor

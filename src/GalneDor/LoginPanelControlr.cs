@@ -1,6 +1,3 @@
-using UnityEngine;
-using FairyGUI;
-using UnityGameFramework.Runtime;
 using Lorlania;
 using System.Text.RegularExpressions;
 namespace GalneDor

@@ -7,10 +7,6 @@ using Zero;
 using Google.Protobuf;
 using BrinoVex;
 using Lorlania;
-using Coffee.UIEffects;
-using TapTap.Login;
-using TapTap.Common;
-using TapTap.TapDB;
 
 namespace GalneDor
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DG.Tweening;
-using ILLDismantle.Combat.Table;
-using TapTap.Login.Internal;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
@@ -10,12 +8,10 @@ using Lorlania;
 using Google.Protobuf;
 
 using static Game.Lgr;
-using Game.Net;
 using LitJson;
 using System.IO;
 using BrinoVex;
 using TMPro;
-using Game;
 
 namespace GalneDor
 {

@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using BrinoVex;
 using Zero;
 using Google.Protobuf;
-using UnityEngine.EventSystems;
 using System;
 using DG.Tweening;
 using Lorlania;

@@ -6,7 +6,6 @@ using Zero;
 using BrinoVex;
 using DG.Tweening;
 using TMPro;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
 namespace GalneDor

@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Google.Protobuf;
-using Google.Protobuf.Collections;
 using Lorlania;
 using UnityEngine;
-using Spine.Unity;
 using DG.Tweening;
 using UnityEngine.UI;
 using BrinoVex;
-using Sirenix.OdinInspector;
 using Debug = UnityEngine.Debug;
 using UnityEngine.EventSystems;
 using TMPro;

@@ -5,9 +5,6 @@ using UnityEngine.UI;
 using BrinoVex;
 using DG.Tweening;
 using Zero;
-using BrinoVex.ChatSystem;
-using BrinoVex.Network;
-using Google.Protobuf;
 namespace GalneDor
 {
     /// <summary>

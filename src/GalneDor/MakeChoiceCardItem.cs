@@ -2,11 +2,9 @@ using DG.Tweening;
 using TMPro;
 using Zero;
 using BrinoVex;
-using Zero.Model.Item;
 using UnityEngine;
 using UnityEngine.UI;
 using Lorlania;
-using DG.Tweening.Plugins.Options;
 using UnityEngine.EventSystems;
 
 namespace GalneDor

@@ -1,14 +1,10 @@
 using System.Collections.Generic;
 using DG.Tweening;
-using DG.Tweening.Core;
-using DG.Tweening.Plugins.Options;
 using TMPro;
 using Zero;
 using BrinoVex;
-using Zero.Model.Item;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.SceneManagement;
 using Lorlania;
 
 namespace GalneDor

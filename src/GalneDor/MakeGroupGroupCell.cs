@@ -1,13 +1,10 @@
 using GalneDor;
 using System;
-using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 using GalneDor;
-using Sirenix.OdinInspector;
 using Lorlania;
 using TMPro;
-using UnityEngine.Events;
 using Zero;
 using BrinoVex;
 using GalneDor;

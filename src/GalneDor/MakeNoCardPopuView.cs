@@ -1,9 +1,6 @@
 using DG.Tweening;
 using Lorlania;
 using System;
-using UnityEngine.EventSystems;
-using Spine.Unity;
-using Spine;
 using TMPro;
 using UnityEngine.UI;
 using UnityEngine;

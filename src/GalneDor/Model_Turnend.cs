@@ -1,13 +1,10 @@
 using System.Collections.Generic;
 using System.IO.IsolatedStorage;
 using DG.Tweening;
-using Sirenix.OdinInspector;
 using Lorlania;
 using UnityEngine;
 using static CombatEum;
-using UnityEngine.UI;
 using System;
-using cfg;
 using System.Linq;
 using BrinoVex;
 

@@ -1,8 +1,6 @@
 using Lorlania;
 using UnityEngine;
 using TMPro;
-using UnityEngine.UI;
-using DG.Tweening;
 using Zero;
 using BrinoVex;
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using FairyGUI;
 
 namespace GalneDor{
     /// <summary>

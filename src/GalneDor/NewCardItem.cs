@@ -2,12 +2,10 @@ using BrinoVex;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
-using DG.Tweening.Plugins.Options;
 using TMPro;
 using Zero;
 using System.Collections.Generic;
 using Lorlania;
-using com.valrovo.tools;
 
 namespace GalneDor
 {

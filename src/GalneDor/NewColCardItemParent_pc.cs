@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DG.Tweening;
-using DG.Tweening.Core;
-using DG.Tweening.Plugins.Options;
 using Lorlania;
-using Sypi;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

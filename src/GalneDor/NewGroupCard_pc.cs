@@ -1,18 +1,12 @@
 using System;
 using System.Collections.Generic;
 using DG.Tweening;
-using Fantasyland;
-using Google.Protobuf.Collections;
-using SingleCardGame;
-using Sirenix.OdinInspector;
 using Lorlania;
 using TMPro;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Zero;
-using Zero.Logs;
 using BrinoVex;
 
 namespace GalneDor

@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using UnityEngine;
 using SQLite;
 using System.IO;
-using UnityEngine.UI;
 using System;
 using Google.Protobuf;
 using System.ComponentModel.Design;
-using DG.Tweening;
 using LitJson;
 using Zero;
 using BrinoVex;
-using DarkTonic.MasterAudio;
 
 
 namespace GalneDor

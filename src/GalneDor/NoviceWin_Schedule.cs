@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Zero;
 using BrinoVex;
-using UnityEngine.UI;
 using DG.Tweening;
 using TMPro;
 

@@ -1,5 +1,3 @@
-using LitJson;
-using UnityEngine;
 using UnityEngine.UI;
 using BrinoVex;
 

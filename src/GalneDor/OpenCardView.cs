@@ -4,13 +4,9 @@ using System;
 using UnityEngine.EventSystems;
 using BrinoVex;
 using DG.Tweening;
-using Logic;
 using Lorlania;
-using TapTap.TapDB.Internal;
 using TMPro;
-using UI.Scroll.ARM.Scripts;
 using UnityEngine;
-using UnityEngine.UI;
 using Zero;
 using WorldRankReward = Surproto.WorldRankReward;
 

@@ -9,7 +9,6 @@ using UnityEngine.Rendering;
 using DG.Tweening;
 using UnityEngine.EventSystems;
 using System.Linq;
-using Spine.Unity;
 using Zero;
 using BrinoVex;
 using Object = System.Object;

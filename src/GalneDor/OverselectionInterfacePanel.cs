@@ -1,5 +1,4 @@
 using Google.Protobuf;
-using Spine.Unity;
 using Lorlania;
 using System;
 using UnityEngine;
@@ -7,7 +6,6 @@ using UnityEngine.UI;
 using BrinoVex;
 using DG.Tweening;
 using Zero;
-using DG.Tweening.Core;
 
 namespace GalneDor
 {

@@ -1,11 +1,6 @@
-using GameBase;
-using Proto;
-using StarkSDKSpace;
 using Lorlania;
 using System;
 using System.Collections.Generic;
-using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
 using BrinoVex;
 

@@ -1,11 +1,8 @@
 using DG.Tweening;
-using Spine.Unity;
 using System;
 using System.Collections.Generic;
 using Lorlania;
-using UI;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Zero;
 

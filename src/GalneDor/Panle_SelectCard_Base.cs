@@ -4,10 +4,8 @@ using DG.Tweening;
 using TMPro;
 using Lorlania;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using UnityEngine.Video;
 using Animation = UnityEngine.Animation;
 using GalneDor;
 

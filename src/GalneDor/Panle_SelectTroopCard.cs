@@ -1,4 +1,3 @@
-using TapTap.Common;
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;

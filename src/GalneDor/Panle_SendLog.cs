@@ -1,11 +1,7 @@
-using TapTap.Common;
 using UnityEngine;
 using UnityEngine.UI;
 using Zero;
-using TMPro;
 using BrinoVex;
-using UnityEngine.EventSystems;
-using Spine.Unity;
 
 namespace GalneDor
 {

@@ -3,7 +3,6 @@ using Lorlania;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Zero;
 using BrinoVex;

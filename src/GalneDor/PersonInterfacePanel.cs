@@ -3,15 +3,11 @@ using Google.Protobuf;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Surperprotolist;
-using Surprotocol;
 using Lorlania;
-using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using BrinoVex;
-using ZeroHut;
 
 namespace GalneDor
 {

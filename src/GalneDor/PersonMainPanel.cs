@@ -1,6 +1,4 @@
-using UnityEngine;
 using BrinoVex;
-using ZeroHut;
 
 namespace GalneDor
 {

@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using DG.Tweening;
 using Lorlania;
 using Google.Protobuf;
-using TapTap.Common;
 
 namespace GalneDor
 {

@@ -3,10 +3,8 @@ using System;
 using System.Collections.Generic;
 using TMPro;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
 using BrinoVex;
-using ZeroHut;
 
 namespace GalneDor
 {

@@ -1,9 +1,7 @@
-using DG.Tweening;
 using System;
 using UnityEngine;
 using UnityEngine.UI;
 using BrinoVex;
-using ZeroHut;
 
 namespace GalneDor
 {

@@ -3,7 +3,6 @@ using UnityEngine;
 using Zero;
 using BrinoVex;
 using Lorlania;
-using DG.Tweening;
 using UnityEngine.UI;
 
 namespace GalneDor

@@ -1,8 +1,4 @@
-using UnityEngine;
-using UnityEngine.UI;
 using Lorlania;
-using DG.Tweening;
-using RVO;
 using Zero;
 using static CombatEum;
 

@@ -1,6 +1,5 @@
 using Lorlania;
 using System.Collections.Generic;
-using UnityEngine;
 
 namespace GalneDor
 {

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using BrinoVex;
-using DG.Tweening;
 using System.Linq;
 using Lorlania;
 using Zero;

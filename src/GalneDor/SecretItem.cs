@@ -1,12 +1,6 @@
-using DG.Tweening;
-using FrameWork;
-using Sfs2X.Entities;
-using Sfs2X.Entities.Data;
 using UnityEngine;
 using UnityEngine.UI;
 using Lorlania;
-using Spine;
-using Spine.Unity;
 using Zero;
 using BrinoVex;
 

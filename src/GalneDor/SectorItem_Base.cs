@@ -2,7 +2,6 @@ using DG.Tweening;
 using Spine.Unity;
 using Lorlania;
 using Coffee.UIEffects;
-using Google.Protobuf.Collections;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,14 +1,8 @@
 using System.Timers;
-using Spine;
-using Spine.Unity;
 using Lorlania;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.UI.Extensions;
-using UnityEngine.SceneManagement;
-using UnityEngine.Video;
-using DG.Tweening;
 using System.Net.NetworkInformation;
 using BrinoVex;
 using Zero;

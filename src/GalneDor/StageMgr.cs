@@ -1,5 +1,4 @@
 using BrinoVex;
-using ZeroLog;
 
 namespace GalneDor
 {

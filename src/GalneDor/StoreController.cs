@@ -10,7 +10,6 @@ using System;
 using BrinoVex;
 using Zero;
 using TMPro;
-using Common;
 
 namespace GalneDor
 {

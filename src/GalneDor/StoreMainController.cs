@@ -1,4 +1,3 @@
-using UnityEngine;
 using BrinoVex;
 
 namespace GalneDor

@@ -1,8 +1,4 @@
 using System.Collections.Generic;
-using DG.Tweening;
-using FrameWork;
-using Sfs2X.Entities;
-using Sfs2X.Entities.Data;
 using UnityEngine;
 using UnityEngine.UI;
 using Lorlania;

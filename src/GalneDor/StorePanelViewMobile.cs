@@ -1,6 +1,4 @@
-using Com.Galtaria.BridgeProtocol;
 using DG.Tweening;
-using Spine.Unity;
 using System;
 using System.Collections;
 using System.Collections.Generic;

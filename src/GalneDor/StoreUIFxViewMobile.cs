@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using ACT.Dungeon;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
@@ -8,7 +7,6 @@ using BrinoVex;
 using GalneDor;
 using TMPro;
 
-using GalneDor.Data;
 using static GalneDor.Data.AudioDeviceData;
 
 namespace GalneDor

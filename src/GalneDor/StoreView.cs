@@ -1,4 +1,3 @@
-using DG.Tweening;
 using Lorlania;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Luban;
 using Lorlania;
 
 namespace GalneDor{

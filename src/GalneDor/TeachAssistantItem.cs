@@ -3,7 +3,6 @@ using DG.Tweening;
 using Lorlania;
 using TMPro;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
 using Zero;
 using BrinoVex;

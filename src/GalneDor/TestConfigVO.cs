@@ -1,4 +1,3 @@
-using UnityEngine;
 using Zero;
 using Sirenix.OdinInspector;
 

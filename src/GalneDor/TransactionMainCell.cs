@@ -4,10 +4,6 @@ using UnityEngine.UI;
 using Zero;
 using Random = UnityEngine.Random;
 using Object = UnityEngine.Object;
-using DG.Tweening;
-using GameData;
-using Google.Protobuf.Collections;
-using Hotfix.Beans;
 using Lorlania;
 using BrinoVex;
 

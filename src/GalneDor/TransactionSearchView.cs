@@ -1,10 +1,4 @@
-using ILFramework;
-using UnityEngine;
-using GameData;
-using Hotfix.Beans;
-using TapTap.Common;
 using UnityEngine.UI;
-using ILFramework.HotFix;
 using BrinoVex;
 
 namespace GalneDor {

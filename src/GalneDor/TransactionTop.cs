@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DG.Tweening;
-using Proto;
 using Lorlania;
 using UnityEngine;
-using UnityEngine.Events;
 using UnityEngine.UI;
 using Zero;
 using BrinoVex;

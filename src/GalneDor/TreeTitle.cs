@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using GalneDor;
 using TMPro;
-using UnityEngine;
 using UnityEngine.UI;
 using BrinoVex;
 

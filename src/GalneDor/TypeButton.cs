@@ -1,6 +1,4 @@
-using UnityEngine;
 using BrinoVex;
-using UnityEngine.EventSystems;
 using TMPro;
 using UnityEngine.UI;
 using Zero;

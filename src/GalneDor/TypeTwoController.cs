@@ -1,5 +1,4 @@
 using GalneDor;
-using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using Zero;

@@ -6,7 +6,6 @@ using BrinoVex;
 using Lorlania;
 using System;
 using TMPro;
-using UnityEngine.EventSystems;
 
 namespace GalneDor
 {

@@ -1,7 +1,5 @@
 using DG.Tweening;
-using TMPro;
 using UnityEngine;
-using UnityEngine.UI;
 using BrinoVex;
 namespace GalneDor
 {

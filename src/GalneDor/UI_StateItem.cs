@@ -1,11 +1,8 @@
-using DG.Tweening;
 using UnityEngine;
-using UnityEngine.UI;
 using Zero;
 using BrinoVex;
 using System;
 using Lorlania;
-using UnityEngine.EventSystems;
 
 namespace GalneDor
 {

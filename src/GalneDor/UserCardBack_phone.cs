@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using DG.Tweening;
 using Google.Protobuf.Collections;
 using Lorlania;
-using Common;
 using Zero;
 using BrinoVex;
 

@@ -1,8 +1,6 @@
 using UnityEngine;
-using UnityEngine.UI;
 using BrinoVex;
 using Zero;
-using DG.Tweening;
 using UnityEngine.EventSystems;
 using Lorlania;
 using System;

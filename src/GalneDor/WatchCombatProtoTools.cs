@@ -1,11 +1,9 @@
 using UnityEngine;
-using LitJson;
 
 using System;
 using Lorlania;
 using System.IO;
 using Google.Protobuf;
-using DG.Tweening;
 using BrinoVex;
 
 namespace GalneDor

@@ -1,9 +1,5 @@
 using BrinoVex;
-using ZeroHut;
-using Surprotocol;
-using Google.Protobuf;
 using Lorlania;
-using DG.Tweening;
 using System;
 using GalneDor;
 using UnityEngine;

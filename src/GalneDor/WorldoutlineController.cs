@@ -4,7 +4,6 @@ using Zero;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Linq;
-using UnityEngine.Events;
 using TMPro;
 using DG.Tweening;
 

@@ -1,5 +1,4 @@
 using GalneDor;
-using UnityEngine;
 using UnityEngine.UI;
 using BrinoVex;
 

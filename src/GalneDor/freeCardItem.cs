@@ -1,13 +1,10 @@
 using Lorlania;
 using System;
 using UnityEngine;
-using TMPro;
-using UnityEngine.UI;
 using DG.Tweening;
 using UnityEngine.EventSystems;
 using BrinoVex;
 using Zero;
-using Sirenix.Utilities;
 
 namespace GalneDor
 {

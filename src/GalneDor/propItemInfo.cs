@@ -1,5 +1,3 @@
-using SollalorFrameWork.CSV;
-using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
 using Zero;

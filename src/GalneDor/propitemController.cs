@@ -1,18 +1,10 @@
-using DG.Tweening;
-using MoreMountains.Tools;
 using UnityEngine;
 using UnityEngine.UI;
-using TMPro;
 using Zero;
 using Lorlania;
-using UnityGameFramework.Runtime;
-using GameFramework;
 using BrinoVex;
 using GalneDor;
-using Sirenix.OdinInspector;
-using Spine.Unity;
 using UnityEngine.EventSystems;
-using Guide;
 
 namespace GalneDor
 {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Video;
 using Zero;
 using BrinoVex;
 using Image = UnityEngine.UI.Image;

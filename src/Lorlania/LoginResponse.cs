@@ -7,9 +7,6 @@ using scg = global::System.Collections.Generic;
 using System;
 using System.Diagnostics;
 using System.Collections.Generic;
-using Google.Protobuf;
-using Google.Protobuf.Collections;
-using Google.Protobuf.Reflection;
 namespace Lorlania {
   /// <summary>
   /// 登录
