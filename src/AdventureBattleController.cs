@@ -3,7 +3,7 @@ using GalneDor;
 using Lorlania;
 using UnityEngine;
 using BrinoVex;
-using UIManager = BrinoVex.UIManager;
+using Zero;
 
 
 /// <summary>

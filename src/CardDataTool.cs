@@ -1084,7 +1084,7 @@ public static class CardDataTool
         {
             // Only levels 1..5 have names. 0 and any other value give "".
             case 1:
-                if (GameStaticData.language == Language.中文)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     str = "Ⅰ阶";
                 }
@@ -1095,7 +1095,7 @@ public static class CardDataTool
 
                 break;
             case 2:
-                if (GameStaticData.language == Language.中文)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     str = "Ⅱ阶";
                 }
@@ -1106,7 +1106,7 @@ public static class CardDataTool
 
                 break;
             case 3:
-                if (GameStaticData.language == Language.中文)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     str = "Ⅲ阶";
                 }
@@ -1117,7 +1117,7 @@ public static class CardDataTool
 
                 break;
             case 4:
-                if (GameStaticData.language == Language.中文)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     str = "Ⅳ阶";
                 }
@@ -1128,7 +1128,7 @@ public static class CardDataTool
 
                 break;
             case 5:
-                if (GameStaticData.language == Language.中文)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     str = "Ⅴ阶";
                 }
@@ -1694,7 +1694,7 @@ public static class CardDataTool
         // str1 is "" for a level outside 1..5, which leaves an empty slot in the sentence.
         string str1 = GetLevelProm(_cardData.promotionLevel);
         string str2 = "";
-        if (GameStaticData.language == Language.中文)
+        if (GameStaticData.language == LanguageENUM.CH)
         {
             if (_cardData.promotionType == 1)
             {

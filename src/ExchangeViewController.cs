@@ -113,7 +113,7 @@ public class ExchangeViewController : AView
                 // send the request.
                 changeCardType = 1;
                 string description = "";
-                if (GameStaticData.language == LanguageType.CN)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     description =
                         "您是否要用 <color=green>" + GameStaticData.globalVarConfigDic[copperToyin] + "</color> 张任意铜卡兑换<color=green>1</color>张任意银卡";
@@ -150,7 +150,7 @@ public class ExchangeViewController : AView
                 // 562.
                 changeCardType = 2;
                 string description = "";
-                if (GameStaticData.language == LanguageType.CN)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     description =
                         "您是否要用 <color=green>" + GameStaticData.globalVarConfigDic[silverToGold] + "</color> 张任意银卡兑换<color=green>1</color>张任意金卡";

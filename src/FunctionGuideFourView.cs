@@ -5,6 +5,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Video;
 using BrinoVex;
+using Lorlania;
 
 /// <summary>
 /// Video step: plays a clip per page and cross-fades the clip, title and body text as the next

@@ -1,5 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
+using Zero;
 public class LoadImage : MonoBehaviour
 {
     public RawImage image;

@@ -50,7 +50,7 @@ public class NewTaskInventoryPanel : AView
     public GameObject taskContentGo;
 
 
-    public List<NewTaskCell_phone> taskcell_phoneList = new List<NewTaskCell_phone>();
+    public List<TaskCell_phone> taskcell_phoneList = new List<TaskCell_phone>();
     public List<TaskCell> taskcellList = new List<TaskCell>();
 
     public GameObject taskcellGo;
@@ -397,7 +397,7 @@ public class NewTaskInventoryPanel : AView
     }
     public void CreateTaskItem_phone()
     {
-        NewTaskCell_phone phone = CreatElementWithGameObject<NewTaskCell_phone>(GameObject.Instantiate(taskcellGo));
+        TaskCell_phone phone = CreatElementWithGameObject<TaskCell_phone>(GameObject.Instantiate(taskcellGo));
         phone.SetParent(taskContentGo);
         taskcell_phoneList.Add(phone);
     }

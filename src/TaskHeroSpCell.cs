@@ -128,7 +128,7 @@ public class TaskHeroSpCell : AView
         closeDetailAc = closeAc;
         cardIcon.gameObject.SetActive(true);
         // The card config is looked up by id and icon string. Its Cversion selects the sprite set.
-        GalneDor.CardConfig cardCfg = GalneDor.GameStaticData.GetCardBase(cardPro.Id, cardIcons);
+        Lorlania.Card cardCfg = GalneDor.GameStaticData.GetCardBase(cardPro.Id, cardIcons);
         cardIcon.sprite = CardDataTool.GetCardIcon<Sprite>(cardCfg.Cversion, cardIcons, 0);
     }
     /// <summary>

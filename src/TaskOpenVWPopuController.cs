@@ -51,7 +51,7 @@ public class TaskOpenVWPopuController : AView
         }
         var obj = ResMgr.Ins.Load<GameObject>("ui_prefab/taskprefab.ab", "TaskOpenVWPopuPanel.prefab");
         Instantiate(obj);
-        this.SetParent(this, UIPanelMgr.Ins.gameObject);
+        SetParent(this, UIPanelMgr.Ins.gameObject);
     }
     public void FindElement()
     {

@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Zero;
 using BrinoVex;
+using Lorlania;
 
 /// <summary>
 /// Controller for the reward-track screen. OnEnable sets the static Instance, so the most recently

@@ -7,7 +7,7 @@ namespace BrinoVex
     /// const strings, their values are copied into every assembly that uses them at compile time.
     /// After regenerating, rebuild every assembly that uses them, or it will keep the old text.
     /// </summary>
-    public sealed class AB
+    public sealed partial class AB
     {
         /// <summary>
         /// Bundle for the login screen. NAME is the bundle file; each asset path is the bundle

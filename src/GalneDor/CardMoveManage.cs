@@ -4,6 +4,7 @@ using UnityEngine;
 using DG.Tweening;
 using Zero;
 using BrinoVex;
+using Lorlania;
 using static CombatEum;
 
 namespace GalneDor

@@ -90,7 +90,7 @@ namespace GalneDor
                 // left unchanged.
                 leftButFun = ac1;
                 rightButFun = ac2;
-                if (GameStaticData.language == GameStaticData.Language.Chinese)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     // Chinese labels are hard-coded here; other languages use word table entries.
                     leftBtnTxt.text = "取消";
@@ -105,7 +105,7 @@ namespace GalneDor
             else
             {
                 middleBtn.gameObject.SetActive(true);
-                if (GameStaticData.language == GameStaticData.Language.Chinese)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     leftBtnTxt.text = "取消";
                     middleBtnTxt.text = "不替换";

@@ -847,7 +847,7 @@ namespace GalneDor
             var text_info = _obj.transform.GetChild(3).GetComponent<TextMeshProUGUI>();
 
             // Any language other than CH falls back to the English name and detail.
-            if (GameStaticData.language == CombatEum.LanguageType.CH)
+            if (GameStaticData.language == LanguageENUM.CH)
             {
                 str_name = _data.Name;
                 str_info = _data.Detail;

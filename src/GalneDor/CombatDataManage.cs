@@ -11,7 +11,6 @@ using BrinoVex;
 using Lorlania;
 using System.IO;
 using System.Text.RegularExpressions;
-using static Lorlania.FightCard.Types;
 using Sirenix.OdinInspector;
 
 namespace GalneDor

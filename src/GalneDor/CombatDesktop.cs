@@ -342,7 +342,7 @@ namespace GalneDor
 
             // In Chinese the count takes the card measure word, so 5 reads "5张". Other languages
             // show the bare number.
-            if (GameStaticData.language == LanguageStatic.Language.chinese)
+            if (GameStaticData.language == LanguageENUM.CH)
             {
                 text_value.text = _value + "张";
             }
@@ -816,7 +816,7 @@ namespace GalneDor
             // it, and there is no sound.
             if (combatManage.showWinType == CombatEum.ShowWinType.HandCard
             || combatManage.showWinType == CombatEum.ShowWinType.Tech
-            || combatManage.showWinType == CombatEum.ShowWinType.NULL)
+            || combatManage.showWinType == CombatEum.ShowWinType.Null)
             {
                 // 播放 30 秒倒计时 音效
                 AudioDeviceData.PalyAudioEffect("19", "3");
@@ -1927,7 +1927,7 @@ namespace GalneDor
         }
         public void WordUpdateLanguage()
         {
-            if (GameStaticData.language == LanguageStatic.Language.chinese)
+            if (GameStaticData.language == LanguageENUM.CH)
             {
                 text_hand_info_self.text = "手牌";
                 text_hand_info_other.text = "手牌";

@@ -12,28 +12,6 @@ namespace GalneDor
     /// </summary>
     public partial class CombatManage : AView
     {
-        public static bool noviceState;
-        public Transform canvas_3D = null;
-        public Transform canvas_UI = null;
-        public HandCardManage handCardManage_self;
-        public HandCardManage handCardManage_other;
-
-        public CombatDataManage combatDataManage;
-        public Panle_SelectTech panle_SelectTech;
-        public CombatDesktop combatDesktop;
-
-
-        /// <summary> 引导数据 </summary>
-        public List<NoviceData> noviceList;
-        /// <summary> 当前引导数据 </summary>
-        public NoviceData currNoviceData = null;
-        public NoviceWin currNoviceWin;
-        public NoviceWin_InfoM noviceWin_InfoM;
-
-
-        public GameObject objEff_summon_1;
-        public GameObject objEff_summon_2;
-        public GameObject objEff_summon_3;
 
     
 

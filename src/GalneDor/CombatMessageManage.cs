@@ -8,6 +8,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Object = System.Object;
 using System.Collections;
+using Zero;
 
 namespace GalneDor {
     /// <summary>

@@ -191,7 +191,7 @@ namespace GalneDor
 
                 willmakeNum++;
 
-                if (GameStaticData.language == Language.chinese)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     composeNumTxt.text = willmakeNum + "张";
                     composesureTxt.text = "消耗粉尘：" + (willmakeNum * unitDust).ToString();
@@ -217,7 +217,7 @@ namespace GalneDor
 
                 willmakeNum--;
 
-                if (GameStaticData.language == Language.chinese)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     composeNumTxt.text = willmakeNum + "张";
                     composesureTxt.text = "消耗粉尘：" + (willmakeNum * unitDust).ToString();
@@ -313,7 +313,7 @@ namespace GalneDor
             willmakeNum = 1;
       
             // Chinese text is built inline; other languages use word-table entries.
-            if(GameStaticData.language == Language.chinese)
+            if(GameStaticData.language == LanguageENUM.CH)
             {
                 composeNumTxt.text = willmakeNum + "张";
                 haveNumTxt.text = "已拥有" + bindNum;

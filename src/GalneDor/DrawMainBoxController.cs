@@ -8,7 +8,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using BrinoVex;
-using TEvent = GalneDor.MessageManager.EventType;
 
 namespace GalneDor
 {

@@ -47,14 +47,14 @@ namespace GalneDor
                 UpdateAddFriendRequest req = new UpdateAddFriendRequest();
                 req.Type = 1;
                 req.UserName = user.Username;
-                Zero.J.MainNetController.Ins.SendMessage(nameof(UpdateAddFriendHandler), req, req.ToByteArray());
+                MainNetController.Ins.SendMessage("UpdateAddFriendHandler", req, req.ToByteArray());
             }));
             refuseBtn.onClick.AddListener((() =>
             {
                 UpdateAddFriendRequest req = new UpdateAddFriendRequest();
                 req.Type = 0;
                 req.UserName = user.Username;
-                Zero.J.MainNetController.Ins.SendMessage(nameof(UpdateAddFriendHandler), req, req.ToByteArray());
+                MainNetController.Ins.SendMessage("UpdateAddFriendHandler", req, req.ToByteArray());
             }));
         }
 

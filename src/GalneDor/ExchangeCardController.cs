@@ -1249,7 +1249,7 @@ namespace GalneDor
                         string descStr = "";
                         if (exchangeType == 1)
                         {
-                            if (GameStaticData.language == Language.CN)
+                            if (GameStaticData.language == LanguageENUM.CH)
                             {
                                 descStr = "您已成功购买 <color=green>" + res.Cnum + "</color> 张铜卡";
                             }
@@ -1260,7 +1260,7 @@ namespace GalneDor
                         }
                         else if (exchangeType == 2)
                         {
-                            if (GameStaticData.language == Language.CN)
+                            if (GameStaticData.language == LanguageENUM.CH)
                             {
                                 descStr = "您已成功购买 <color=green>" + res.Cnum + "</color> 张银卡";
                             }
@@ -1271,7 +1271,7 @@ namespace GalneDor
                         }
                         else
                         {
-                            if (GameStaticData.language == Language.CN)
+                            if (GameStaticData.language == LanguageENUM.CH)
                             {
                                 descStr = "您已成功购买 <color=green>" + res.Cnum + "</color> 张金卡";
                             }

@@ -177,7 +177,7 @@ namespace GalneDor
                     int itemNum = (allNum - flashNum);
                     int lastNum = willmakeNum - itemNum;
                     string str = "";
-                    if (GameStaticData.language == Language.EN)
+                    if (GameStaticData.language == LanguageENUM.EN)
                     {
                         str = "当前提取数量会销毁" + lastNum + "张镀闪卡膜，是否继续提取";
                     }
@@ -270,7 +270,7 @@ namespace GalneDor
             {
                 chipImg.sprite = ResMgr.Ins.Load<Sprite>("ui_art/phone.ab", "btn_top_silv.png");
             }
-            if (GameStaticData.language == Language.EN)
+            if (GameStaticData.language == LanguageENUM.EN)
             {
                 xuanTxt.text = "当前拥有卡牌数量：" + nobindNum;
             }
@@ -346,7 +346,7 @@ namespace GalneDor
                 IdList.Remove(tokenId);
             }
             shuiTxt.text = (willmakeNum * int.Parse(NftCardRes.HandlingFee)).ToString();
-            if (GameStaticData.language == Language.EN)
+            if (GameStaticData.language == LanguageENUM.EN)
             {
                 xuanTxt.text = "您已选择" + willmakeNum + "张";
             }

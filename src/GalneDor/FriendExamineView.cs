@@ -6,6 +6,7 @@ using UnityEngine.UI;
 using Zero;
 using System.Collections.Generic;
 using BrinoVex;
+using Google.Protobuf;
 
 namespace GalneDor
 {

@@ -9,6 +9,8 @@ using UnityEngine.UI;
 using GalneDor;
 using Lorlania;
 using BrinoVex;
+using Zero;
+using Google.Protobuf;
 
 namespace GalneDor
 {

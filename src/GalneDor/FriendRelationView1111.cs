@@ -6,6 +6,7 @@ using UnityEngine.UI;
 using GalneDor;
 using Lorlania;
 using BrinoVex;
+using Google.Protobuf;
 
 namespace GalneDor
 {

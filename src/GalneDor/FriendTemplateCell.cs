@@ -94,7 +94,7 @@ namespace GalneDor
                 // friendMess is reset to null in ElementInit, so this handler expects SetData to
                 // have run first.
                 string promptStr = "是否删除您的好友" + friendMess.UserName;
-                if (GameStaticData.language== Language.ch)
+                if (GameStaticData.language== LanguageENUM.CH)
                 {
                     PublicMethodUtils.Instance.SetPopupWindows(2, promptStr, null, SendDeleFriend, "删除好友", 1);
 

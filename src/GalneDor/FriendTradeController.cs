@@ -71,7 +71,7 @@ namespace GalneDor
             FriendTradeCancel req = new FriendTradeCancel();
             req.FriendUserName = trafriendData.UserName;
             req.TradeSecret = tradeSecret;
-            MainNetController.Ins.SendMessage(nameof(FriendTradeCancelHandler), req, req.ToByteArray());
+            MainNetController.Ins.SendMessage("FriendTradeCancelHandler", req, req.ToByteArray());
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace GalneDor
                 tradeInfo.Type = "0";
             }
             Debug.Log("+++++++++++The FriendTradeHandler meCardList.Count is:  " + tradeInfo.UserCardList.Count+ "other.count is:   " +tradeInfo.FCardList.Count);
-            MainNetController.Ins.SendMessage(nameof(FriendTradeHandler), tradeInfo, tradeInfo.ToByteArray());
+            MainNetController.Ins.SendMessage("FriendTradeHandler", tradeInfo, tradeInfo.ToByteArray());
         }
 
         public void RemoveMeCard(string cardIcon)
@@ -149,12 +149,12 @@ namespace GalneDor
         /// </summary>
         public void ReceiveMessage()
         {
-            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage(nameof(GetUserCanSellPackDetailHandler), (System.Action<MessageResponse>)((_msg) =>
+            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage("GetUserCanSellPackDetailHandler", (System.Action<MessageResponse>)((_msg) =>
             {
                 // State "1" means success; any other state goes to the error branch.
                 if (_msg.State == "1")
                 {
-                    Debug.Log("好友交易请求出售界面返回：" + nameof(GetUserCanSellPackDetailHandler) + ":  " + _msg.ToString());
+                    Debug.Log("好友交易请求出售界面返回：" + "GetUserCanSellPackDetailHandler" + ":  " + _msg.ToString());
                     //是否处于好友交易状态
                     if (IsShow == false)
                     {
@@ -163,7 +163,7 @@ namespace GalneDor
                     var cBytes = _msg.MessageBody.ToByteArray();
                     var ms = new System.IO.MemoryStream(cBytes, 0, cBytes.Length);
                     var res = GetUserCanSellPackDetailRes.Parser.ParseFrom(ms);
-                    Debug.Log("好友交易请求出售界面返回：" + nameof(GetUserCanSellPackDetailHandler) + ":  " + LitJson.JsonMapper.ToJson(res.ToString()));
+                    Debug.Log("好友交易请求出售界面返回：" + "GetUserCanSellPackDetailHandler" + ":  " + LitJson.JsonMapper.ToJson(res.ToString()));
                     cardView.SetCardData(res);
                 }                           
                 else
@@ -173,15 +173,15 @@ namespace GalneDor
             }));
             
             //好友交易锁定
-            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage(nameof(FriendTradeLockHandler), (System.Action<MessageResponse>)((_msg) =>
+            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage("FriendTradeLockHandler", (System.Action<MessageResponse>)((_msg) =>
             {
                 if (_msg.State == "1")
                 {
-                    Debug.Log("好友交易锁定：" + nameof(FriendTradeLockHandler) + ":  " + _msg.ToString());
+                    Debug.Log("好友交易锁定：" + "FriendTradeLockHandler" + ":  " + _msg.ToString());
                     var cBytes = _msg.MessageBody.ToByteArray();
                     var ms = new System.IO.MemoryStream(cBytes, 0, cBytes.Length);
                     var res = FriendTradeLockRes.Parser.ParseFrom(ms);
-                    Debug.Log("好友交易锁定：" + nameof(FriendTradeLockHandler) + ":  " + LitJson.JsonMapper.ToJson(res.ToString()));
+                    Debug.Log("好友交易锁定：" + "FriendTradeLockHandler" + ":  " + LitJson.JsonMapper.ToJson(res.ToString()));
                     //不是自己发出的请求
                     if (res.FriendUserName.Equals(BrinoVex.UserInfoModel.Instance.userName)==false)
                     {
@@ -201,11 +201,11 @@ namespace GalneDor
             }));
             
             //交易双方确认
-            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage(nameof(FriendTradeCheckHandler), (System.Action<MessageResponse>)((_msg) =>
+            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage("FriendTradeCheckHandler", (System.Action<MessageResponse>)((_msg) =>
             {
                 if (_msg.State == "1")
                 {
-                    Debug.Log("交易处理确认：" + nameof(FriendTradeCheckHandler) + ":  " + _msg.ToString());
+                    Debug.Log("交易处理确认：" + "FriendTradeCheckHandler" + ":  " + _msg.ToString());
                     // Both sides confirmed; the summary popup shows both current offers.
                     FriendsListPanelController.Instance.OpenTradePopuView(1,tradeView.ReturnTradeContent());
                 }
@@ -220,15 +220,15 @@ namespace GalneDor
             }));
             
             //交易处理过程
-            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage(nameof(FriendTradeHandler), (System.Action<MessageResponse>)((_msg) =>
+            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage("FriendTradeHandler", (System.Action<MessageResponse>)((_msg) =>
             {
                 if (_msg.State == "1")
                 {
-                    Debug.Log("交易处理：" + nameof(FriendTradeHandler) + ":  " + _msg.ToString());
+                    Debug.Log("交易处理：" + "FriendTradeHandler" + ":  " + _msg.ToString());
                     var cBytes = _msg.MessageBody.ToByteArray();
                     var ms = new System.IO.MemoryStream(cBytes, 0, cBytes.Length);
                     var res = FriendTradeRes.Parser.ParseFrom(ms);
-                    Debug.Log("交易处理：" + nameof(FriendTradeHandler) + ":  " + LitJson.JsonMapper.ToJson(res.ToString()));
+                    Debug.Log("交易处理：" + "FriendTradeHandler" + ":  " + LitJson.JsonMapper.ToJson(res.ToString()));
                     //取消鎖定
                     if (res.Type.Equals("0"))
                     {

@@ -226,7 +226,7 @@ namespace GalneDor
             FriendTradeCheck req = new FriendTradeCheck();
             req.FriendUserName = friendData.UserName;
             req.TradeSecret = FriendTradeController.Instance.tradeSecret;
-            MainNetController.Ins.SendMessage(nameof(FriendTradeCheckHandler), req, req.ToByteArray());
+            MainNetController.Ins.SendMessage("FriendTradeCheckHandler", req, req.ToByteArray());
         }
 
         /// <summary>
@@ -266,7 +266,7 @@ namespace GalneDor
             }
             req.FriendUserName = friendData.UserName;
             req.TradeSecret = FriendTradeController.Instance.tradeSecret;
-            MainNetController.Ins.SendMessage(nameof(FriendTradeLockHandler), req, req.ToByteArray());
+            MainNetController.Ins.SendMessage("FriendTradeLockHandler", req, req.ToByteArray());
         }
 
         public List<string> ReturnAllCard()
@@ -304,8 +304,8 @@ namespace GalneDor
                     // Each entry must split into an id and a count; int.Parse throws on a
                     // malformed entry.
                     string[] carts = TradeLockRes.List[i].Split('@');
-                    Lorlania.Card card = BrinoVex.GameStaticData.GetCardBase(int.Parse(carts[0]));
-                    Lorlania.CardProperty cardpro = BrinoVex.GameStaticData.GetCardProperty(card.Cpid);
+                    Lorlania.Card card = GalneDor.GameStaticData.GetCardBase(int.Parse(carts[0]));
+                    Lorlania.CardProperty cardpro = GalneDor.GameStaticData.GetCardProperty(card.Cpid);
                     AddOtherTradeCard(cardpro,card.Icon,int.Parse(carts[1]));
                 }
                 // An unlocked update from the partner also unlocks our side and tells the server,

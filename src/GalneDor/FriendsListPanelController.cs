@@ -551,7 +551,7 @@ namespace GalneDor
                         if (friendTradeCanc.RefreshUserName.Equals(UserInfoModel.Instance.userName) == false)
                         {
                             string str = "";
-                            if(GameStaticData.language==ELanguageType.CH)
+                            if(GameStaticData.language==LanguageENUM.CH)
                             {
                                 // The Chinese text is built inline. Other languages use word 270
                                 // plus "of" and the nickname, e.g. "<word 270> of Alice".

@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using DG.Tweening;
 using Zero;
 using BrinoVex;
-using static GalneDor.EventNameDefine;
 
 namespace GalneDor
 {

@@ -60,7 +60,7 @@ namespace GalneDor
             {
                 // The confirm text is chosen by language; the refresh request is sent only after
                 // the player confirms the popup.
-                if (GameStaticData.language == Language.zh_CN)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     PublicMethodUtils.Instance.SetPopupWindows(2, string.Format("您将花费{0}黄金币刷新限定商店", _beanMain.RefreshCost.ToString()), null, () => {
                         Lorlania.Message message = new Lorlania.Message();

@@ -150,7 +150,7 @@ namespace GalneDor
 
         public void _regieterBut_OnClickEvent()
         {
-            RegisterPanel.Instance.gameObject.SetActive(true);
+            RegisterPanelView.Instance.gameObject.SetActive(true);
             // Hides the whole parent group of the register button, not just the button, while the
             // register panel is shown.
             _regieterBut.transform.parent.gameObject.SetActive(false);

@@ -61,7 +61,7 @@ namespace GalneDor
             obj3.gameObject.name = oneAssetgoL3.name;
 
             GameObject oneAssetgoL4 = Zero.ResMgr.Ins.Load<GameObject>("ui_prefab/loginprefab.ab", "RegisterPanel.prefab");
-            RegisterPanel obj4 = ViewFactory.Create<RegisterPanel>(oneAssetgoL4, _parent, data);
+            RegisterPanelView obj4 = ViewFactory.Create<RegisterPanelView>(oneAssetgoL4, _parent, data);
             obj4.gameObject.name = oneAssetgoL4.name;
             // Register and bulletin panels start hidden and are shown by LoginPanel buttons.
             obj4.SetActive(false);

@@ -7,11 +7,11 @@ using UnityEngine.SceneManagement;
 using Lorlania;
 using Google.Protobuf;
 
-using static Game.Lgr;
 using LitJson;
 using System.IO;
 using BrinoVex;
 using TMPro;
+using Zero;
 
 namespace GalneDor
 {

@@ -188,7 +188,7 @@ namespace GalneDor
         /// <summary>
         /// 战令弹窗购买界面
         /// </summary>
-        public OpenVWPopuController openVWPopuController;
+        public TaskOpenVWPopuController openVWPopuController;
 
         /// <summary>
         /// 战令界面
@@ -1350,7 +1350,7 @@ namespace GalneDor
 			}
 			if (openVWPopuController == null)
 			{
-				openVWPopuController = AView.CreatElementWithGameObject<OpenVWPopuController>(null);
+				openVWPopuController = AView.CreatElementWithGameObject<TaskOpenVWPopuController>(null);
 			}
 			openVWPopuController.InitVWPopuData(clickType);
 			openVWPopuController.StartShowViewAni();

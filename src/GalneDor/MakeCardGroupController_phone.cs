@@ -1300,7 +1300,7 @@ public class MakeCardGroupController_phone : AView
             if (currentGroup == null || string.IsNullOrEmpty(currentGroup.Id))
             {
                 string name = "";
-                if (GameStaticData.language == LanguageType.cn)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     name = "默认卡组";
                 }

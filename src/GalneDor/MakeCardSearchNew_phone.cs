@@ -1407,7 +1407,7 @@ namespace GalneDor
             {
                 // Chinese-language name search runs inside the main query. English search is done
                 // afterwards against the language table, so only one of the two ever applies.
-                if (!string.IsNullOrEmpty(nameSearchFind.text.Trim()) && GameStaticData.language == LanguageENUM.CN)
+                if (!string.IsNullOrEmpty(nameSearchFind.text.Trim()) && GameStaticData.language == LanguageENUM.CH)
                 {
                     string trait = GetTrait(nameSearchFind.text);
                     string nameLike = "%" + nameSearchFind.text + "%";

@@ -157,7 +157,7 @@ namespace GalneDor
             // seconds.
             if (_type == 1)
             {
-                string str = GameStaticData.GetWordValue(EWordName.SpareTime);
+                string str = GameStaticData.GetWordValue(WordID.SpareTime);
                 str = str.Replace("X", _allTime.ToString());
                 combatManage.OpenHint(str);
             }

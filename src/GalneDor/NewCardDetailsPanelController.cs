@@ -398,7 +398,7 @@ namespace GalneDor
                         // The name line joins every feature field with two spaces, leaving
                         // trailing spaces. English uses the separate English feature list, whose
                         // field count can differ from the Chinese one.
-                        if (GameStaticData.language == Language.chinese)
+                        if (GameStaticData.language == LanguageENUM.CH)
                         {
                             _detail.text = effData.Effect;
                             for (int u = 0; u < newDataArr.Length; u++)
@@ -599,7 +599,7 @@ namespace GalneDor
         {
             // The tag is looked up by id, and English uses the separate "en" fields.
             var specialData = GameStaticData.GetSpecialAbility_Tag(_id);
-            if (GameStaticData.language == Language.chinese)
+            if (GameStaticData.language == LanguageENUM.CH)
             {
                 nameTxt.text = specialData.Name;
                 detailTxt.text = specialData.Detail;
@@ -643,7 +643,7 @@ namespace GalneDor
             string combg = CardDataTool.GetLevelProm(promNum);
             if (trantype == 1)
             {
-                if (GameStaticData.language == Language.chinese)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     // For "1:2-A|B" this builds 由任意{level 2 name}的特征为<A>或<B>晋升.
                     detailTxt = "由任意" + combg + "的特征为<";
@@ -673,7 +673,7 @@ namespace GalneDor
             }
             if (trantype == 2)
             {
-                if (GameStaticData.language == Language.chinese)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     detailTxt = "由";
                     for (int i = 0; i < promTarget.Count; i++)
@@ -1281,7 +1281,7 @@ namespace GalneDor
                     UserBreakDownCardResponse rScoreRes = UserBreakDownCardResponse.Parser.ParseFrom(memoryStream1);
                     Debug.Log("UserBreakDownCardHandler:  " + JsonMapper.ToJson(rScoreRes.ToString()));
                     AudioDeviceData.PalyAudioEffect("50", "4");
-                    if (GameStaticData.language == Language.chinese)
+                    if (GameStaticData.language == LanguageENUM.CH)
                     {
                         // Closing this popup runs RefreshResolveView, which resets the breakdown
                         // view and requests new counts if the collection is open.
@@ -1321,7 +1321,7 @@ namespace GalneDor
                     UserFlashingCardResponse rScoreRes = UserFlashingCardResponse.Parser.ParseFrom(memoryStream1);
                     Debug.Log("UserBreakDownCardHandler:  " + JsonMapper.ToJson(rScoreRes.ToString()));
                     AudioDeviceData.PalyAudioEffect("49", "4");
-                    if (GameStaticData.language == Language.chinese)
+                    if (GameStaticData.language == LanguageENUM.CH)
                     {
                         // The Chinese success path uses a literal title instead of duStr.
                         PublicMethodUtils.Instance.SetPopupWindows(1, "你已成功镀闪" + rScoreRes.Num.ToString() + "张" + cardPro.Name, RefreshCollectionCards, null, "卡牌镀闪", 3, false);

@@ -576,7 +576,7 @@ namespace GalneDor
             CardPropertyLanguage cardlang = GameStaticData.GetCardPropertyLanguage(cardData.Id);
             string[] prom;
             // Only CN reads the Chinese field, and every other language reads the English field.
-            if (GameStaticData.language == SurLanguageEnum.CN)
+            if (GameStaticData.language == LanguageENUM.CH)
             {
                 prom = cardlang.PromotionRequire.Split(':');
             }
@@ -607,7 +607,7 @@ namespace GalneDor
             string levelStr = CardDataTool.GetLevelProm(levelID);
             if (promType == 1)
             {
-                if (GameStaticData.language == SurLanguageEnum.CN)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     str = "由任意" + levelStr + "的特征为<";
                     for (int i = 0; i < feaList.Count; i++)
@@ -637,7 +637,7 @@ namespace GalneDor
             }
             if (promType == 2)//不同品阶
             {
-                if (GameStaticData.language == SurLanguageEnum.CN)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     str = "由";
                     for (int i = 0; i < feaList.Count; i++)

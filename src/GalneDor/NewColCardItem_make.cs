@@ -196,7 +196,7 @@ namespace GalneDor
                     var card = showCard;
                     if (int.Parse(card.Type) != 1)
                     {
-                        CardNormal normalCard = GameStaticData.GetNormalCardBase(card.Cpid);
+                        Card normalCard = GameStaticData.GetNormalCardBase(card.Cpid);
                     }
 
                 }

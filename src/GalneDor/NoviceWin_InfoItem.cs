@@ -100,7 +100,7 @@ namespace GalneDor
                 RectTransform rect = tran_img_item.GetComponent<RectTransform>();
                 string _imgStr = "img_newhelp_img" + _str;
                 Sprite sp = null;
-                if (GameStaticData.language == Language.中文)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     sp = ResMgr.Ins.Load<Sprite>("fight_novice/newtetxture.ab", _imgStr);
                 }

@@ -86,7 +86,7 @@ namespace GalneDor
             event_back = _event;
 
             string str = "";
-            if (GameStaticData.language == Languages.CN)
+            if (GameStaticData.language == LanguageENUM.CH)
             {
                 // Table text stores line breaks as a backslash followed by n; these become real
                 // newlines. Any language other than CN uses the EN fields.
@@ -237,7 +237,7 @@ namespace GalneDor
 
             string _path = "img_newhelp_img" + _strList[0];
             Sprite _sprite = null;
-            if (GameStaticData.language == Languages.CN)
+            if (GameStaticData.language == LanguageENUM.CH)
             {
                 _sprite = Zero.ResMgr.Ins.Load<Sprite>("fight_novice/newtetxture.ab", _path);
             }

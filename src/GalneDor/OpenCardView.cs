@@ -8,7 +8,6 @@ using Lorlania;
 using TMPro;
 using UnityEngine;
 using Zero;
-using WorldRankReward = Surproto.WorldRankReward;
 
 namespace GalneDor
 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using static CombatApi;
 using System;
 using UnityEngine.EventSystems;
 using Zero;
@@ -68,9 +67,9 @@ namespace GalneDor
             // This flag is raised while the dialog exists and is lowered in OnDestroy.
             FightStaticData.isOpenSelectWin = true;
 
-            text_touxiang.text = GameStaticData.GetWordValue(EWordName.SurrenderTitle);
-            text_shezhi.text = GameStaticData.GetWordValue(EWordName.Set);
-            text_tijiao.text = GameStaticData.GetWordValue(EWordName.FeedbackBugBtn);
+            text_touxiang.text = GameStaticData.GetWordValue(WordID.SurrenderTitle);
+            text_shezhi.text = GameStaticData.GetWordValue(WordID.Set);
+            text_tijiao.text = GameStaticData.GetWordValue(WordID.FeedbackBugBtn);
         }
         protected override void OnDestroy()
         {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using static CombatApi;
 using Zero;
 using BrinoVex;
 using static CombatEum;

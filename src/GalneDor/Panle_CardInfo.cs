@@ -896,7 +896,7 @@ namespace GalneDor
             TextMeshProUGUI title = _obj.transform.GetChild(2).GetComponent<TextMeshProUGUI>(); ;
             TextMeshProUGUI content = _obj.transform.GetChild(3).GetComponent<TextMeshProUGUI>();
 
-            if (GameStaticData.language == GameEum.Language_CN)
+            if (GameStaticData.language == LanguageENUM.CH)
             {
                 _title = _data.Name;
                 _content = _data.Detail;

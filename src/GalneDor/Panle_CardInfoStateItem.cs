@@ -63,7 +63,7 @@ namespace GalneDor
                 if(statType == 102)
                 {
                     //臭名昭著  - 状态数值是 名字 里面的
-                    if (GameStaticData.language == Language.cn)
+                    if (GameStaticData.language == LanguageENUM.CH)
                     {
                         text_stateName.text = specialAbility.Name.Replace("x",statNum.ToString());
                     }
@@ -95,7 +95,7 @@ namespace GalneDor
                         num2 = "+" + num2;
                     }
                     //治愈 回复所有 卡牌 的攻击值 和生命值
-                    if (GameStaticData.language == Language.cn)
+                    if (GameStaticData.language == LanguageENUM.CH)
                     {
                         text_stateName.text = specialAbility.Name;
                         // This info text is overwritten below whenever a Detail string exists for
@@ -116,7 +116,7 @@ namespace GalneDor
                     {
                         // The result of this append is replaced on the next assignment.
                         text_stateName.text += "(" + statNum + ")";
-                        if (GameStaticData.language == Language.cn)
+                        if (GameStaticData.language == LanguageENUM.CH)
                         {
                             text_stateName.text = specialAbility.Name.Replace("x", statNum.ToString());
                         }
@@ -125,7 +125,7 @@ namespace GalneDor
                             text_stateName.text = specialAbility.Nameen.Replace("x", statNum.ToString());
                         }
                     }
-                    else if (GameStaticData.language == Language.cn)
+                    else if (GameStaticData.language == LanguageENUM.CH)
                     {
                         text_stateName.text = specialAbility.Name;
                     }
@@ -135,7 +135,7 @@ namespace GalneDor
                     }
                 }
 
-                if(GameStaticData.language == Language.cn)
+                if(GameStaticData.language == LanguageENUM.CH)
                 {
                     if (!string.IsNullOrEmpty(specialAbility.Detail))
                     {

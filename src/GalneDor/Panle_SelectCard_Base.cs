@@ -8,6 +8,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Animation = UnityEngine.Animation;
 using GalneDor;
+using Zero;
 
 namespace GalneDor
  

@@ -404,7 +404,7 @@ namespace GalneDor
 
             // Chinese shows the "tran_icon_zi" label children. Every other language shows the
             // "_en" variants.
-            if (GameStaticData.language == Language.CH)
+            if (GameStaticData.language == LanguageENUM.CH)
             {
                 tran_b.gameObject.SetActive(true);
                 tran_g.gameObject.SetActive(true);

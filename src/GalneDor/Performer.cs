@@ -70,7 +70,7 @@ namespace GalneDor
       {
          IsShow = true;
          curChapter = chapter;
-         if (GameStaticData.language == GameStaticData.Language.CN)
+         if (GameStaticData.language == LanguageENUM.CH)
          {
             title.text = curChapter.teachTitle;
             infoContent.text = curChapter.teachContent;

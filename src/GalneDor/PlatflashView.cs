@@ -181,7 +181,7 @@ namespace GalneDor
                     return;
                 }
                 willflashNum++;
-                if (GameStaticData.language == Language.Chinese)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     // The Chinese text is built inline; other languages use word 442 followed by
                     // the count.
@@ -208,7 +208,7 @@ namespace GalneDor
                     return;
                 }
                 willflashNum--;
-                if (GameStaticData.language == Language.Chinese)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     flashItmehaveNum.text = "镀闪" + willflashNum + "张";
                 }
@@ -262,7 +262,7 @@ namespace GalneDor
 
                 }
                 string contentTxt = "";
-                if (GameStaticData.language == Language.Chinese)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     contentTxt = "是否消耗 " + (willflashNum * unitYin) + " DD " + "和 " + (willflashNum * unitJin) + " CP " + "镀闪" + willflashNum + "张卡";
                 }
@@ -398,7 +398,7 @@ namespace GalneDor
             }
             flashItemNoHaveGo.SetActive(false);
             flashItemHaveGo.SetActive(true);
-            if (GameStaticData.language == Language.Chinese)
+            if (GameStaticData.language == LanguageENUM.CH)
             {
                 flashItmehaveNum.text = "镀闪1张";
             }

@@ -106,11 +106,11 @@ namespace GalneDor
 
         public void ElementInit()
         {
-            leftTxt.text = GameStaticData.GetWordValue(WordConfig.WORDID.WORD_40015);
-            middleTxt.text = GameStaticData.GetWordValue(WordConfig.WORDID.WORD_40016);
+            leftTxt.text = GameStaticData.GetWordValue(WordID.WORD_40015);
+            middleTxt.text = GameStaticData.GetWordValue(WordID.WORD_40016);
             // The right button shares a word ID with the middle button, so both show the same
             // label.
-            reftbtnTxt.text = GameStaticData.GetWordValue(WordConfig.WORDID.WORD_40016);
+            reftbtnTxt.text = GameStaticData.GetWordValue(WordID.WORD_40016);
 
             //贴图加载，先预加载
             for (int i = 0; i < 4; i++)

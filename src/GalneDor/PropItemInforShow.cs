@@ -102,7 +102,7 @@ namespace GalneDor
                 GameStaticData.PropItem item = GameStaticData.GetPropItem(config.id);
                 // Only CN reads text from the item config; every other language takes the English
                 // fields from the static item table.
-                if (GameStaticData.language == GameStaticData.PublicLanguage.CN)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     propName.text = config.title.ToString();
                     explian.text = config.description;

@@ -239,7 +239,7 @@ namespace GalneDor
                 nextbtn.gameObject.SetActive(false);
                 item.gameObject.SetActive(false);
                 GameStaticData.PropItem propItem = GameStaticData.GetPropItem(itemVoNum.propItemConfig.id);
-                if (GameStaticData.language == GameStaticData.Language.Chinese)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     itemname.text = itemVoNum.num.ToString() + " " + propItem.Title;
                 }

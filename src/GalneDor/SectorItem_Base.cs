@@ -587,7 +587,7 @@ namespace GalneDor
             else
             {
                 // Chinese uses Name/Title; every other language uses the En fields.
-                if (GameStaticData.language == GameStaticData.language_zh)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     text_name.text = _cardData.cardPropertyLanguage.Name;
                     text_title.text = _cardData.cardPropertyLanguage.Title;

@@ -6,6 +6,7 @@ using UnityEngine.UI;
 using System.Net.NetworkInformation;
 using BrinoVex;
 using Zero;
+using Google.Protobuf;
 
 namespace GalneDor
 {

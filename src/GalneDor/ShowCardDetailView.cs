@@ -340,7 +340,7 @@ namespace GalneDor
         /// </summary>
         public void GetTraitExpName(int _id, TextMeshProUGUI nameTxt, TextMeshProUGUI detailTxt) {
             SpecialAbility data = GameStaticData.GetSpecialAbility_Tag(_id);
-            if (GameStaticData.language == GameStaticData.Language.CN)
+            if (GameStaticData.language == LanguageENUM.CH)
             {
                 nameTxt.text = data.Name;
                 detailTxt.text = data.Detail;

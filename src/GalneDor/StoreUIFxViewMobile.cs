@@ -7,7 +7,7 @@ using BrinoVex;
 using GalneDor;
 using TMPro;
 
-using static GalneDor.Data.AudioDeviceData;
+using static AudioDeviceData;
 
 namespace GalneDor
 {

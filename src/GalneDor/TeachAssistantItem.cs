@@ -80,7 +80,7 @@ namespace GalneDor
                 canUse = true;
             });
             quenceShowAni.Play();
-            if (GameStaticData.language==GameStaticData.Language.CN)
+            if (GameStaticData.language==LanguageENUM.CH)
             {
                 if (infoTile != null)
                 {
@@ -130,7 +130,7 @@ namespace GalneDor
                 // null check, so it must be set whenever handPos is set.
                 string[] texts = data.handPos.Split('|');
                 string[] textsEN = data.handPosEN.Split('|');
-                if (GameStaticData.language==GameStaticData.Language.CN)
+                if (GameStaticData.language==LanguageENUM.CH)
                 {
                     if (infoTile_behind != null)
                     {

@@ -76,10 +76,10 @@ namespace GalneDor
 
         public void SetTextLanguage()
         {
-            mingTxt.text = GameStaticData.GetWordValue(WORD_ENUM.MINGCARD);
-            hanTxt.text = GameStaticData.GetWordValue(WORD_ENUM.HANGCARD);
-            zaiTxt.text = GameStaticData.GetWordValue(WORD_ENUM.ZAIMAI);
-            zuiTxt.text = GameStaticData.GetWordValue(WORD_ENUM.ZHUIJIA);
+            mingTxt.text = GameStaticData.GetWordValue(WordID.MINGCARD);
+            hanTxt.text = GameStaticData.GetWordValue(WordID.HANGCARD);
+            zaiTxt.text = GameStaticData.GetWordValue(WordID.ZAIMAI);
+            zuiTxt.text = GameStaticData.GetWordValue(WordID.ZHUIJIA);
         }
 
         public void ElementInit()

@@ -63,7 +63,7 @@ namespace GalneDor
             if (_stage > 1 && _stage <= 4)//  1是选科技  2-4是主要回合
             {
                 isPlay = true;
-                if (GameStaticData.language == LanguageENUM.ZH)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     img_name = "turntip_main.png";
                 }
@@ -75,7 +75,7 @@ namespace GalneDor
             else if (_stage == 7)//  5是异虫飞船 动画  6 是结算动画  7是切换成 战斗阶段回合
             {
                 isPlay = true;
-                if (GameStaticData.language == LanguageENUM.ZH)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     img_name = "turntip_battle.png";
                 }

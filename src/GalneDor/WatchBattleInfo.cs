@@ -2,7 +2,6 @@ using DG.Tweening;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using static BrinoVex.GamePlayController;
 
 namespace GalneDor
 {

@@ -97,7 +97,7 @@ namespace GalneDor
             GameObject pre = ResMgr.Ins.Load<GameObject>("ui_prefab/temppanel.ab", "WatchRoom.prefab");
          Instantiate(pre);
             Debug.Log("WatchCombatPanelController");
-            this.SetParent((AView)this, UIPanelMgr.Ins.gameObject);
+            SetParent((AView)this, UIPanelMgr.Ins.gameObject);
         }
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace GalneDor
             // Starts the detail panel in its no-room state, showing the title view.
             battleInfo.InitBattleInfo(null);
             prefab = ResMgr.Ins.Load<GameObject>("ui_prefab/temppanel.ab", "WatchRoomItem.prefab");
-            Content = this.CreatElementWithGameObject<GridAndLoop>(FindChild("ScrollView/Viewport/Content"));
+            Content = CreatElementWithGameObject<GridAndLoop>(FindChild("ScrollView/Viewport/Content"));
             Content.ClearPosAndChild();
             // Grid geometry is passed to GridAndLoop; each cell is 1180 by 200.
             Content.SetGridData(prefab, new Vector2(1180, 200), 6, 2, 1, scrollRect,false,1);

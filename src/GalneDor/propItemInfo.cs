@@ -61,7 +61,7 @@ namespace GalneDor
             propIco.sprite = ResMgr.Ins.Load<Sprite>("ui_art/propitemicon.ab", item.icon + ".png");
             Num.text = curdata.num.ToString();
             var v = GameStaticData.GetPropItem(item.id);
-            if (GameStaticData.language==GameStaticData.Language.CN)
+            if (GameStaticData.language==LanguageENUM.CH)
             {
                 nameTxt.text = v.Title;
             }

@@ -9,7 +9,6 @@ using UnityEngine.UI;
 using Zero;
 using BrinoVex;
 using Image = UnityEngine.UI.Image;
-using static ConstDefine.EventData;
 using TMPro;
 
 namespace GalneDor

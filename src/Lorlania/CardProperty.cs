@@ -17,7 +17,6 @@ namespace Lorlania {
 /// </summary>
 public sealed class CardProperty : pb::IMessage<CardProperty> {
   private static readonly pb::MessageParser<CardProperty> _parser = new pb::MessageParser<CardProperty>(() => new CardProperty());
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   private pb::UnknownFieldSet _unknownFields;
 
   /// <summary>Field number for the "id" field.</summary>

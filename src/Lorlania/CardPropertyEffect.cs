@@ -44,7 +44,6 @@ public static class CardPropertyEffectReflection {
 /// </summary>
 public sealed class CardPropertyEffect : pb::IMessage<CardPropertyEffect> {
   private static readonly pb::MessageParser<CardPropertyEffect> _parser = new pb::MessageParser<CardPropertyEffect>(() => new CardPropertyEffect());
-  [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
   private pb::UnknownFieldSet _unknownFields;
 
   /// <summary>Field number for the "id" field.</summary>
@@ -183,7 +182,7 @@ public sealed class CardPropertyEffect : pb::IMessage<CardPropertyEffect> {
   public void WriteTo(pb::CodedOutputStream output) {
     if (Id != 0) {
       output.WriteRawTag(8);
-      output.WriteSInt32(Id);
+      output.WriteInt32(Id);
     }
     if (EffectFeature.Length != 0) {
       output.WriteRawTag(18);
@@ -210,7 +209,7 @@ public sealed class CardPropertyEffect : pb::IMessage<CardPropertyEffect> {
   public int CalculateSize() {
     int size = 0;
     if (Id != 0) {
-      size += 1 + pb::CodedOutputStream.ComputeSInt32Size(Id);
+      size += 1 + pb::CodedOutputStream.ComputeInt32Size(Id);
     }
     if (EffectFeature.Length != 0) {
       size += 1 + pb::CodedOutputStream.ComputeStringSize(EffectFeature);
@@ -262,7 +261,7 @@ public sealed class CardPropertyEffect : pb::IMessage<CardPropertyEffect> {
           _unknownFields = pb::UnknownFieldSet.MergeFieldFrom(_unknownFields, input);
           break;
         case 8: {
-          Id = input.ReadSInt32();
+          Id = input.ReadInt32();
           break;
         }
         case 18: {

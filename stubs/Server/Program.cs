@@ -1,5 +1,210 @@
-// Stand-in for the game server (see README): a console program.
+// Stand-in for the game server (and its battle server): a plain console program, not a rebuilt
+// server. It listens on 127.0.0.1 at Port_Core of GameConfig/GameConfig.json and at every port a
+// reply names (e.g. a battle server's combatPort). Frames, both ways, are a 4-byte big-endian
+// length and a Lorlania.Message. Each request is answered with a Message of the same ServiceName
+// whose MessageBody is a MessageResponse built from replies/HANDLER.json:
+//   { "state": "1", "msg": "", "type": "LoginResponse", "body": { protobuf JSON },
+//     "pushes": [ { "serviceName": "XHandler", "state": ..., "msg": ..., "type": ..., "body": ... } ] }
+// A handler with no file gets state "0". The first command-line argument names another replies folder.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text.Json;
+using System.Threading;
+using Google.Protobuf;
+using Google.Protobuf.Reflection;
+using Lorlania;
+
 public static class Program
 {
-    public static int Main(string[] args) { return 0; }
+    const int MaxFrame = 1 << 20;
+
+    static string repliesDir;
+
+    public static int Main(string[] args)
+    {
+        repliesDir = args.Length > 0 ? Path.GetFullPath(args[0]) : Path.Combine(AppContext.BaseDirectory, "replies");
+        string configPath = Path.Combine(AppContext.BaseDirectory, "GameConfig", "GameConfig.json");
+        var ports = new SortedSet<int>();
+        using (var config = JsonDocument.Parse(File.ReadAllText(configPath)))
+        {
+            ports.Add(int.Parse(config.RootElement.GetProperty("Port_Core").GetString()));
+        }
+        foreach (string file in Directory.GetFiles(repliesDir, "*.json"))
+        {
+            using (var reply = JsonDocument.Parse(File.ReadAllText(file)))
+            {
+                CollectPorts(reply.RootElement, ports);
+            }
+        }
+        foreach (int port in ports)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            new Thread(() => Accept(listener)) { IsBackground = true }.Start();
+            Console.WriteLine("listening on 127.0.0.1:" + port);
+        }
+        Console.WriteLine("replies: " + repliesDir);
+        Thread.Sleep(Timeout.Infinite);
+        return 0;
+    }
+
+    /// <summary>Every "...port" value in a reply names a port this server answers on too.</summary>
+    static void CollectPorts(JsonElement e, SortedSet<int> ports)
+    {
+        if (e.ValueKind == JsonValueKind.Object)
+        {
+            foreach (JsonProperty p in e.EnumerateObject())
+            {
+                if (p.Name.EndsWith("port", StringComparison.OrdinalIgnoreCase)
+                    && int.TryParse(p.Value.ValueKind == JsonValueKind.String ? p.Value.GetString() : p.Value.GetRawText(), out int port)
+                    && port > 0)
+                {
+                    ports.Add(port);
+                }
+                CollectPorts(p.Value, ports);
+            }
+        }
+        else if (e.ValueKind == JsonValueKind.Array)
+        {
+            foreach (JsonElement item in e.EnumerateArray())
+            {
+                CollectPorts(item, ports);
+            }
+        }
+    }
+
+    static void Accept(TcpListener listener)
+    {
+        while (true)
+        {
+            TcpClient client = listener.AcceptTcpClient();
+            new Thread(() => Serve(client)) { IsBackground = true }.Start();
+        }
+    }
+
+    static void Serve(TcpClient client)
+    {
+        int port = ((IPEndPoint)client.Client.LocalEndPoint).Port;
+        try
+        {
+            using (client)
+            {
+                NetworkStream stream = client.GetStream();
+                var head = new byte[4];
+                while (ReadFull(stream, head))
+                {
+                    int len = (head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3];
+                    if (len < 0 || len > MaxFrame)
+                    {
+                        Console.WriteLine(port + ": not a frame, connection closed");
+                        return;
+                    }
+                    var data = new byte[len];
+                    if (!ReadFull(stream, data))
+                    {
+                        return;
+                    }
+                    Message request = Message.Parser.ParseFrom(data);
+                    Console.WriteLine(port + " <- " + request.ServiceName + " (" + request.MessageBody.Length + " bytes)");
+                    foreach (Message reply in Answer(request.ServiceName))
+                    {
+                        byte[] body = reply.ToByteArray();
+                        stream.Write(new[] { (byte)(body.Length >> 24), (byte)(body.Length >> 16), (byte)(body.Length >> 8), (byte)body.Length });
+                        stream.Write(body);
+                        Console.WriteLine(port + " -> " + reply.ServiceName);
+                    }
+                }
+            }
+        }
+        catch (Exception e) when (e is IOException || e is SocketException || e is InvalidProtocolBufferException)
+        {
+            Console.WriteLine(port + ": " + e.Message);
+        }
+    }
+
+    static bool ReadFull(Stream stream, byte[] buffer)
+    {
+        int read = 0;
+        while (read < buffer.Length)
+        {
+            int n = stream.Read(buffer, read, buffer.Length - read);
+            if (n == 0)
+            {
+                return false;
+            }
+            read += n;
+        }
+        return true;
+    }
+
+    /// <summary>The reply to a request, then the pushes its file lists.</summary>
+    static List<Message> Answer(string serviceName)
+    {
+        var messages = new List<Message>();
+        string file = Path.Combine(repliesDir, serviceName + ".json");
+        if (!File.Exists(file))
+        {
+            messages.Add(Build(serviceName, "0", "", null, null));
+            return messages;
+        }
+        try
+        {
+            using (var doc = JsonDocument.Parse(File.ReadAllText(file)))
+            {
+                JsonElement root = doc.RootElement;
+                messages.Add(Build(serviceName, Text(root, "state"), Text(root, "msg"), Text(root, "type"), Body(root)));
+                if (root.TryGetProperty("pushes", out JsonElement pushes))
+                {
+                    foreach (JsonElement push in pushes.EnumerateArray())
+                    {
+                        messages.Add(Build(Text(push, "serviceName"), Text(push, "state"), Text(push, "msg"), Text(push, "type"), Body(push)));
+                    }
+                }
+            }
+        }
+        catch (Exception e) when (e is JsonException || e is InvalidJsonException || e is InvalidOperationException || e is KeyNotFoundException)
+        {
+            Console.WriteLine(file + ": " + e.Message);
+            messages.Clear();
+            messages.Add(Build(serviceName, "0", "", null, null));
+        }
+        return messages;
+    }
+
+    static Message Build(string serviceName, string state, string msg, string type, string bodyJson)
+    {
+        var response = new MessageResponse { State = state ?? "0", Msg = msg ?? "" };
+        if (!string.IsNullOrEmpty(type))
+        {
+            IMessage body = JsonParser.Default.Parse(bodyJson ?? "{}", Descriptor(type));
+            response.MessageBody = body.ToByteString();
+        }
+        return new Message { ServiceName = serviceName, MessageBody = response.ToByteString() };
+    }
+
+    static string Text(JsonElement e, string name)
+    {
+        return e.TryGetProperty(name, out JsonElement v) ? v.GetString() : null;
+    }
+
+    static string Body(JsonElement e)
+    {
+        return e.TryGetProperty("body", out JsonElement v) ? v.GetRawText() : null;
+    }
+
+    /// <summary>A protocol message type by its name (e.g. "LoginResponse" or "Lorlania.LoginResponse").</summary>
+    static MessageDescriptor Descriptor(string type)
+    {
+        Type t = typeof(Message).Assembly.GetTypes().FirstOrDefault(c =>
+            typeof(IMessage).IsAssignableFrom(c) && (c.Name == type || c.FullName == type));
+        if (t == null)
+        {
+            throw new KeyNotFoundException("no message type " + type);
+        }
+        return (MessageDescriptor)t.GetProperty("Descriptor").GetValue(null);
+    }
 }

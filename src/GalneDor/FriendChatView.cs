@@ -13,9 +13,9 @@ namespace GalneDor
 	/// Chat window for one friend at a time; the last enabled instance is published through the
 	/// static Instance, so only one is expected to live.
 	/// </summary>
-	public class FriendChatView111 : AView
+	public class FriendChatView : AView
 	{
-		public static FriendChatView111 Instance;
+		public static FriendChatView Instance;
 		public ScrollRect chatMainScrol;
 		public GameObject ChatViewContent;
 		public InputField ChatInputown;

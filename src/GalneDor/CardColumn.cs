@@ -1,0 +1,10 @@
+namespace GalneDor
+{
+    /// <summary>
+    /// Column names of the card table, written into SQL by name.
+    /// </summary>
+    public enum CardColumn
+    {
+        cardname,
+    }
+}
