@@ -65,7 +65,7 @@ public static class CardDataTool
     /// <summary>
     /// 设置卡牌颜色动画
     /// </summary>
-    public static List<Tween> SetCardColorAnim(Transform _cardTran, Color _color, float _time)
+    public static List<Tween> SetCardColorAnim(Transform _cardTran, Color _color, float _time = 0.2f)
     {
         if (_cardTran == null)
         {

@@ -427,7 +427,7 @@ namespace GalneDor
         /// SetPosType: "3" and "4" both mean hand. An unknown code keeps the current area, but the
         /// destroy check below still runs.
         /// </summary>
-        public void ToArea(string _id, string _toArea) // 卡牌移动至区域
+        public void ToArea(string _id, string _toArea = "2") // 卡牌移动至区域
         {
             FightDebug.Log(" *--- 卡牌数据 移动至区域 ---- _toArea = " + _toArea);
             if (fightCard.Id != _id)

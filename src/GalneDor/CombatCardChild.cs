@@ -360,7 +360,7 @@ namespace GalneDor
 
         }
 
-        public override void CardDataDestroy(CardData _cardData)
+        public override void CardDataDestroy(CardData _cardData = null)
         {
             FightDebug.Log(" ---------- ************* 手牌对象 销毁 战场 " + (effObjList == null));
             if (effObjList != null)

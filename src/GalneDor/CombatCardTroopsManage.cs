@@ -112,7 +112,7 @@ namespace GalneDor
         /// <summary>
         /// 显示升级部队的效果
         /// </summary>
-        public void SetEffShow(int _maxNum,int _num,int _type)
+        public void SetEffShow(int _maxNum,int _num,int _type = 0)
         {
             int childnum = transform.childCount;
             Transform _tran_eff = null;

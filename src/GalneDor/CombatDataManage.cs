@@ -1321,7 +1321,7 @@ namespace GalneDor
         /// <param name="_site">槽位</param>
         /// <param name="_type">攻击类型</param>
         /// <param name="_time">延迟时间</param>
-        public void InsPlayerHit(CombatEum.PlayerType _playerType, int _site, string _type, float _time)
+        public void InsPlayerHit(CombatEum.PlayerType _playerType, int _site, string _type, float _time = 0f)
         {
             Transform _tran = GetCombatPlayerSite(_playerType, _site);
             if (obj_playerHit == null)
@@ -1762,7 +1762,7 @@ namespace GalneDor
         /// <param name="_cardData"></param>
         /// <param name="_pos"></param>
         /// <param name="_troopsID"></param>
-        public CombatCardChild SetTroopsList_HandCall(CombatEum.PlayerType _playerType, CardData _cardData, int _pos, int _troopsID)
+        public CombatCardChild SetTroopsList_HandCall(CombatEum.PlayerType _playerType, CardData _cardData, int _pos, int _troopsID = -1)
         {
             Debug.Log(" ******************  设置部队位置  实际执行 ");
             CombatCardChild _cardChildParent = GetCardChild(_playerType, _pos);
@@ -1841,7 +1841,7 @@ namespace GalneDor
             }
             return false;
         }
-        public bool isCanTroops(CombatCardChild _combatCardChild, int _pos, int _troopsID)
+        public bool isCanTroops(CombatCardChild _combatCardChild, int _pos, int _troopsID = -1)
         {
             // 获得被召唤位置
             CombatCardChild _cardItem = GetCardChild(_combatCardChild.playerType, _pos);

@@ -446,7 +446,7 @@ namespace GalneDor
         /// </summary>
         /// <param name="_playerType"></param>
         /// <param name="_value"></param>
-        public void SetHealth(CombatEum.PlayerType _playerType, int _value, HurtAnimType animType)
+        public void SetHealth(CombatEum.PlayerType _playerType, int _value, HurtAnimType animType = HurtAnimType.NULL)
         {
             if (_playerType == CombatEum.PlayerType.self)
             {

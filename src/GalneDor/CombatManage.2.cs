@@ -32,7 +32,7 @@ namespace GalneDor
 
        
 
-        public Panle_SelectCard_Base OpenSelectCard_Alone(IList<string> _idList, System.Action<int, List<SectorItem_Base>> _event)
+        public Panle_SelectCard_Base OpenSelectCard_Alone(IList<string> _idList, System.Action<int, List<SectorItem_Base>> _event = null)
         {
             panle_SelectCard_Alone = Panle_SelectCard_Alone.Init(canvas_UI, null);
             panle_SelectCard_Alone.selectType = SelectType.NULL;
@@ -42,7 +42,7 @@ namespace GalneDor
 
 
         //-----------------------------=== 显示 选择 进攻目标
-        public void SetOperateType(string _ownerUid, int _stageType, int _cost)
+        public void SetOperateType(string _ownerUid, int _stageType, int _cost = 0)
         {
             FightDebug.Log(" ------------------ 当前操作 operateType = " + FightStaticData.operateType);
 
@@ -772,7 +772,7 @@ namespace GalneDor
                                     CardData fightCard = FightStaticData.GetAllFightCard(_cid);
                                     // If the source card is no longer found, the entry is left
                                     // marked done with no targets.
-                                    if (fightCard != null && fightCard.GetEffectTarget_BeforeTarger(effectTargetDatas[i].cardEffect, effectTargetDatas[0].cardList_select, out targetCardList))
+                                    if (fightCard != null && fightCard.GetEffectTarget_BeforeTarger(effectTargetDatas[i].cardEffect, effectTargetDatas[0].cardList_select, ref targetCardList))
                                     {
 
                                         effectTargetDatas[i].isActivate = true;

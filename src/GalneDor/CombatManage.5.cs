@@ -63,7 +63,7 @@ namespace GalneDor
         /// <summary>
         /// 被动加入部队
         /// </summary>
-        public void Send_PassiveJoinArmyHandler(string _cid, int _startPos, int _targetPos, List<String> _armyCids, int _joinType)
+        public void Send_PassiveJoinArmyHandler(string _cid, int _startPos, int _targetPos, List<String> _armyCids, int _joinType = 1)
         {
             FightDebug.Log(" --------------- 被动加入部队  发送 ---------   ");
 
@@ -860,7 +860,7 @@ namespace GalneDor
 
             // The attack highlight is shown on both sides only in the PUTCARD stage and is cleared
             // on both sides otherwise.
-            if (FightStaticData.GameState == (int)GameType.PUTCARD)
+            if (FightStaticData.GameState == (int)GameType.PREPARE)
             {
                 combatDataManage.CardAttackEffUpdate(CombatEum.PlayerType.self, true);
                 combatDataManage.CardAttackEffUpdate(CombatEum.PlayerType.other, true);

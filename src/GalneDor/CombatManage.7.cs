@@ -828,7 +828,7 @@ namespace GalneDor
             combatCardInfo.ShowCardInfo_Trick(_infoType, _pos, _trick, _beginEvent, _closeEvent);
         }
 
-        public void ShowCardInfo_Effect(InfoType _infoType, Transform _tran, Lorlania.CardPropertyEffect _effect, System.Action _beginEvent, System.Action<bool> _closeEvent)
+        public void ShowCardInfo_Effect(InfoType _infoType, Transform _tran, Lorlania.CardPropertyEffect _effect, System.Action _beginEvent = null, System.Action<bool> _closeEvent = null)
         {
             Vector3 _pos = World2UI(canvasUI, _tran.position);
             combatCardInfo.ShowCardInfo_Effect(_infoType, _pos, _effect, _beginEvent, _closeEvent);

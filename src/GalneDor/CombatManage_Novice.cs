@@ -3511,7 +3511,7 @@ namespace GalneDor
                 {
                     _hurt.State = 1;
                     selectCardItem.cardData.fightCard.DeadState = 1;
-                    selectCardItem.cardData.fightCard.Site = ((int)AreaType.Grave).ToString();
+                    selectCardItem.cardData.fightCard.Site = ((int)AreaType.Cemetery).ToString();
                 }
                 else
                 {
@@ -3537,7 +3537,7 @@ namespace GalneDor
                     {
                         _hurt_fs.State = 1;
                         selectCardItem_fs.cardData.fightCard.DeadState = 2;
-                        selectCardItem_fs.cardData.fightCard.Site = ((int)AreaType.Grave).ToString();
+                        selectCardItem_fs.cardData.fightCard.Site = ((int)AreaType.Cemetery).ToString();
                     }
                     else
                     {
@@ -3559,7 +3559,7 @@ namespace GalneDor
                 {
                     _hurt_f.State = 1;
                     combatCardChild.cardData.fightCard.DeadState = 1;
-                    combatCardChild.cardData.fightCard.Site = ((int)AreaType.Grave).ToString();
+                    combatCardChild.cardData.fightCard.Site = ((int)AreaType.Cemetery).ToString();
                     Debug.Log(" -------------  " + combatCardChild.troopsList);
                     if (combatCardChild.troopsList != null && combatCardChild.troopsList.Count > 0)
                     {
@@ -3628,7 +3628,7 @@ namespace GalneDor
                         if (_hurt_t.State == 2)
                         {
                             _cardData.fightCard.DeadState = 2;
-                            _cardData.fightCard.Site = ((int)AreaType.Grave).ToString();
+                            _cardData.fightCard.Site = ((int)AreaType.Cemetery).ToString();
                         }
                         combatCardChild.CardDataUpdate(_cardData);
                         combatDataManage.CardDie(_troops);

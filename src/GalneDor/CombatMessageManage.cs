@@ -70,7 +70,7 @@ namespace GalneDor {
         /// Sends a bodyless reconnection request; the callback receives the reply's State string
         /// and is dropped after one reply.
         /// </summary>
-        public static void SendReconnectionHandler(Action<string> _ballEvent)
+        public static void SendReconnectionHandler(Action<string> _ballEvent = null)
         {
             Debug.Log("  ------ 断线重连入口 重新登录 发送 ");
 

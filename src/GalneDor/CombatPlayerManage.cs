@@ -120,7 +120,7 @@ namespace GalneDor {
             if (mHealth < 0) { 
                 mHealth = 0;
             }
-            if (animType != HurtAnimType.NONE)
+            if (animType != HurtAnimType.NULL)
             {
                 var hurtTip = CombatHurt.Init(transform.parent, this);
                 hurtTip.transform.localEulerAngles = Vector3.up * 180;

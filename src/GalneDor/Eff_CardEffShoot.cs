@@ -93,7 +93,7 @@ namespace GalneDor
             return tempObj;
         }
 
-        public void InitData(Transform _statrTran, Transform _targetTran)
+        public void InitData(Transform _statrTran, Transform _targetTran = null)
         {
             switch (attackEffType)
             {
@@ -289,7 +289,7 @@ namespace GalneDor
         /// 播放离场 亮度 =TRUE   灰度 === FALSE 
         /// </summary>
         /// <param name="_isLight"></param>
-        public void ToHide(bool _isLight)
+        public void ToHide(bool _isLight = true)
         {
             // Hiding runs only once per show; ToShow and the int overload of AnimPlay_Attack
             // re-arm it.

@@ -1802,7 +1802,7 @@ namespace GalneDor
                 // CgCids list. _param[2] is how many leading entries are checked. For example, a
                 // count of 2 matches only the first two ids, and a shorter list returns false.
                 int _count = int.Parse(_param[2]);
-                if (paramType == PonditionType.PONDITION)
+                if (paramType == PonditionType.condition)
                 {
                     _tager = cardEffect.ConditionOwner;
                 }

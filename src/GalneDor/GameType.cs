@@ -9,5 +9,6 @@ public enum GameType{
     PREPARE = 2,//打牌
     FIGHT = 3,//战斗
     OVER = 4,//结算
+    STARTCOST = 1,//回合开始（初始化费用）
 }
 }

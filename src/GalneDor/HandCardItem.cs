@@ -547,7 +547,7 @@ namespace GalneDor
 
         }
 
-        public override void CardDataDestroy(CardData _cardData)
+        public override void CardDataDestroy(CardData _cardData = null)
         {
             // Events are dropped first, so effect activation callbacks no longer reach this card
             // while it is torn down. The hand is laid out again last, after the removal.
@@ -1582,7 +1582,7 @@ namespace GalneDor
         }
 
         //卡牌展示动画
-        public void CardAnim_Show(CardShowAnimData cardShowAnimData, float _waitTime, System.Action _event)
+        public void CardAnim_Show(CardShowAnimData cardShowAnimData, float _waitTime, System.Action _event = null)
         {
             if (_waitTime > 0)
             {

@@ -644,7 +644,7 @@ public class HandCardManage : SectorShow_Base
 		return pos_showList_;
 	}
 		
-		public void HandListAnim(bool _isPopup, bool _anim, Action _event = null)
+		public void HandListAnim(bool _isPopup, bool _anim = true, Action _event = null)
 	{
 		// The other player's list is never animated. It is just snapped to fixed positions.
 		if (this.playerType == CombatEum.PlayerType.other)

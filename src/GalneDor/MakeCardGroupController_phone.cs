@@ -1259,7 +1259,7 @@ public class MakeCardGroupController_phone : AView
     /// index -1 appends; any other index places the new item right after that position in both the
     /// list and the layout.
     /// </summary>
-    public void SetCardToGroup(Card card, int num, bool isFlash, bool haveAni = true, int index = -1)
+    public void SetCardToGroup(Card card, int num, bool isFlash = false, bool haveAni = true, int index = -1)
     {
         GameObject gouo = GameObject.Instantiate(groupCardGo);
         gouo.name = "groupCardItem";

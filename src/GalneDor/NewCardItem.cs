@@ -201,7 +201,7 @@ namespace GalneDor
         public void CardDataUpdate(string iconName)
         {
             cardIconName = iconName;
-            int upLevel = GameStaticData.GetCardBase(cardData.Id, iconName).Cversion;
+            string upLevel = GameStaticData.GetCardBase(cardData.Id, iconName).Cversion;
             img_icon.sprite = CardDataTool.GetCardIcon<Sprite>(upLevel, iconName, 0);
         }
 

@@ -50,6 +50,14 @@ namespace GalneDor
 
         //新手引导ID
         public static int noviceLevel = 0;
+        /// <summary>
+        /// 新手关卡（noviceLevel）：2 领取卡组，5 打AI
+        /// </summary>
+        public enum NoviceLevelTyep
+        {
+            CardGroup = 2,
+            FightAI = 5,
+        }
         //表id
         public static int noviceID = 0;
         //玩家的触发战斗类型

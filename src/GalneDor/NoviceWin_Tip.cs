@@ -89,7 +89,7 @@ namespace GalneDor
             tran_text_info.localPosition = newpos;
         }
 
-        public void PlayAnim(bool _isShow, Action _event = null)
+        public void PlayAnim(bool _isShow = true, Action _event = null)
         {
             // Showing slides the back image from x 210 to 240 and fades to 1; hiding reverses
             // both. Each move starts from wherever the image currently is.

@@ -79,7 +79,7 @@ namespace GalneDor
             base.OnDestroy();
         }
 
-        public void SetEvent(System.Action _event_cancel, System.Action _event_troops)
+        public void SetEvent(System.Action _event_cancel, System.Action _event_troops = null)
         {
             event_cancel = _event_cancel;
             event_troops = _event_troops;

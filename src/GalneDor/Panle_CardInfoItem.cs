@@ -66,7 +66,7 @@ namespace GalneDor
             event_des = _event_des;
         }
 
-        public void SetCardData(CardData _data, Action<Panle_CardInfoItem> _selsctEvent)
+        public void SetCardData(CardData _data, Action<Panle_CardInfoItem> _selsctEvent = null)
         {
             cardData = _data;
             selsctEvent = _selsctEvent;

@@ -47,7 +47,7 @@ namespace GalneDor
             //头像显示 状态
             FightDebug.Log(" --- 头像显示 状态 *** " + _cardStatus.ToString());
             string _icon = FightStaticData.GetAllFightCard(_cardStatus.Cid).cardBase.Icon;
-            int _cversion = GameStaticData.GetCardIconCversion(_icon);
+            string _cversion = GameStaticData.GetCardIconCversion(_icon);
             Sprite _sprite = CardDataTool.GetCardIcon<Sprite>(_cversion, _icon, 1);
             if(_sprite != null)
             {

@@ -171,7 +171,7 @@ namespace GalneDor
             {
                 colorTween = DOTween.Sequence();
 
-                colorTween.Append(DOTween.To(value => (canvasGroup.alpha = value), currNum, _toAlpha, colorAnimTime));
+                colorTween.Append(DOTween.To(value => canvasGroup.alpha = value, currNum, _toAlpha, colorAnimTime));
 
                 colorTween.onComplete = () =>
                 {

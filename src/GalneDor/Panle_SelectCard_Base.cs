@@ -201,12 +201,12 @@ namespace GalneDor
         /// </summary>
         /// <param name="_toAlpha"></param>     目标透明
         /// <param name="_event"></param>       回调函数
-        public void WinAnim(float _toAlpha, Action _event)
+        public void WinAnim(float _toAlpha = 1f, Action _event = null)
         {
             WinAnim(_toAlpha, colorAnimTime, _event);
         }
 
-        public void WinAnim(float _toAlpha, float _time, Action _event)
+        public void WinAnim(float _toAlpha, float _time, Action _event = null)
         {
             // The previous fade is killed first so two sequences can't write the alpha at once. A
             // killed sequence never runs its onComplete, so that callback is dropped.
@@ -531,7 +531,7 @@ namespace GalneDor
             WinAnim(1f, null);
         }
 
-        public void SetSelectNum(int _max)
+        public void SetSelectNum(int _max = 0)
         {
             if (text_titleR != null)
             {

@@ -519,7 +519,7 @@ namespace GalneDor
         /// </summary>
         /// <param name="_toAlpha"></param>
         /// <param name="_event"></param>
-        public void WinAnim(float _toAlpha, Action _event)
+        public void WinAnim(float _toAlpha, Action _event = null)
         {
             // Killing the running sequence stops its onComplete, so the callback of an interrupted
             // fade, such as Destroy, never runs.
@@ -620,7 +620,7 @@ namespace GalneDor
             {
                 // TechType.L sends the same lucky-money request as the cancel button, not an
                 // upgrade request.
-                if (currTechType == TechType.L)
+                if (currTechType == TechType.LUCK)
                 {
                     //幸运金
                     ASingleton<FightNetController>.Ins.SendMessage<Message>(ServiceEnum.GetLuckyMoneyHandler, null);

@@ -262,7 +262,7 @@ namespace GalneDor
             }
         }
 
-        public void WinAnim(float _toAlpha, System.Action _event)
+        public void WinAnim(float _toAlpha, System.Action _event = null)
         {
             if (colorTween != null)
             {

@@ -12,5 +12,6 @@ public enum ParamType{
     custom,//自定义路径
     attribution,//属性类型
     state,//状态
+    random,//随机
 }
 }

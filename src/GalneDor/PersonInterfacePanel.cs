@@ -175,7 +175,7 @@ namespace GalneDor
             {
                 // One Card per backpack entry, looked up by Cid, so duplicate Cids give duplicate
                 // entries in the list.
-                Card card = GameStaticData.GetCardBase(_backpackResponse.Bps[i].Cid);
+                Card card = GameStaticData.GetCardBase(int.Parse(_backpackResponse.Bps[i].Cid));
                 bookCards.Add(card);
             }
 

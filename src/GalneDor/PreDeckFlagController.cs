@@ -35,7 +35,7 @@ namespace GalneDor
         /// ac1 runs on the buy button click and ac2 on the flag button click; each call adds
         /// further listeners, so binding twice fires both actions twice.
         /// </summary>
-        public void BindButtonAndAction(System.Action ac1, System.Action ac2)
+        public void BindButtonAndAction(System.Action ac1, System.Action ac2 = null)
         {
             AddPointerAndExitEvent(lowButton, FlagButton, FlagBlackShow, ac1, ac2);
         }

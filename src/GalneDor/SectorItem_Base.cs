@@ -435,7 +435,7 @@ namespace GalneDor
         /// <summary>
         /// 卡牌 - 销毁处理
         /// </summary>
-        public virtual void CardDataDestroy(CardData _cardData)
+        public virtual void CardDataDestroy(CardData _cardData = null)
         {
             FightDebug.Log(" -----------  销毁卡牌对象 ");
             effActivateUserEvent = null;
@@ -1203,7 +1203,7 @@ namespace GalneDor
             // The pop-up number sits at the attack text's x with y fixed at 2.
             _pos.y = 2;
 
-            if (animType == HurtAnimType.NONE)
+            if (animType == HurtAnimType.NULL)
             {
                 mAttack += _value;
                 InsNumEff(tran_text_atk, _value);
@@ -1272,7 +1272,7 @@ namespace GalneDor
         /// </summary>
         /// <param name="_value"></param>
         /// <param name="animType"></param>
-        public void SetHealth(int _value, HurtAnimType animType, int _posType, bool _isAync = true)
+        public void SetHealth(int _value, HurtAnimType animType, int _posType = 0, bool _isAync = true)
         {
             Vector3 _pos = new Vector3();
             // Position type 0 puts the pop-up at the card centre, 12 units up. Any other value
@@ -1288,7 +1288,7 @@ namespace GalneDor
                 _pos.y = 2;
             }
 
-            if (animType == HurtAnimType.NONE)
+            if (animType == HurtAnimType.NULL)
             {
                 mHealth += _value;
                 InsNumEff(tran_text_hp, _value);

@@ -15,5 +15,7 @@ public  enum SelectType {
     FightDebugTiredFromFight,
     FightDebugCorrectionValue,
     MultiArea,
+    Chu,//出牌
+    Attck,//攻击
 }
 }

@@ -60,7 +60,7 @@ namespace GalneDor
 
         #region ==== 设置界面数据 ====
 
-        public void SetData(CardPropertyEffect _cardPropertyEffect, Action<CardPropertyEffect> _onCleckEvent)
+        public void SetData(CardPropertyEffect _cardPropertyEffect, Action<CardPropertyEffect> _onCleckEvent = null)
         {
             onCleckEvent = _onCleckEvent;
             cardPropertyEffect = _cardPropertyEffect;

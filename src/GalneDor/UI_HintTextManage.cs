@@ -10,7 +10,7 @@ namespace GalneDor
         /// <summary>
         /// Only one hint shows at a time; a new call destroys the current one first.
         /// </summary>
-        public static void SetHint(Transform _parent,string _str,float _time)
+        public static void SetHint(Transform _parent,string _str,float _time = 2f)
         {
             if (hintText_old != null)
             {

@@ -2,10 +2,12 @@ namespace GalneDor
 {
     /// <summary>
     /// Values equal AreaType's (Troops 6, Helmet 9 through Mount 14), so casts between the two keep
-    /// meaning. There is no 0 member, so default(UnitType) is unnamed.
+    /// meaning. CARD 0 and HERO 1 are the board sites that hold a card of their own.
     /// </summary>
     public enum UnitType
     {
+        CARD = 0,//卡牌
+        HERO = 1,//英雄
         /// <summary>
         /// 军队 此单位不能放入其他单位
         /// </summary>

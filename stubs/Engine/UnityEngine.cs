@@ -908,7 +908,7 @@ namespace UnityEngine
             }
         }
 
-        public static void Frame()
+        static void Frame()
         {
             Time.Advance();
             Starts();
@@ -918,7 +918,11 @@ namespace UnityEngine
             Invokes();
             Laters();
             Coroutines(false);
-            foreach (AsyncOperation op in operations.ToArray()) if (op.Tick()) operations.Remove(op);
+            foreach (AsyncOperation op in operations.ToArray())
+            {
+                try { if (op.Tick()) operations.Remove(op); }
+                catch (Exception e) { operations.Remove(op); Lifecycle.Report(e, null); }
+            }
             Starts();
             Message("LateUpdate");
             Coroutines(true);
@@ -940,6 +944,7 @@ namespace UnityEngine
             if (quitting) return;
             quitting = true;
             foreach (MonoBehaviour b in behaviours.ToArray()) if (!b.destroyed) Lifecycle.Send(b, "OnApplicationQuit");
+            Application.Quit();
         }
 
         public static void Run(System.IO.TextReader input, System.IO.TextWriter output)

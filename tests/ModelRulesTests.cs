@@ -1,0 +1,61 @@
+using BrinoVex;
+using GalneDor;
+using Lorlania;
+using SQLite;
+using Xunit;
+
+public class ModelRulesTests
+{
+    static void Tables()
+    {
+        var db = new SQLiteConnection(":memory:");
+        db.Execute("CREATE TABLE word (Id INTEGER, WordCN TEXT, WordEN TEXT)");
+        db.Execute("CREATE TABLE picture (Id INTEGER, PicCN TEXT, PicEN TEXT)");
+        db.Execute("INSERT INTO word VALUES (?, ?, ?)", WordID.WORD_40015, "取消", "Cancel");
+        db.Execute("INSERT INTO picture VALUES (?, ?, ?)", 2, "logo_cn", "logo_en");
+        GameStaticData.db = db;
+        GameStaticData.language = LanguageENUM.CH;
+    }
+
+    [Fact]
+    public void LevelFromExperienceWrapsEachRoundAndCountsExpInsideTheLevel()
+    {
+        GameStaticData.ClearStaticDate();
+        int sum = 0;
+        for (int lv = 1; lv <= 3; lv++)
+        {
+            sum += lv * 100;
+            var row = new LevelExpConfig();
+            row.SetConfigData(new LevelExpReward { Id = 10 + lv, Level = lv, Exp = lv * 100, SumExp = sum });
+            GameStaticData.levelExpConfigDic.Add(row.id, row);
+        }
+        GameStaticData.CareerLevelAllExp = sum;
+        Assert.Equal(2, UserInfoModel.Instance.GetLevelByExp(250, out int inLevel).level);
+        Assert.Equal(150, inLevel);
+        Assert.Equal(1, UserInfoModel.Instance.GetLevelByExp(650, out inLevel).level);
+        Assert.Equal(50, inLevel);
+        Assert.Equal(600, UserInfoModel.GetLevelData(3).sumExp);
+    }
+
+    [Fact]
+    public void WordsAndPicturesFollowTheLanguageAndMissingIdsReadEmpty()
+    {
+        Tables();
+        Assert.Equal("取消", GameStaticData.GetWordValue(WordID.WORD_40015));
+        Assert.Equal("logo_cn", GameStaticData.GetPicValue(2));
+        GameStaticData.language = LanguageENUM.EN;
+        Assert.Equal("Cancel", GameStaticData.GetWordValue(WordID.WORD_40015));
+        Assert.Equal("logo_en", GameStaticData.GetPicValue(2));
+        Assert.Equal("", GameStaticData.GetWordValue(1));
+        GameStaticData.language = LanguageENUM.CH;
+    }
+
+    [Fact]
+    public void DeckShareCodeReadsBackTheSameText()
+    {
+        string deck = "{\"name\":\"卡组 1\",\"cards\":[1,2,3]}";
+        string code = PublicGizpUtils.Instance.GZipCompressString(deck);
+        Assert.NotEqual(deck, code);
+        Assert.Equal(deck, PublicGizpUtils.Instance.GetStringByString(code));
+    }
+}
