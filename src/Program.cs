@@ -1,7 +1,28 @@
-// The start: Unity's first scene held what this creates.
+using System;
+using BrinoVex;
+using GalneDor;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Zero;
+
+/// <summary>
+/// The start: builds what Unity's first scene held (the UI root with its camera, canvas and layers,
+/// the event system with its audio listener, ApplicationQuit and the launcher) and runs the player loop
+/// on the commands typed on standard input.
+/// </summary>
 public static class Program
 {
     public static void Main(string[] args)
     {
+        Boot();
+        PlayerLoop.Run(Console.In, Console.Out);
+    }
+
+    public static void Boot()
+    {
+        AView.CreatElementWithGameObject<ILContent>(UnityEngine.Object.Instantiate(ResMgr.Ins.Load<GameObject>("root_assets.ab", "ILContent.prefab")));
+        GameObject eventSystem = new GameObject("EventSystem", typeof(EventSystem), typeof(AudioListener), typeof(PreloadUI));
+        new GameObject("ApplicationQuit", typeof(ApplicationQuit));
+        new GameObject("ProjectMain", typeof(ProjectMain));
     }
 }

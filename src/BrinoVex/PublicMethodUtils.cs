@@ -31,9 +31,9 @@ namespace BrinoVex
         /// <param name="leftFun">一个按钮时为中间按钮的方法，两个按钮时为左按钮（取消）的方法</param>
         /// <param name="rightFun">右按钮（确定）的方法</param>
         /// <param name="title">标题，空则不显示</param>
-        /// <param name="tipType">1:报错 2:警告 3:询问 4:通知</param>
+        /// <param name="colliderType">提示类型 1:报错 2:警告 3:询问 4:通知</param>
         /// <param name="isBgClick">点击背景是否关闭</param>
-        public void SetPopupWindows(int butNum, string content, Action leftFun = null, Action rightFun = null, string title = "", int tipType = 4, bool isBgClick = false)
+        public void SetPopupWindows(int butNum, string content, Action leftFun = null, Action rightFun = null, string title = "", int colliderType = 4, bool isBgClick = false)
         {
             if (popupController == null)
             {
@@ -52,7 +52,7 @@ namespace BrinoVex
                 popupController.leftButFun = null;
                 popupController.reightButFun = null;
             }
-            popupController.SetTipType(tipType);
+            popupController.SetTipType(colliderType);
             popupController.SetBgButtonCanClick(isBgClick);
             popupController.transform.SetAsLastSibling();
             popupController.SetContent(content, title);

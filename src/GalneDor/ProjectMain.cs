@@ -1,0 +1,47 @@
+using BrinoVex;
+using UnityEngine;
+using Zero;
+
+namespace GalneDor
+{
+    /// <summary>
+    /// The launcher of the first scene: brings up the framework services, loads the configuration,
+    /// connects the main server and opens the login screen. A log-out runs Go again.
+    /// </summary>
+    public class ProjectMain : MonoBehaviour
+    {
+        public static ProjectMain ins;
+
+        void Awake()
+        {
+            ins = this;
+        }
+
+        void Start()
+        {
+            Go();
+        }
+
+        public void Go()
+        {
+            Loom.Initialize();
+            ILBridge bridge = ILBridge.Ins;
+            if (!ViewAutoRegister.IsRegistered)
+            {
+                ViewAutoRegister.Register();
+                AudioDeviceData.Init();
+            }
+            GameStaticData.configvo = ConfigMgr.Ins.LoadJsonConfig<TestConfigVO>("GameConfig/GameConfig.json");
+            MainNetController.Ins.OnInit(GameStaticData.configvo.Ip_Core, GameStaticData.configvo.Port_Core);
+            if (LoginRegisterPanelControler.Instance == null)
+            {
+                GameObject prefab = ResMgr.Ins.Load<GameObject>("ui_prefab/login.ab", GameStaticData.configvo.isPhoneShow ? "LoginRegisterPanel_phone.prefab" : "LoginRegisterPanel.prefab");
+                AView.CreatElementWithGameObject<LoginRegisterPanelControler>(Instantiate(prefab));
+            }
+            else
+            {
+                LoginRegisterPanelControler.Instance.IsShow = true;
+            }
+        }
+    }
+}
