@@ -225,7 +225,6 @@ public class HASocket
             if (thread != null)
             {
                 Debug.Log(" ----------  thread = ");
-                thread.Abort();
                 thread = null;
             }
             socket = (Socket)ar.AsyncState;
@@ -370,7 +369,8 @@ public class HASocket
     /// </summary>
     public void Receive()
     {
-        while (true)
+        Thread self = Thread.CurrentThread;
+        while (thread == self)
         {
             Thread.Sleep(2);
             if (socket != null)
@@ -465,10 +465,6 @@ public class HASocket
             //由程序或应用程序代码中的用户显示释放或隐式释放。执行必须关闭的应用程序定义的任务，如释放非托管资源、执行其他清理操作或释放引用，以避免阻止垃圾回收
             socket.Dispose();
             IsConnectionSuccessful = false;
-            if (thread != null)
-            {
-                thread.Abort();
-            }
             thread = null;
             socket = null;
             Debug.Log("socket close");

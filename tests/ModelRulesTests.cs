@@ -2,6 +2,8 @@ using BrinoVex;
 using GalneDor;
 using Lorlania;
 using SQLite;
+using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 
 public class ModelRulesTests
@@ -48,6 +50,22 @@ public class ModelRulesTests
         Assert.Equal("logo_en", GameStaticData.GetPicValue(2));
         Assert.Equal("", GameStaticData.GetWordValue(1));
         GameStaticData.language = LanguageENUM.CH;
+    }
+
+    [Fact]
+    public void TwoButtonPopupShowsLeftAndRightAndRightRunsTheConfirm()
+    {
+        Tables();
+        if (UIPanelMgr.Ins == null) AView.CreatElementWithGameObject<UIPanelMgr>(new GameObject("UIPanel"));
+        bool ok = false, cancel = false;
+        PublicMethodUtils.Instance.SetPopupWindows(2, "sure?", () => cancel = true, () => ok = true, "title", 3);
+        var popup = PublicMethodUtils.Instance.popupController;
+        Assert.False(popup.FindChild("MiddleBut").activeSelf);
+        Assert.Equal("取消", EventSystem.TextOf(popup.FindChild("LeftBut/leftTxt")));
+        Assert.Equal("sure?", EventSystem.TextOf(popup.FindChild("ContentTxt")));
+        EventSystem.Click(popup.FindChild("ReightBut"));
+        Assert.True(ok);
+        Assert.False(cancel);
     }
 
     [Fact]

@@ -16,7 +16,7 @@ namespace BrinoVex
         public LoginResponse loginRes;
 
         public string uid;
-        public string userName;
+        public string userName = "";
         public string loginName;
         public string nickname;
         public string headPicture;

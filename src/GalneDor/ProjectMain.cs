@@ -6,7 +6,7 @@ namespace GalneDor
 {
     /// <summary>
     /// The launcher of the first scene: brings up the framework services, loads the configuration,
-    /// connects the main server and opens the login screen. A log-out runs Go again.
+    /// connects the main server and opens the login screen over the hall's moving background. A log-out runs Go again.
     /// </summary>
     public class ProjectMain : MonoBehaviour
     {
@@ -33,6 +33,11 @@ namespace GalneDor
             }
             GameStaticData.configvo = ConfigMgr.Ins.LoadJsonConfig<TestConfigVO>("GameConfig/GameConfig.json");
             MainNetController.Ins.OnInit(GameStaticData.configvo.Ip_Core, GameStaticData.configvo.Port_Core);
+            if (MainBackPanelController.Instance == null)
+            {
+                GameObject back = ResMgr.Ins.Load<GameObject>("ui_prefab/login.ab", "MainBackPanel.prefab");
+                AView.CreatElementWithGameObject<MainBackPanelController>(Instantiate(back, UIPanelMgr.Ins.transform));
+            }
             if (LoginRegisterPanelControler.Instance == null)
             {
                 GameObject prefab = ResMgr.Ins.Load<GameObject>("ui_prefab/login.ab", GameStaticData.configvo.isPhoneShow ? "LoginRegisterPanel_phone.prefab" : "LoginRegisterPanel.prefab");

@@ -15,7 +15,15 @@ namespace UnityEngine.UI
             set { m_Color = value; }
         }
 
-        public virtual Material material { get; set; }
+        private Material m_Material;
+        private static Material s_DefaultMaterial;
+
+        // Unity gives the shared default UI material while none is set.
+        public virtual Material material
+        {
+            get { return m_Material != null ? m_Material : s_DefaultMaterial ?? (s_DefaultMaterial = new Material(Shader.Find("UI/Default"))); }
+            set { m_Material = value; }
+        }
         public bool raycastTarget { get; set; } = true;
         public RectTransform rectTransform => GetComponent<RectTransform>();
 

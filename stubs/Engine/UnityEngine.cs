@@ -1073,6 +1073,7 @@ namespace UnityEngine
         {
             if (ReferenceEquals(original, null) || original.destroyed) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject src = original as GameObject ?? (original as Component)?.gameObject;
+            if (original is Material mat) return new Material(mat) { name = original.name + "(Clone)" };
             if (src == null)
             {
                 Object o = (Object)Activator.CreateInstance(original.GetType(), true);
