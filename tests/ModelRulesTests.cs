@@ -6,8 +6,24 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
 
-public class ModelRulesTests
+public class ModelRulesTests : System.IDisposable
 {
+    readonly System.Collections.Generic.Dictionary<int, LevelExpConfig> levels = new(GameStaticData.levelExpConfigDic);
+    readonly int allExp = GameStaticData.CareerLevelAllExp;
+
+    // Leaves the shared statics as a booted game had them.
+    public void Dispose()
+    {
+        GameStaticData.db = null;
+        GameStaticData.levelExpConfigDic.Clear();
+        foreach (var kv in levels) GameStaticData.levelExpConfigDic.Add(kv.Key, kv.Value);
+        GameStaticData.CareerLevelAllExp = allExp;
+        GameStaticData.language = LanguageENUM.CH;
+        PublicMethodUtils.Instance.popupController?.SetActive(false);
+        PublicMethodUtils.Instance.popupController = null;
+        SingletonController<PopupWindowsController>.Instance = null;
+    }
+
     static void Tables()
     {
         var db = new SQLiteConnection(":memory:");
@@ -22,7 +38,7 @@ public class ModelRulesTests
     [Fact]
     public void LevelFromExperienceWrapsEachRoundAndCountsExpInsideTheLevel()
     {
-        GameStaticData.ClearStaticDate();
+        GameStaticData.levelExpConfigDic.Clear();
         int sum = 0;
         for (int lv = 1; lv <= 3; lv++)
         {
@@ -49,7 +65,6 @@ public class ModelRulesTests
         Assert.Equal("Cancel", GameStaticData.GetWordValue(WordID.WORD_40015));
         Assert.Equal("logo_en", GameStaticData.GetPicValue(2));
         Assert.Equal("", GameStaticData.GetWordValue(1));
-        GameStaticData.language = LanguageENUM.CH;
     }
 
     [Fact]

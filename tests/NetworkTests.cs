@@ -32,8 +32,8 @@ public class NetworkTests
                 byte[] head = Read(stream, 4);
                 Array.Reverse(head);
                 Message request = Message.Parser.ParseFrom(Read(stream, BitConverter.ToInt32(head, 0)));
-                asked = request.ServiceName;
-                var body = new MessageResponse { State = "1", MessageBody = new LoginResponse { Uid = "10001" }.ToByteString() };
+                asked = request.ServiceName + " " + UserCompleteGuideRequest.Parser.ParseFrom(request.MessageBody).GuideId;
+                var body = new MessageResponse { State = "1", Msg = "done" };
                 byte[] reply = new Message { ServiceName = request.ServiceName, MessageBody = body.ToByteString() }.ToByteArray();
                 head = BitConverter.GetBytes(reply.Length);
                 Array.Reverse(head);
@@ -45,9 +45,10 @@ public class NetworkTests
         server.Start();
 
         MessageResponse got = null;
-        MainNetController.Ins.AddMessage(ServiceEnum.LoginHandler, r => got = r);
+        // A handler that no screen listens to: the program's own listeners don't run before this one.
+        MainNetController.Ins.AddMessage(ServiceEnum.UserCompleteGuideHandler, r => got = r);
         MainNetController.Ins.OnInit("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
-        MainNetController.Ins.SendMessage(ServiceEnum.LoginHandler, new LoginRequest { UserName = "player" });
+        MainNetController.Ins.SendMessage(ServiceEnum.UserCompleteGuideHandler, new UserCompleteGuideRequest { GuideId = 3 });
         for (int i = 0; i < 300 && got == null; i++)
         {
             PlayerLoop.RunFrames(1);
@@ -57,8 +58,7 @@ public class NetworkTests
         MainNetController.Ins.ExitLogin();
         listener.Stop();
 
-        Assert.Equal("LoginHandler", asked);
-        Assert.Equal("1", got.State);
-        Assert.Equal("10001", LoginResponse.Parser.ParseFrom(got.MessageBody).Uid);
+        Assert.Equal("UserCompleteGuideHandler 3", asked);
+        Assert.Equal("done", got.Msg);
     }
 }

@@ -1,0 +1,61 @@
+extern alias server;
+using System.Threading;
+using GalneDor;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+// The program as its start builds it, against the server stand-in with its shipped replies, both in this
+// process. Clicks and typing go through the same stand-in members as the typed commands.
+static class GameSession
+{
+    static bool booted;
+    public const string Login = "LoginRegisterPanel_phone(Clone)/logandregPanel/loginPanel/";
+
+    public static void Boot()
+    {
+        if (booted) return;
+        booted = true;
+        new Thread(() => server::Program.Main(new string[0])) { IsBackground = true }.Start();
+        Thread.Sleep(500);
+        Program.Boot();
+        Wait(0.2f);
+    }
+
+    // Frames at the speed of real time, so that replies from the socket threads arrive.
+    public static void Wait(float seconds)
+    {
+        for (int i = 0; i < seconds * 30; i++)
+        {
+            PlayerLoop.RunFrames(1);
+            Thread.Sleep(33);
+        }
+    }
+
+    public static void Click(string path)
+    {
+        EventSystem.Click(GameObject.Find(path));
+        Wait(0.5f);
+    }
+
+    public static void Type(string path, string text)
+    {
+        EventSystem.Type(GameObject.Find(path), text);
+    }
+
+    // Logged in, at the main hall, on the main server's connection.
+    public static void Hall()
+    {
+        Boot();
+        if (MainHallPanelController.Instance == null)
+        {
+            Type(Login + "AccountLogin/IDInput", "tester");
+            Type(Login + "AccountLogin/PWInput", "secret");
+            Click(Login + "enterBtn");
+            Wait(2f);
+        }
+        if (MainNetController.Ins.port != GameStaticData.configvo.Port_Core)
+        {
+            MainNetController.Ins.OnInit();
+        }
+    }
+}
