@@ -49,7 +49,7 @@ public class AchievementView : AView
     }
 
     /// <summary>
-    /// Asks the server for the achievement progress and shows the rows with what is known now
+    /// Asks the server for the task list, which carries the achievement progress, and shows the rows with what is known now
     /// (the task list's details); the answer refreshes them.
     /// </summary>
     public void SendMessageOfAchievement()
@@ -57,7 +57,7 @@ public class AchievementView : AView
         if (!isAddMessage)
         {
             isAddMessage = true;
-            MainNetController.Ins.AddMessage("GetAchievementHandler", (_msg) =>
+            MainNetController.Ins.AddMessage("GetTaskListHandler", (_msg) =>
             {
                 if (_msg.State != "1")
                 {
@@ -79,7 +79,7 @@ public class AchievementView : AView
         }
         SetItems();
         Message msg = new Message();
-        MainNetController.Ins.SendMessage("GetAchievementHandler", msg, msg.ToByteArray(), UserInfoModel.Instance.uid, UserInfoModel.Instance.userName);
+        MainNetController.Ins.SendMessage("GetTaskListHandler", msg, msg.ToByteArray(), UserInfoModel.Instance.uid, UserInfoModel.Instance.userName);
     }
 
     private void SetDetails(GetTaskList list)
