@@ -10,6 +10,8 @@ static class GameSession
 {
     static bool booted;
     public const string Login = "LoginRegisterPanel_phone(Clone)/logandregPanel/loginPanel/";
+    // What the first login saw when it clicked enter with the account field still empty.
+    public static bool PopupOnEmptyAccount;
 
     public static void Boot()
     {
@@ -46,8 +48,14 @@ static class GameSession
     public static void Hall()
     {
         Boot();
-        if (MainHallPanelController.Instance == null)
+        if (LoginRegisterPanelControler.Instance.IsShow)
         {
+            if (MainHallPanelController.Instance == null)
+            {
+                Click(Login + "enterBtn");
+                PopupOnEmptyAccount = PopupWindowsController.Instance != null && PopupWindowsController.Instance.IsShow;
+                if (PopupOnEmptyAccount) EventSystem.Click(PopupWindowsController.Instance.FindChild("MiddleBut"));
+            }
             Type(Login + "AccountLogin/IDInput", "tester");
             Type(Login + "AccountLogin/PWInput", "secret");
             Click(Login + "enterBtn");

@@ -7,12 +7,9 @@ public class StartTests
     [Fact]
     public void EmptyAccountGivesItsPopupAndALoginOpensTheMainHall()
     {
-        GameSession.Boot();
-        Assert.True(LoginRegisterPanelControler.Instance.IsShow);
-        GameSession.Click(GameSession.Login + "enterBtn");
-        Assert.True(PopupWindowsController.Instance.IsShow);
-
         GameSession.Hall();
+
+        Assert.True(GameSession.PopupOnEmptyAccount);
 
         Assert.Equal("10001", UserInfoModel.Instance.uid);
         Assert.True(MainHallPanelController.Instance.IsShow);

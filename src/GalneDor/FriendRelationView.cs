@@ -64,8 +64,9 @@ namespace GalneDor
             // The static Instance always points at the most recently enabled panel, so other code
             // reaches whichever copy is live.
             Instance = this;
-            // Element lookup and listener wiring run on every enable, so each enable adds another
-            // listener to every button.
+            // Element lookup and listener wiring run on the first enable only: a later enable
+            // would make a second info and chat view and add a second set of listeners.
+            if (infoView != null) return;
             FindElement();
             ElementInit();
         }

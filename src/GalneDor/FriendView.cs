@@ -62,13 +62,14 @@ namespace GalneDor {
         public Text offlineListTxt;
         private Coroutine c;
         /// <summary>
-        /// Every enable loads a fresh copy of the panel prefab and registers the server handlers
-        /// again.
+        /// The first enable loads the panel prefab and registers the server handlers; the hall
+        /// hides and shows the panel again, which keeps its sub-views and listeners.
         /// </summary>
         protected override void OnEnable()
         {
             base.OnEnable();
             Instance = this;
+            if (relationView != null) return;
             LoadResources();
             FindElement();
             ElementInit();

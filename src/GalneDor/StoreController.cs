@@ -1072,6 +1072,7 @@ namespace GalneDor
                     };
                 }
             }
+            nowPanel = to;
         }
 
         public void BackToStoreMainPanel(bool haveAc)

@@ -1,0 +1,120 @@
+using GalneDor;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+// Cards and decks from the hall's middle buttons, on the shipped replies and static data (two cards, one deck).
+public class CardsTests
+{
+    const string Middle = "MainHallPanel_New(Clone)/middlePanel/";
+    const string Back = "MainHallPanel_New(Clone)/topPanel_phone/backBtn";
+    const string Tile = "NewCollectionCardsPanel_phone(Clone)/cardScroll/Viewport/Content/NewColCardParent(Clone)/";
+
+    static string Text(string path) => EventSystem.TextOf(GameObject.Find(path));
+
+    [Fact]
+    public void CollectionShowsEachOwnedCardWithItsCount()
+    {
+        GameSession.Hall();
+        GameSession.Click(Middle + "rightPanel/buttonGo/button01/button");
+        GameSession.Wait(1f);
+        Assert.True(NewCollectionCardsPanelController.Instance.IsShow);
+        Assert.Equal("3", Text("NewCollectionCardsPanel_phone(Clone)/cardNumTxt"));
+        Assert.Equal(GameStaticData.GetCardPropLangName(101), Text(Tile + "NewCardItem/tran_CardData/tran_CardUI/tran_text_name"));
+        Assert.Equal("2", Text(Tile + "Image/cardsNum"));
+        GameSession.Click(Back);
+        GameSession.Wait(0.5f);
+        Assert.False(NewCollectionCardsPanelController.Instance.IsShow);
+    }
+
+    [Fact]
+    public void ACollectionTileOpensTheCardsDetails()
+    {
+        GameSession.Hall();
+        GameSession.Click(Middle + "rightPanel/buttonGo/button01/button");
+        GameSession.Wait(1f);
+        GameSession.Click(Tile + "NewCardItem/tran_CardData/tran_img_coin");
+        Assert.True(NewCardDetailsPanelController.Instance.IsShow);
+        Assert.Equal(GameStaticData.GetCardPropLangName(101), Text("CardDetailsPanel(Clone)/NewCardItem/tran_CardData/tran_CardUI/tran_text_name"));
+        Assert.Equal("3", Text("CardDetailsPanel(Clone)/rightBg/Scroll View/Viewport/Content/detailbg/numlimitbg/limitnum"));
+        GameSession.Click("CardDetailsPanel(Clone)/closeBtn");
+        GameSession.Click(Back);
+        GameSession.Wait(0.5f);
+        Assert.False(NewCardDetailsPanelController.Instance.IsShow);
+    }
+
+    [Fact]
+    public void DeckListShowsTheDecksAndDeletesTheSelectedOneOnConfirm()
+    {
+        GameSession.Hall();
+        GameSession.Click(Middle + "rightPanel/buttonGo/button02/button");
+        GameSession.Wait(1f);
+        const string Panel = "CardGroupManagePanel(Clone)/", Cell = Panel + "chooseScroll/Viewport/Content/groupdetails(Clone)";
+        Assert.Contains("First deck", Text(Cell + "/groupName"));
+        GameSession.Click(Cell + "/clickHead");
+        GameSession.Click(Panel + "rightPanel/clickBg/delBtn");
+        GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
+        Assert.Null(GameObject.Find(Cell));
+        GameSession.Click(Back);
+        GameSession.Wait(0.5f);
+        Assert.False(MainHallPanelController.Instance.groupManageController.IsShow);
+    }
+
+    [Fact]
+    public void WorldLoreShowsItsEntriesAndTheKeywordGlossary()
+    {
+        GameSession.Hall();
+        // The hall has no button for it in this version: this is the call the old collection half's button made.
+        MainHallPanelController.Instance.OpenWorldView();
+        MainHallPanelController.Instance.WorldViewAni();
+        GameSession.Wait(1f);
+        const string World = "worldoutlookPanel_phone(Clone)/";
+        Assert.Equal("王国的步兵。", Text(World + "WOContent/Scroll View/Viewport/Content/worldoutline_content(Clone)/Content"));
+        GameSession.Click(World + "SortPanel/Keyword");
+        GameSession.Wait(0.5f);
+        Assert.Equal("入场当回合即可攻击。", Text(World + "KeyContent/Viewport/Content/TypeOne(Clone)/Content"));
+        GameSession.Click(Back);
+        GameSession.Wait(0.5f);
+        Assert.False(WorldOutlineTotalController.Self.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void NewDeckFromTheDeckListOpensTheEditorOnTheOwnedCards()
+    {
+        GameSession.Hall();
+        GameSession.Click(Middle + "rightPanel/buttonGo/button02/button");
+        GameSession.Wait(1f);
+        GameSession.Click("CardGroupManagePanel(Clone)/rightPanel/noclickBg/addNewBtn");
+        GameSession.Wait(1f);
+        const string Editor = "MakeCardGroupPanelNew_phone(Clone)/";
+        Assert.True(MainHallPanelController.Instance.makeCardController_Phone.IsShow);
+        Assert.Equal("2/3", Text(Editor + "topColCards/cardContent/Viewport/Content/2_101/numBg/Text"));
+        Assert.Equal("NewCardGroup1", Text(Editor + "btnsImgGo/clicktech/changeNameBtn/groupName"));
+        GameSession.Click(Back);
+        GameSession.Click(Back);
+        GameSession.Wait(0.5f);
+        Assert.False(MainHallPanelController.Instance.makeCardController_Phone.IsShow);
+        Assert.False(MainHallPanelController.Instance.groupManageController.IsShow);
+    }
+
+    [Fact]
+    public void CollectionModeLeftOneOpensTheItemBagAndAnItemsDetails()
+    {
+        GameSession.Hall();
+        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/collBtn");
+        GameSession.Wait(1f);
+        GameSession.Click(Middle + "leftPanel/buttonGo/button01/button");
+        GameSession.Wait(1f);
+        Assert.True(MainHallPanelController.Instance.propbag.IsShow);
+        Assert.Equal("道具背包", Text("MainHallPanel_New(Clone)/topPanel_phone/titleName"));
+        const string Item = "propsbackpack(Clone)/right/scrollRect/Viewport/Content/propItemPrefab(Clone)";
+        Assert.Equal("1", Text(Item + "/Image/Num"));
+        GameSession.Click(Item);
+        Assert.Equal(Text(Item + "/nameTxt"), Text("propsbackpack(Clone)/propshowPrefab/btm/propName"));
+        Assert.NotEmpty(Text(Item + "/nameTxt"));
+        GameSession.Click(Back);
+        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/battleBtn");
+        GameSession.Wait(1f);
+        Assert.False(MainHallPanelController.Instance.propbag.IsShow);
+    }
+}

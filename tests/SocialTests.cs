@@ -1,0 +1,123 @@
+using System.Linq;
+using BrinoVex;
+using GalneDor;
+using Google.Protobuf;
+using Lorlania;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+// Friends, chat and friend battles from the hall's bottom bar, on the shipped replies (friends Alder and Birch,
+// a request from Cedar).
+public class SocialTests
+{
+    const string Bottom = "MainHallPanel_New(Clone)/bottomPanel_phone/";
+    const string Friends = "FriendsListPanel_phone(Clone)/";
+    const string Lists = Friends + "FriendListImg/FirendScrollView/FirendScrollViewport/FirendScrollViewContent/";
+    const string Relation = Friends + "OtherInfoBg/";
+    const string Chat = Relation + "Image/ChatBoxImg/Image/";
+
+    static string Text(string path) => EventSystem.TextOf(GameObject.Find(path));
+
+    static void OpenFriend()
+    {
+        GameSession.Hall();
+        GameSession.Click(Bottom + "friendBtn");
+        GameSession.Click(Lists + "Online/FriendLine/FriendItem(Clone)");
+        GameSession.Wait(0.5f);
+    }
+
+    static void CloseFriends()
+    {
+        GameSession.Click(Relation + "Image/OffToBottomBtn");
+        GameSession.Click(Friends + "CloseBack");
+        Assert.False(FriendView.Instance.IsShow);
+    }
+
+    [Fact]
+    public void FriendsListShowsTheFavouriteAndTheOnlineFriend()
+    {
+        GameSession.Hall();
+        GameSession.Click(Bottom + "friendBtn");
+        Assert.True(FriendView.Instance.IsShow);
+        Assert.Equal("Birch", Text(Lists + "Favourite/FriendLine/FriendItem(Clone)/FriendLineItem/ItemNameLabel"));
+        Assert.Equal("Alder", Text(Lists + "Online/FriendLine/FriendItem(Clone)/FriendLineItem/ItemNameLabel"));
+        GameSession.Click(Friends + "CloseBack");
+        Assert.False(FriendView.Instance.IsShow);
+    }
+
+    [Fact]
+    public void SearchFindsAPlayerWhoCanBeAsked()
+    {
+        GameSession.Hall();
+        GameSession.Click(Bottom + "friendBtn");
+        GameSession.Click(Friends + "FriendListImg/listGo/SeekPlayerbtn");
+        GameSession.Type(Friends + "SeekFriend/findInput", "Cedar");
+        GameSession.Click(Friends + "SeekFriend/findBtn");
+        GameObject result = GameObject.Find(Friends + "SeekFriend/resultBg");
+        Assert.Equal("Cedar", Text(Friends + "SeekFriend/resultBg/nameTxt"));
+        GameSession.Click(Friends + "SeekFriend/resultBg/addBtn");
+        Assert.False(result.activeSelf);
+        GameSession.Click(Friends + "SeekFriend/closeBtn");
+        GameSession.Click(Friends + "CloseBack");
+        Assert.False(FriendView.Instance.IsShow);
+    }
+
+    [Fact]
+    public void AgreeingToARequestTakesItOffTheInbox()
+    {
+        GameSession.Hall();
+        GameSession.Click(Bottom + "FriendExamine/Button");
+        const string Row = "FriendExamine(Clone)/View/BackGround/Viewport/Content/ExamineItem(Clone)/";
+        Assert.True(FriendExamineView.Instance.IsShow);
+        GameObject name = GameObject.Find(Row + "Name");
+        Assert.Equal("Cedar", EventSystem.TextOf(name));
+        GameSession.Click(Row + "Agree");
+        Assert.True(name == null);
+        GameSession.Click("FriendExamine(Clone)/View/CloseBtn");
+        Assert.False(FriendExamineView.Instance.IsShow);
+    }
+
+    [Fact]
+    public void ChatShowsTheFriendsMessagesAndSends()
+    {
+        OpenFriend();
+        GameSession.Click(Relation + "btnbg/talkBtn");
+        Assert.Equal("Alder", Text(Chat + "ChatNameTxt"));
+        Assert.Equal("hello", Text(Chat + "ChatMainScrollView/Viewport/ChatViewContent/otherChat/chatBg/chatTxt"));
+        GameSession.Type(Chat + "ChatInputown", "hi");
+        GameSession.Click(Chat + "SendMessageBtn");
+        Assert.Equal("", FriendChatView.Instance.ChatInputown.text);
+        Assert.Equal(2, GameObject.Find(Chat + "ChatMainScrollView/Viewport/ChatViewContent").transform
+            .Cast<Transform>().Count(t => t.name == "otherChat" && t.gameObject.activeSelf));
+        CloseFriends();
+    }
+
+    [Fact]
+    public void AFriendsProfileOpensAndTheBackButtonClosesIt()
+    {
+        GameSession.Hall();
+        // What a friend entry of the valiant-writ panel sends (VWFrientItem).
+        var request = new GetFriendInfo { Fuid = "10002" };
+        MainNetController.Ins.SendMessage("GetFriendInfoHandler", request, request.ToByteArray(), UserInfoModel.Instance.uid, UserInfoModel.Instance.userName);
+        GameSession.Wait(0.5f);
+        Assert.True(OtherInfoController.Instance.IsShow);
+        Assert.Equal("Alder", Text("OtherInfoPanel_phone(Clone)/personalPanel/leftmiddle/gameobjectBg/userName"));
+        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/backBtn");
+        GameSession.Wait(0.5f);
+        Assert.False(OtherInfoController.Instance.IsShow);
+    }
+
+    [Fact]
+    public void AnInviteIsAnsweredByTheFriendsOwnInviteWhichCanBeRefused()
+    {
+        OpenFriend();
+        GameSession.Click(Relation + "btnbg/battleBtn");
+        Assert.True(FriendBattlePopuController.Instance.IsShow);
+        Assert.Equal("friend1", Text("FriendBattlePopuPanel_phone(Clone)/popuBg/infoTxt"));
+        GameSession.Click("FriendBattlePopuPanel_phone(Clone)/popuBg/refuseBtn");
+        Assert.False(FriendBattlePopuController.Instance.IsShow);
+        GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+        CloseFriends();
+    }
+}
