@@ -20,11 +20,11 @@ public static class Program
 
     public static void Boot()
     {
-        // The game's LitJson plug-in wrote a lone value (its callers log JsonMapper.ToJson(msg.ToString()));
-        // the package's writer refuses one unless it is told not to validate.
+        // The reply handlers log JsonMapper.ToJson(msg.ToString()): a lone string, which LitJson's shared
+        // writer refuses unless it is told not to validate.
         ((LitJson.JsonWriter)typeof(LitJson.JsonMapper).GetField("static_writer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).Validate = false;
         AView.CreatElementWithGameObject<ILContent>(UnityEngine.Object.Instantiate(ResMgr.Ins.Load<GameObject>("root_assets.ab", "ILContent.prefab")));
-        GameObject eventSystem = new GameObject("EventSystem", typeof(EventSystem), typeof(AudioListener), typeof(PreloadUI));
+        new GameObject("EventSystem", typeof(EventSystem), typeof(AudioListener), typeof(PreloadUI));
         new GameObject("ApplicationQuit", typeof(ApplicationQuit));
         new GameObject("ProjectMain", typeof(ProjectMain));
     }

@@ -51,10 +51,12 @@ public class CardsTests
         GameSession.Wait(1f);
         const string Panel = "CardGroupManagePanel(Clone)/", Cell = Panel + "chooseScroll/Viewport/Content/groupdetails(Clone)";
         Assert.Contains("First deck", Text(Cell + "/groupName"));
+        GameObject cell = GameObject.Find(Cell);
         GameSession.Click(Cell + "/clickHead");
         GameSession.Click(Panel + "rightPanel/clickBg/delBtn");
         GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
-        Assert.Null(GameObject.Find(Cell));
+        Assert.True(cell == null);
+        Assert.Empty(MainHallPanelController.Instance.groupManageController.groupCellList);
         GameSession.Click(Back);
         GameSession.Wait(0.5f);
         Assert.False(MainHallPanelController.Instance.groupManageController.IsShow);
@@ -89,7 +91,7 @@ public class CardsTests
         const string Editor = "MakeCardGroupPanelNew_phone(Clone)/";
         Assert.True(MainHallPanelController.Instance.makeCardController_Phone.IsShow);
         Assert.Equal("2/3", Text(Editor + "topColCards/cardContent/Viewport/Content/2_101/numBg/Text"));
-        Assert.Equal("NewCardGroup1", Text(Editor + "btnsImgGo/clicktech/changeNameBtn/groupName"));
+        Assert.Equal("1/3", Text(Editor + "topColCards/cardContent/Viewport/Content/1_102/numBg/Text"));
         GameSession.Click(Back);
         GameSession.Click(Back);
         GameSession.Wait(0.5f);

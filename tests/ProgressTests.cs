@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// Tasks, achievements, profile, adventure, matchmaking and AI battle, reached from the main hall.
+// Tasks, achievements, battle-pass link, profile and its records, adventure, matchmaking and AI battle, from the main hall.
 public class ProgressTests
 {
     const string Hall = "MainHallPanel_New(Clone)/";

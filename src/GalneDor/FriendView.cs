@@ -62,14 +62,13 @@ namespace GalneDor {
         public Text offlineListTxt;
         private Coroutine c;
         /// <summary>
-        /// The first enable loads the panel prefab and registers the server handlers; the hall
-        /// hides and shows the panel again, which keeps its sub-views and listeners.
+        /// The set-up: loads the panel prefab and registers the server handlers (a view that loads
+        /// its own object is not set up again when that object is shown).
         /// </summary>
         protected override void OnEnable()
         {
             base.OnEnable();
             Instance = this;
-            if (relationView != null) return;
             LoadResources();
             FindElement();
             ElementInit();

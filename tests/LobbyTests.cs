@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using BrinoVex;
+using GalneDor;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+// The lobby jobs from the main hall. Replies a job needs beyond the shipped ones are written into the
+// server stand-in's replies folder for the test and removed after it.
+public class LobbyTests : IDisposable
+{
+    const string Hall = "MainHallPanel_New(Clone)/";
+    const string Top = Hall + "topPanel_phone/";
+    readonly List<string> replies = new List<string>();
+
+    void Reply(string handler, string json)
+    {
+        string file = Path.Combine(AppContext.BaseDirectory, "replies", handler + ".json");
+        File.WriteAllText(file, json);
+        replies.Add(file);
+    }
+
+    // The replies the test wrote are gone: the next request gets the shipped answer again.
+    public void Dispose()
+    {
+        foreach (string file in replies) File.Delete(file);
+        replies.Clear();
+    }
+
+    static string Title => EventSystem.TextOf(GameObject.Find(Top + "titleName"));
+
+    [Fact]
+    public void TabsSwitchTheTitleAndTheMiddlePanelMode()
+    {
+        GameSession.Hall();
+        GameSession.Click(Top + "collBtn");
+        GameSession.Wait(1f);
+        Assert.Equal("收藏", Title);
+        Assert.Equal(2, MainMiddlePanelView.Instance.ChooseIndex);
+        GameSession.Click(Top + "battleBtn");
+        GameSession.Wait(1f);
+        Assert.Equal("对战", Title);
+        Assert.Equal(1, MainMiddlePanelView.Instance.ChooseIndex);
+    }
+
+    [Fact]
+    public void ASettingChangeIsSentAndKept()
+    {
+        GameSession.Hall();
+        Reply("SystemSettingHandler", "{\"state\":\"1\",\"type\":\"SystemSettingRes\",\"body\":{\"mainValume\":\"1.00\",\"effectValume\":\"1.00\",\"backValume\":\"1.00\",\"pictureQuality\":\"4\",\"allowAdd\":\"0\",\"allowView\":\"0\",\"shows\":\"0\"}}");
+        GameSession.Click(Top + "setBtn");
+        Assert.Equal("设置界面", Title);
+        const string set = "SetInterfacePanel_phone(Clone)/bg/", pic = set + "scroll/Mask/parent/showBg/pictureBg/";
+        GameSession.Click(pic + "leftBtn");
+        Assert.Equal("极高", EventSystem.TextOf(GameObject.Find(pic + "sizeTxt")));
+        GameSession.Click(set + "keepBtn");
+        EventSystem.Click(PublicMethodUtils.Instance.popupController.FindChild("ReightBut"));
+        GameSession.Wait(1f);
+        Assert.Equal("4", UserInfoModel.Instance.systemSetRes.PictureQuality);
+        Assert.Null(GameObject.Find(set + "keepBtn"));
+    }
+
+    [Fact]
+    public void GoldIconOpensWithdrawalAndItsBillList()
+    {
+        GameSession.Hall();
+        GameSession.Click(Top + "GoldNumTxt/GoldIconImg");
+        GameSession.Wait(1f);
+        Assert.True(Withdrawal.Instance.IsShow);
+        Assert.Equal("1", EventSystem.TextOf(GameObject.Find("Withdrawal(Clone)/BarMain/Right/Money")));
+        GameSession.Click("Withdrawal(Clone)/BarMain/Right/More");
+        GameSession.Wait(1f);
+        Assert.True(BillPanel.Instance.IsShow);
+        GameSession.Click("BillPanel(Clone)/BarMain/Close");
+        GameSession.Click("Withdrawal(Clone)/BlackBase");
+        GameSession.Wait(1f);
+        Assert.False(BillPanel.Instance.IsShow);
+        Assert.False(Withdrawal.Instance.IsShow);
+    }
+
+    [Fact]
+    public void AnAnnouncementFromTheServerScrollsOverTheHall()
+    {
+        GameSession.Hall();
+        long end = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds + 3000;
+        Reply("GetIsHaveEmailHandler", "{\"state\":\"1\",\"type\":\"GetIsHaveEmailResponse\",\"body\":{\"type\":1},\"pushes\":[{\"serviceName\":\"BroadCastHandler\",\"state\":\"1\",\"type\":\"BroadCast\",\"body\":{\"type\":0,\"list\":[{\"id\":\"7\",\"messageText\":\"维护通知\",\"endTime\":\"" + end + "\"}]}}]}");
+        GameSession.Click(Top + "battleBtn");
+        GameSession.Wait(1f);
+        InformView marquee = LoginRegisterPanelControler.Instance.InformController.view_main;
+        Assert.Equal("维护通知", EventSystem.TextOf(marquee.FindChild("Mask/Text")));
+    }
+
+    [Fact]
+    public void AServerLogOutReturnsToTheLoginScreenAndALoginComesBack()
+    {
+        GameSession.Hall();
+        Reply("GetIsHaveEmailHandler", "{\"state\":\"0\",\"pushes\":[{\"serviceName\":\"LoginOutHandler\",\"state\":\"9\"}]}");
+        GameSession.Click(Top + "battleBtn");
+        Dispose();
+        GameSession.Wait(1f);
+        Assert.True(LoginRegisterPanelControler.Instance.IsShow);
+        Assert.NotNull(GameObject.Find(GameSession.Login + "enterBtn"));
+        EventSystem.Click(PublicMethodUtils.Instance.popupController.FindChild("MiddleBut"));
+        GameSession.Hall();
+        Assert.False(LoginRegisterPanelControler.Instance.IsShow);
+        Assert.True(MainHallPanelController.Instance.IsShow);
+    }
+
+    [Fact]
+    public void DailySignInOffersTheNextDayAndItsClaimClosesThePanel()
+    {
+        GameSession.Hall();
+        Reply("GetIsHaveEmailHandler", @"{""state"":""1"",""type"":""GetIsHaveEmailResponse"",""body"":{""type"":2,""jsonstr"":""{\""emailid\"":\""5\"",\""items\"":\""{\\\""sigdate\\\"":\\\""\\\"",\\\""type2\\\"":2}\""}""}}");
+        GameSession.Click(Top + "battleBtn");
+        GameSession.Wait(1f);
+        Dispose();
+        Transform grid = LoginRegisterPanelControler.SignPanel.transform.Find("grid");
+        Assert.Equal(7, grid.childCount);
+        Transform day3 = grid.GetChild(2);
+        Assert.Equal("10", EventSystem.TextOf(day3.Find("sign/Image/num").gameObject));
+        Assert.False(day3.Find("signed").gameObject.activeSelf);
+        Assert.True(grid.GetChild(1).Find("signed").gameObject.activeSelf);
+        EventSystem.Click(day3.Find("sign").gameObject);
+        GameSession.Wait(1f);
+        Assert.Null(LoginRegisterPanelControler.SignPanel);
+    }
+
+    [Fact]
+    public void AServerPushedRewardShowsTheAchievementThenItsItems()
+    {
+        GameSession.Hall();
+        Reply("GetIsHaveEmailHandler", "{\"state\":\"0\",\"pushes\":[{\"serviceName\":\"SendRewardNotifyHandler\",\"state\":\"1\",\"type\":\"SendRewardNotifyRes\",\"body\":{\"ids\":[1]}}]}");
+        GameSession.Click(Top + "battleBtn");
+        GameSession.Wait(1f);
+        var reward = RewardReceivePanelControler.Instance;
+        Assert.True(reward.IsShow);
+        Assert.Equal(GameStaticData.language == LanguageENUM.EN ? "First battle" : "初战", reward.achieveName.text);
+        EventSystem.Click(reward.sureBtn.gameObject);
+        GameSession.Wait(1f);
+        Assert.Equal("10 CP", reward.itemname.text);
+        EventSystem.Click(reward.nextbtn.gameObject);
+        GameSession.Wait(1f);
+        Assert.False(reward.IsShow);
+    }
+}

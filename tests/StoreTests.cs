@@ -1,0 +1,136 @@
+using BrinoVex;
+using GalneDor;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+public class StoreTests
+{
+    const string Top = "MainHallPanel_New(Clone)/topPanel_phone/";
+    const string Store = "MainHallPanel_New(Clone)/StorePanel_phone(Clone)/";
+
+    static string Text(string path) => EventSystem.TextOf(GameObject.Find(path));
+
+    // The shop button opens the store on its pack page, with the pack the server lists.
+    static void OpenStorePack()
+    {
+        GameSession.Hall();
+        GameSession.Click(Top + "shopBtn");
+        GameSession.Wait(1f);
+        GameSession.Click(Store + "ItemDetail/Right/UnBinded/Button");
+    }
+
+    static void LeaveStore()
+    {
+        GameSession.Click(Top + "backBtn");
+        GameSession.Click(Top + "battleBtn");
+        GameSession.Wait(1f);
+    }
+
+    [Fact]
+    public void ShopButtonShowsTheServersPack()
+    {
+        OpenStorePack();
+        Assert.True(StoreController.Self.IsShow);
+        Assert.Equal("商城", Text(Top + "titleName"));
+        Assert.Equal("补充包", Text(Store + "ItemDetail/Right/FadeGroup/Title"));
+        Assert.Equal("100", Text(Store + "ItemDetail/Right/FadeGroup/Price"));
+        LeaveStore();
+        Assert.False(StoreController.Self.IsShow);
+    }
+
+    [Fact]
+    public void BuyingAPackShowsTheUnpaidAnswerAndOpensNothing()
+    {
+        OpenStorePack();
+        GameSession.Click(Store + "ItemDetail/Right/Confirm");
+        Assert.Equal("100", Text(Store + "DetailBar/PanelMain/FadeGroup/Price"));
+        GameSession.Click(Store + "DetailBar/PanelMain/Confirm");
+        GameSession.Wait(1f);
+        Assert.Equal("Purchase failed", Text("PopupWindowsPanel(Clone)/ContentTxt"));
+        Assert.False(DrawMainController.Self.openPackViewMobile.IsShow);
+        Assert.Equal(0, UserInfoModel.Instance.cardPackCnt);
+        GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+        LeaveStore();
+    }
+
+    [Fact]
+    public void BuyingABundleIsAnsweredUnpaidAndTheBundleStaysOnSale()
+    {
+        string state = null;
+        MainNetController.Ins.AddMessage("InGamePurchaseHandler", r => state = r.State);
+        GameSession.Hall();
+        GameSession.Click(Top + "shopBtn");
+        GameSession.Wait(1f);
+        GameSession.Click(Store + "SlideBar/LeftBar/Bg/Items/Button");
+        const string Tile = Store + "Package/Scroll View/Viewport/Content/Shop_7/";
+        Assert.Equal("Bundle", Text(Tile + "Text (TMP)"));
+        Assert.Equal("300", Text(Tile + "Button/BuyButton/price"));
+        GameSession.Click(Tile + "Button/BuyButton");
+        GameSession.Wait(0.5f);
+        Assert.Equal("0", state);
+        Assert.False(PopupWindowsController.Instance.IsShow);
+        Assert.True(GameObject.Find(Tile + "Button/BuyButton").activeSelf);
+        LeaveStore();
+    }
+
+    [Fact]
+    public void TradingTabListsTheCardsOnSale()
+    {
+        GameSession.Hall();
+        GameSession.Click(Top + "communBtn");
+        GameSession.Wait(1f);
+        const string Cell = "TransactionPanelNew(Clone)/mainrightBg/Image/Scroll View/Viewport/Content/mainItem(Clone)/";
+        Assert.Equal("拍卖行", Text(Top + "titleName"));
+        Assert.Equal("Footman", Text(Cell + "NewCardItem/tran_CardData/tran_CardUI/tran_text_name"));
+        Assert.Equal("50", Text(Cell + "Text"));
+        GameSession.Click(Top + "battleBtn");
+        GameSession.Wait(1f);
+        Assert.False(MainHallPanelController.Instance.tradeController.IsShow);
+    }
+
+    [Fact]
+    public void CopperChipsUpgradeToSilverAfterConfirming()
+    {
+        GameSession.Hall();
+        MainHallPanelController.Instance.OpenExchangeView();
+        GameSession.Wait(0.5f);
+        const string Mid = "ExchangeViewPanel(Clone)/exchangeBg/middle/midbot/";
+        int copper = int.Parse(Text(Mid + "rdcard1/numBg/numTxt"));
+        GameSession.Click(Mid + "tyBtn");
+        Assert.Contains("<color=green>5</color> arbitrary copper cards", Text("PopupWindowsPanel(Clone)/ContentTxt"));
+        GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
+        GameSession.Wait(0.5f);
+        Assert.Equal("7", Text(Mid + "rdcard1/numBg/numTxt"));
+        Assert.Equal("1", Text(Mid + "rdcard2/numBg/numTxt"));
+        Assert.Equal(12, copper);
+        GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+        GameSession.Click(Top + "backBtn");
+        GameSession.Wait(1f);
+        Assert.False(ExchangeViewController.Instance.IsShow);
+    }
+
+    [Fact]
+    public void ChipsBuyTheChosenCard()
+    {
+        GameSession.Hall();
+        MainHallPanelController.Instance.OpenExchangeView();
+        GameSession.Wait(0.5f);
+        GameSession.Click("ExchangeViewPanel(Clone)/exchangeBg/middle/midbot/rdcard1/exchangeBtn");
+        const string Panel = "ExchangeCardPanel_phone(Clone)/exCardBg/";
+        int cards = int.Parse(UserInfoModel.Instance.copperChip);
+        Assert.Equal("拥有" + cards + "张任意卡", Text(Panel + "leftbg/rdcard/Text"));
+        // What a card tile of the panel calls when it is clicked.
+        ExchangeCardController.Instance.ClickExchangeCards(GameStaticData.GetCardProperty(101), "card_101");
+        GameSession.Click(Panel + "right/buyBtn");
+        GameSession.Wait(0.5f);
+        Assert.Equal("You have successfully purchased <color=green>1</color> Copper cards", Text("PopupWindowsPanel(Clone)/ContentTxt"));
+        Assert.Equal("拥有" + (cards - 1) + "张任意卡", Text(Panel + "leftbg/rdcard/Text"));
+        GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+        GameSession.Click(Top + "backBtn");
+        GameSession.Click(Top + "backBtn");
+        GameSession.Wait(1f);
+        Assert.False(ExchangeCardController.Instance.IsShow);
+        Assert.False(ExchangeViewController.Instance.IsShow);
+    }
+}
