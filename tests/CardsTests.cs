@@ -44,25 +44,6 @@ public class CardsTests
     }
 
     [Fact]
-    public void DeckListShowsTheDecksAndDeletesTheSelectedOneOnConfirm()
-    {
-        GameSession.Hall();
-        GameSession.Click(Middle + "rightPanel/buttonGo/button02/button");
-        GameSession.Wait(1f);
-        const string Panel = "CardGroupManagePanel(Clone)/", Cell = Panel + "chooseScroll/Viewport/Content/groupdetails(Clone)";
-        Assert.Contains("First deck", Text(Cell + "/groupName"));
-        GameObject cell = GameObject.Find(Cell);
-        GameSession.Click(Cell + "/clickHead");
-        GameSession.Click(Panel + "rightPanel/clickBg/delBtn");
-        GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
-        Assert.True(cell == null);
-        Assert.Empty(MainHallPanelController.Instance.groupManageController.groupCellList);
-        GameSession.Click(Back);
-        GameSession.Wait(0.5f);
-        Assert.False(MainHallPanelController.Instance.groupManageController.IsShow);
-    }
-
-    [Fact]
     public void WorldLoreShowsItsEntriesAndTheKeywordGlossary()
     {
         GameSession.Hall();

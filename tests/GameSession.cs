@@ -65,5 +65,7 @@ static class GameSession
         {
             MainNetController.Ins.OnInit();
         }
+        // Replies still on their way from the test before are handled before this one starts.
+        Wait(1f);
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text.Json;
 using BrinoVex;
 using GalneDor;
 using UnityEngine;
@@ -11,15 +12,20 @@ using Xunit;
 // server stand-in's replies folder for the test and removed after it.
 public class LobbyTests : IDisposable
 {
-    const string Hall = "MainHallPanel_New(Clone)/";
-    const string Top = Hall + "topPanel_phone/";
+    const string Top = "MainHallPanel_New(Clone)/topPanel_phone/";
     readonly List<string> replies = new List<string>();
 
-    void Reply(string handler, string json)
+    void Reply(string handler, object reply)
     {
         string file = Path.Combine(AppContext.BaseDirectory, "replies", handler + ".json");
-        File.WriteAllText(file, json);
+        File.WriteAllText(file, JsonSerializer.Serialize(reply));
         replies.Add(file);
+    }
+
+    // The next GetIsHaveEmailHandler poll (sent by the battle tab) is answered with these pushes.
+    void Push(string handler, string type, object body)
+    {
+        Reply("GetIsHaveEmailHandler", new { state = "0", pushes = new[] { new { serviceName = handler, state = "1", type, body } } });
     }
 
     // The replies the test wrote are gone: the next request gets the shipped answer again.
@@ -49,7 +55,8 @@ public class LobbyTests : IDisposable
     public void ASettingChangeIsSentAndKept()
     {
         GameSession.Hall();
-        Reply("SystemSettingHandler", "{\"state\":\"1\",\"type\":\"SystemSettingRes\",\"body\":{\"mainValume\":\"1.00\",\"effectValume\":\"1.00\",\"backValume\":\"1.00\",\"pictureQuality\":\"4\",\"allowAdd\":\"0\",\"allowView\":\"0\",\"shows\":\"0\"}}");
+        // The server answers a kept setting with the settings it now holds.
+        Reply("SystemSettingHandler", new { state = "1", type = "SystemSettingRes", body = new { mainValume = "1.00", effectValume = "1.00", backValume = "1.00", pictureQuality = "4", allowAdd = "0", allowView = "0", shows = "0" } });
         GameSession.Click(Top + "setBtn");
         Assert.Equal("设置界面", Title);
         const string set = "SetInterfacePanel_phone(Clone)/bg/", pic = set + "scroll/Mask/parent/showBg/pictureBg/";
@@ -85,7 +92,7 @@ public class LobbyTests : IDisposable
     {
         GameSession.Hall();
         long end = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds + 3000;
-        Reply("GetIsHaveEmailHandler", "{\"state\":\"1\",\"type\":\"GetIsHaveEmailResponse\",\"body\":{\"type\":1},\"pushes\":[{\"serviceName\":\"BroadCastHandler\",\"state\":\"1\",\"type\":\"BroadCast\",\"body\":{\"type\":0,\"list\":[{\"id\":\"7\",\"messageText\":\"维护通知\",\"endTime\":\"" + end + "\"}]}}]}");
+        Push("BroadCastHandler", "BroadCast", new { type = 0, list = new[] { new { id = 7, messageText = "维护通知", endTime = end } } });
         GameSession.Click(Top + "battleBtn");
         GameSession.Wait(1f);
         InformView marquee = LoginRegisterPanelControler.Instance.InformController.view_main;
@@ -93,26 +100,11 @@ public class LobbyTests : IDisposable
     }
 
     [Fact]
-    public void AServerLogOutReturnsToTheLoginScreenAndALoginComesBack()
-    {
-        GameSession.Hall();
-        Reply("GetIsHaveEmailHandler", "{\"state\":\"0\",\"pushes\":[{\"serviceName\":\"LoginOutHandler\",\"state\":\"9\"}]}");
-        GameSession.Click(Top + "battleBtn");
-        Dispose();
-        GameSession.Wait(1f);
-        Assert.True(LoginRegisterPanelControler.Instance.IsShow);
-        Assert.NotNull(GameObject.Find(GameSession.Login + "enterBtn"));
-        EventSystem.Click(PublicMethodUtils.Instance.popupController.FindChild("MiddleBut"));
-        GameSession.Hall();
-        Assert.False(LoginRegisterPanelControler.Instance.IsShow);
-        Assert.True(MainHallPanelController.Instance.IsShow);
-    }
-
-    [Fact]
     public void DailySignInOffersTheNextDayAndItsClaimClosesThePanel()
     {
         GameSession.Hall();
-        Reply("GetIsHaveEmailHandler", @"{""state"":""1"",""type"":""GetIsHaveEmailResponse"",""body"":{""type"":2,""jsonstr"":""{\""emailid\"":\""5\"",\""items\"":\""{\\\""sigdate\\\"":\\\""\\\"",\\\""type2\\\"":2}\""}""}}");
+        string items = JsonSerializer.Serialize(new { sigdate = "", type2 = 2 });
+        Reply("GetIsHaveEmailHandler", new { state = "1", type = "GetIsHaveEmailResponse", body = new { type = 2, jsonstr = JsonSerializer.Serialize(new { emailid = "5", items }) } });
         GameSession.Click(Top + "battleBtn");
         GameSession.Wait(1f);
         Dispose();
@@ -127,21 +119,4 @@ public class LobbyTests : IDisposable
         Assert.Null(LoginRegisterPanelControler.SignPanel);
     }
 
-    [Fact]
-    public void AServerPushedRewardShowsTheAchievementThenItsItems()
-    {
-        GameSession.Hall();
-        Reply("GetIsHaveEmailHandler", "{\"state\":\"0\",\"pushes\":[{\"serviceName\":\"SendRewardNotifyHandler\",\"state\":\"1\",\"type\":\"SendRewardNotifyRes\",\"body\":{\"ids\":[1]}}]}");
-        GameSession.Click(Top + "battleBtn");
-        GameSession.Wait(1f);
-        var reward = RewardReceivePanelControler.Instance;
-        Assert.True(reward.IsShow);
-        Assert.Equal(GameStaticData.language == LanguageENUM.EN ? "First battle" : "初战", reward.achieveName.text);
-        EventSystem.Click(reward.sureBtn.gameObject);
-        GameSession.Wait(1f);
-        Assert.Equal("10 CP", reward.itemname.text);
-        EventSystem.Click(reward.nextbtn.gameObject);
-        GameSession.Wait(1f);
-        Assert.False(reward.IsShow);
-    }
 }

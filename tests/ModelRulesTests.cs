@@ -10,6 +10,7 @@ public class ModelRulesTests : System.IDisposable
 {
     readonly System.Collections.Generic.Dictionary<int, LevelExpConfig> levels = new(GameStaticData.levelExpConfigDic);
     readonly int allExp = GameStaticData.CareerLevelAllExp;
+    readonly LanguageENUM language = GameStaticData.language;
 
     // Leaves the shared statics as a booted game had them.
     public void Dispose()
@@ -18,7 +19,7 @@ public class ModelRulesTests : System.IDisposable
         GameStaticData.levelExpConfigDic.Clear();
         foreach (var kv in levels) GameStaticData.levelExpConfigDic.Add(kv.Key, kv.Value);
         GameStaticData.CareerLevelAllExp = allExp;
-        GameStaticData.language = LanguageENUM.CH;
+        GameStaticData.language = language;
         PublicMethodUtils.Instance.popupController?.SetActive(false);
         PublicMethodUtils.Instance.popupController = null;
         SingletonController<PopupWindowsController>.Instance = null;
