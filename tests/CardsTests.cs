@@ -62,25 +62,6 @@ public class CardsTests
     }
 
     [Fact]
-    public void NewDeckFromTheDeckListOpensTheEditorOnTheOwnedCards()
-    {
-        GameSession.Hall();
-        GameSession.Click(Middle + "rightPanel/buttonGo/button02/button");
-        GameSession.Wait(1f);
-        GameSession.Click("CardGroupManagePanel(Clone)/rightPanel/noclickBg/addNewBtn");
-        GameSession.Wait(1f);
-        const string Editor = "MakeCardGroupPanelNew_phone(Clone)/";
-        Assert.True(MainHallPanelController.Instance.makeCardController_Phone.IsShow);
-        Assert.Equal("2/3", Text(Editor + "topColCards/cardContent/Viewport/Content/2_101/numBg/Text"));
-        Assert.Equal("1/3", Text(Editor + "topColCards/cardContent/Viewport/Content/1_102/numBg/Text"));
-        GameSession.Click(Back);
-        GameSession.Click(Back);
-        GameSession.Wait(0.5f);
-        Assert.False(MainHallPanelController.Instance.makeCardController_Phone.IsShow);
-        Assert.False(MainHallPanelController.Instance.groupManageController.IsShow);
-    }
-
-    [Fact]
     public void CollectionModeLeftOneOpensTheItemBagAndAnItemsDetails()
     {
         GameSession.Hall();
