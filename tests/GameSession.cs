@@ -33,6 +33,12 @@ static class GameSession
         }
     }
 
+    // How many requests of this handler the server stand-in has received so far.
+    public static int Sent(string handler)
+    {
+        lock (server::Program.Received) return server::Program.Received.FindAll(n => n == handler).Count;
+    }
+
     public static void Click(string path)
     {
         EventSystem.Click(GameObject.Find(path));

@@ -24,6 +24,9 @@ public static class Program
 
     static string repliesDir;
 
+    /// <summary>The service names of the requests received so far, in order (tests count them).</summary>
+    public static readonly List<string> Received = new List<string>();
+
     public static int Main(string[] args)
     {
         repliesDir = args.Length > 0 ? Path.GetFullPath(args[0]) : Path.Combine(AppContext.BaseDirectory, "replies");
@@ -109,6 +112,7 @@ public static class Program
                         return;
                     }
                     Message request = Message.Parser.ParseFrom(data);
+                    lock (Received) Received.Add(request.ServiceName);
                     Console.WriteLine(port + " <- " + request.ServiceName + " (" + request.MessageBody.Length + " bytes)");
                     foreach (Message reply in Answer(request.ServiceName))
                     {
