@@ -97,6 +97,7 @@ namespace GalneDor
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            Init();
         }
 
         protected override void OnEnable()
@@ -105,9 +106,6 @@ namespace GalneDor
             // Set on every enable so the server reply handlers and other panels reach whichever
             // instance is currently shown.
             Instance = this;
-            // Init runs on each enable, so every reopen looks up the child references again and
-            // resets all inputs, error markers and the cooldown.
-            Init();
         }
 
 
@@ -142,8 +140,8 @@ namespace GalneDor
             txt5 = this.FindChild<TextMeshProUGUI>("obtainBtn/tip");
             txt6 = this.FindChild<TextMeshProUGUI>("closeBtn/btnText");
             txt7 = this.FindChild<TextMeshProUGUI>("changeBtn/btnText");
-            // Cleared on each Init, so the next tap on the area-code button loads the config again
-            // and builds the cells.
+            // Cleared at set-up, so the first tap on the area-code button loads the config and
+            // builds the cells.
             isClickAreaCode = false;
             InitElement();
             InitData();

@@ -20,8 +20,8 @@ namespace GalneDor {
     public string key;
     public int allFriendNum;
 
-    protected override void OnEnable() {
-      base.OnEnable();
+    protected override void OnInit(object data) {
+      base.OnInit(data);
       this.FindElement();
       this.ElementInit();
     }

@@ -40,9 +40,9 @@ public class ImportAndExportPopuView : AView
 
 	private Sequence quenceHideAni;
 
-	protected override void OnEnable()
+	protected override void OnInit(object data)
 	{
-		base.OnEnable();
+		base.OnInit(data);
 		FindElement();
 		ElementInit();
 	}

@@ -60,7 +60,6 @@ namespace GalneDor
         {
             base.OnEnable();
             Instance = this;
-            Init();
         }
         public void Init()
         {
@@ -587,6 +586,7 @@ namespace GalneDor
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            Init();
         }
         protected override void OnDisable()
         {

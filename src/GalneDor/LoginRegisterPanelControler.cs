@@ -118,22 +118,25 @@ namespace GalneDor
         /// </summary>
         public bool isAICombat;
 
-        protected override void OnInit(object data)
-        {
-            base.OnInit(data);
-        }
-
         /// <summary>
         /// The order matters. Instance must be set before Init and the handlers run, because the
         /// registered lambdas and the kick popups call Instance.OpenLoginView.
         /// </summary>
+        protected override void OnInit(object data)
+        {
+            base.OnInit(data);
+            LoginRegisterPanelControler.Instance = this;
+            Init();
+            ReceiveMessage();
+        }
+
         protected override void OnEnable()
         {
             base.OnEnable();
             LoginRegisterPanelControler.Instance = this;
-            Init();
+            // Any earlier combat state is cleared whenever the login panel comes up.
+            GameStaticData.IsCombat = false;
             OnInitData();
-            ReceiveMessage();
         }
 
         /// <summary>
@@ -143,8 +146,6 @@ namespace GalneDor
         /// </summary>
         public void Init()
         {
-            // Any earlier combat state is cleared whenever the login panel comes up.
-            GameStaticData.IsCombat = false;
             // worldPositionStays is false, so the panel keeps its local layout under the UI root
             // instead of keeping its world position.
             transform.SetParent(UIPanelMgr.Ins.transform, false);
@@ -156,6 +157,20 @@ namespace GalneDor
             Logo = FindChild<Image>("logandregPanel/Image");
             loginAndregisterGo = FindChild("logandregPanel");
             changeBtn = FindChild<Button>("logandregPanel/loginPanel/changeBtn");
+            changeBtn.onClick.AddListener(() =>
+            {
+                AudioDeviceData.PalyAudioEffect("1", "3");
+                // showReg false means the login view is up, so the button opens registration.
+                // Otherwise it returns to login.
+                if (showReg)
+                {
+                    OpenData(2);
+                }
+                else
+                {
+                    OpenData(1);
+                }
+            });
 
             linkBtn = FindChild<Button>("Button");
             linkBtn.onClick.AddListener(() =>
@@ -205,22 +220,6 @@ namespace GalneDor
             registerView.IsShow = false;
             forgetPsdView.IsShow = false;
             quicView.IsShow = false;
-            // A listener is added on each call and never removed here, so every enable adds one
-            // more.
-            changeBtn.onClick.AddListener(() =>
-            {
-                AudioDeviceData.PalyAudioEffect("1", "3");
-                // showReg false means the login view is up, so the button opens registration.
-                // Otherwise it returns to login.
-                if (showReg)
-                {
-                    OpenData(2);
-                }
-                else
-                {
-                    OpenData(1);
-                }
-            });
         }
 
         public void ClickInterface(int index)

@@ -187,9 +187,9 @@ namespace GalneDor
 
         private int choiceIndex;
 
-        protected override void OnEnable()
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             FindElement();
             ElementInit();
         }

@@ -21,10 +21,10 @@ namespace GalneDor
         public PropVo_Num curdata=null;
         public int usetype;
 
-        protected override void OnEnable()
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
-            // Instance always points at the most recently enabled panel.
+            base.OnInit(data);
+            // Instance always points at the most recently created panel.
             Instance = this;
             Init();
         }
@@ -91,8 +91,6 @@ namespace GalneDor
         }
         public void InitInfoData(PropVo_Num data)
         {
-            // Activating first runs OnEnable, which looks up the child widgets, so the fields
-            // below are bound before they are written.
             this.gameObject.SetActive(true);
             curdata = data;
             if (curdata != null)

@@ -82,12 +82,12 @@ namespace GalneDor
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            Init();
         }
         protected override void OnEnable()
         {
             base.OnEnable();
             Instance = this;
-            Init();
         }
 
         public void Init()
@@ -430,7 +430,7 @@ namespace GalneDor
 
         /// <summary>
         /// Resets the panel to the account step with empty fields, hidden warnings and default area
-        /// code 86. It is called on every enable.
+        /// code 86. It runs at set-up and on every opening.
         /// </summary>
         public void InitData()
         {

@@ -106,9 +106,9 @@ namespace GalneDor
         public bool addcountIsSPW = false;//账户输入是否正确
         #endregion
         public Coroutine GetAuthCD;
-        protected override void OnEnable()
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
 
             Instance = this;
 
@@ -613,7 +613,7 @@ namespace GalneDor
             bindGetauthDowntime.gameObject.SetActive(false);
 
             bindareacodeTxt.text = "+86";
-            // OnEnable calls InitBind, InitAccountAdd and InitChangePW in that order, so the
+            // The set-up calls InitBind, InitAccountAdd and InitChangePW in that order, so the
             // change-password widgets stay bound until OnOpen runs one init again.
             areaChangGo = bindareaChangGo;
             areacodeTxt = bindareacodeTxt;

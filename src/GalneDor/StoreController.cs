@@ -80,7 +80,6 @@ namespace GalneDor
         {
             LoadResources();
             Self = this;
-            IsShow = false;
             AniBgCanvas = FindChild<CanvasGroup>("AniBg");
             blackScreen = FindChild<Image>("BlackScreen");
             blocker = FindChild<Image>("Blocker");
@@ -208,6 +207,7 @@ namespace GalneDor
             FindChild<Canvas>("SlideBar").sortingLayerName = "UI";
 
             IsNeedUpdate = true;
+            IsShow = false;
         }
 
         public override void LoadResources()

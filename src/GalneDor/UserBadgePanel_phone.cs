@@ -38,9 +38,9 @@ namespace GalneDor
         private Sequence quenceShowAni=null;    //展示页面动画
         private Sequence quenceHideAni=null;    //隐藏页面动画
 
-        protected override void OnEnable()
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             FindElement();
             ElementInit();
         }

@@ -12,7 +12,7 @@ namespace GalneDor
     /// <summary>
     /// Avatar picker panel: a list of owned head icons with toggles, a large preview of the
     /// highlighted icon, and slide-in/fade-out animations. Element lookup and listener wiring run
-    /// on every enable.
+    /// once, at set-up.
     /// </summary>
     public class UserHeadPanel_phone : AView
     {
@@ -44,9 +44,9 @@ namespace GalneDor
         /// FindElement must run before ElementInit, because ElementInit reads the found rects and
         /// attaches button listeners.
         /// </summary>
-        protected override void OnEnable()
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             this.FindElement();
             this.ElementInit();
         }
@@ -70,7 +70,7 @@ namespace GalneDor
 
         public void ElementInit()
         {
-            // These resting positions are captured once per enable. The show animation offsets
+            // These resting positions are captured once, at set-up. The show animation offsets
             // from them and tweens back to them, so they must be read before any animation has
             // moved the rects.
             this.headBgRectVec = new Vector2(this.headBgRect.anchoredPosition.x, this.headBgRect.anchoredPosition.y);
@@ -80,8 +80,6 @@ namespace GalneDor
             this.cancelBtnTxt.text = GameStaticData.GetWordValue(15);
             this.titleTxt.text = GameStaticData.GetWordValue(0x57);
             this.explainTxt.text = GameStaticData.GetWordValue(0x5b);
-            // Listeners are added on every OnEnable without removing the old ones. After the panel
-            // is re-enabled, one click runs every attached handler.
             this.sureBtn.onClick.AddListener(delegate {
                 // A headIndex of 0 means no icon was matched or picked, so nothing is reported. A
                 // nonzero index must be a key in propItemConfigDic, or the lookup throws.
