@@ -1,11 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using BrinoVex;
 using GalneDor;
+using Google.Protobuf;
+using Lorlania;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
 
 // Cards and decks from the hall's middle buttons, on the shipped replies and static data (two cards, one deck).
-public class CardsTests
+public class CardsTests : IDisposable
 {
+    readonly List<string> replies = new List<string>();
+
+    void Reply(string handler, string json)
+    {
+        string file = Path.Combine(AppContext.BaseDirectory, "replies", handler + ".json");
+        File.WriteAllText(file, json);
+        replies.Add(file);
+    }
+
+    public void Dispose() => replies.ForEach(File.Delete);
     const string Middle = "MainHallPanel_New(Clone)/middlePanel/";
     const string Back = "MainHallPanel_New(Clone)/topPanel_phone/backBtn";
     const string Tile = "NewCollectionCardsPanel_phone(Clone)/cardScroll/Viewport/Content/NewColCardParent(Clone)/";
@@ -80,5 +96,74 @@ public class CardsTests
         GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/battleBtn");
         GameSession.Wait(1f);
         Assert.False(MainHallPanelController.Instance.propbag.IsShow);
+    }
+
+    [Fact]
+    public void UsingAnItemFromTheBagSendsOneRequestAndShowsWhatItDid()
+    {
+        GameSession.Hall();
+        Reply("UserUseItemHandler", "{ \"state\": \"1\", \"type\": \"UserUseItemResponse\", \"body\": { \"uniqueId\": \"1\" } }");
+        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/collBtn");
+        GameSession.Wait(1f);
+        GameSession.Click(Middle + "leftPanel/buttonGo/button01/button");
+        GameSession.Wait(1f);
+        GameSession.Click("propsbackpack(Clone)/right/scrollRect/Viewport/Content/propItemPrefab(Clone)");
+        int used = GameSession.Sent("UserUseItemHandler");
+        GameSession.Click("propsbackpack(Clone)/propshowPrefab/Usebtn");
+        GameSession.Wait(1f);
+        Assert.Equal(1, GameSession.Sent("UserUseItemHandler") - used);
+        Assert.True(PopupWindowsController.Instance.IsShow);
+        GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+        GameSession.Click(Back);
+        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/battleBtn");
+        GameSession.Wait(1f);
+        Assert.False(MainHallPanelController.Instance.propbag.IsShow);
+    }
+
+    [Fact]
+    public void AnImportedDeckOpensWithItsCardsAndSavingItReturnsToTheDeckListOnce()
+    {
+        GameSession.Hall();
+        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/battleBtn");
+        GameSession.Click(Middle + "rightPanel/buttonGo/button02/button");
+        GameSession.Wait(1f);
+        const string List = "CardGroupManagePanel(Clone)/", Editor = "MakeCardGroupPanelNew_phone(Clone)/";
+        GetShareCardGroupRes shared = new GetShareCardGroupRes { Tech = "1", CardGroupName = "Shared", CardGroupBackpacks = { new CardGroupBackpack { Cid = 10101, Num = 2 } } };
+        GameSession.Click(List + "rightPanel/noclickBg/inputBtn");
+        GameSession.Type(List + "popuview/InputGroup", PublicGizpUtils.Instance.GZipCompressString(JsonFormatter.Default.Format(shared)));
+        int asked = GameSession.Sent("GetUserPackDetailHandler");
+        StringWriter log = new StringWriter();
+        TextWriter stderr = Console.Error;
+        Console.SetError(log);
+        try
+        {
+            GameSession.Click(List + "popuview/ReightBut");
+            GameSession.Wait(1.5f);
+            Assert.Equal(1, GameSession.Sent("GetUserPackDetailHandler") - asked);
+            Assert.Equal("2", Text(Editor + "btnsImgGo/rightBg/cardgo/allImg/allnumTxt"));
+
+            Reply("AddNewCardGroupHandler", "{ \"state\": \"1\", \"type\": \"AddNewCardGroupRes\", \"body\": { \"cardGroupId\": \"2\", \"cardGroupName\": \"Shared\", \"tech\": \"1\" } }");
+            int saves = GameSession.Sent("AddNewCardGroupHandler");
+            GameSession.Click(Editor + "btnsImgGo/rightBg/nofinishBtn");
+            GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
+            GameSession.Wait(2f);
+            Assert.Equal(1, GameSession.Sent("AddNewCardGroupHandler") - saves);
+            Assert.False(MainHallPanelController.Instance.makeCardController_Phone.IsShow);
+            Assert.Equal("卡组构建", Text("MainHallPanel_New(Clone)/topPanel_phone/titleName"));
+
+            // The editor and its search panel open again from the deck list.
+            GameSession.Click(List + "rightPanel/noclickBg/addNewBtn");
+            GameSession.Wait(1.5f);
+            Assert.True(MainHallPanelController.Instance.makeCardController_Phone.IsShow);
+        }
+        finally
+        {
+            Console.SetError(stderr);
+        }
+        Assert.DoesNotContain("Exception", log.ToString());
+        GameSession.Click(Back);
+        GameSession.Click(Back);
+        GameSession.Wait(0.5f);
+        Assert.False(MainHallPanelController.Instance.groupManageController.IsShow);
     }
 }

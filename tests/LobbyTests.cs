@@ -70,6 +70,28 @@ public class LobbyTests : IDisposable
     }
 
     [Fact]
+    public void AccountCompletionSendsTheLoginNameOnceAndKeepsTheServersName()
+    {
+        GameSession.Hall();
+        Reply("UpdateLoginNameHandler", new { state = "1", type = "UpdateLoginName", body = new { loginName = "tester1" } });
+        GameSession.Click(Top + "setBtn");
+        GameSession.Click("SetInterfacePanel_phone(Clone)/bg/scroll/Mask/parent/accountItems/accountadd");
+        const string add = "SetInterfacePanel_phone(Clone)/accountManager/accountAdd/";
+        GameSession.Type(add + "IDInput", "tester1");
+        GameSession.Type(add + "PWInput", "secret1");
+        GameSession.Type(add + "surePWInput", "secret1");
+        int sent = GameSession.Sent("UpdateLoginNameHandler");
+        GameSession.Click(add + "bindingBtn");
+        GameSession.Wait(1f);
+        Assert.Equal(1, GameSession.Sent("UpdateLoginNameHandler") - sent);
+        Assert.Equal("tester1", UserInfoModel.Instance.loginName);
+        GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+        Assert.False(SettingPanelController.Instance.setAccount.IsShow);
+        GameSession.Click(Top + "backBtn");
+        Assert.Null(GameObject.Find("SetInterfacePanel_phone(Clone)/bg/keepBtn"));
+    }
+
+    [Fact]
     public void GoldIconOpensWithdrawalAndItsBillList()
     {
         GameSession.Hall();

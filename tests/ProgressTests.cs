@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using GalneDor;
 using UnityEngine;
 using UnityEngine.UI;
@@ -65,6 +67,43 @@ public class ProgressTests
         Assert.Equal("player", EventSystemText(P + "userName"));
         Assert.Equal("新兵", EventSystemText(P + "left/rankTxt"));
 
+        GameSession.Click(Back);
+        GameSession.Wait(1.5f);
+        Assert.False(MainHallPanelController.Instance.userInfoController_Phone.IsShow);
+    }
+
+    // The server offers one head and no badge; each picker's confirm sends its change once.
+    [Fact]
+    public void AvatarAndBadgePickersSendOneRequestPerConfirm()
+    {
+        string heads = Path.Combine(AppContext.BaseDirectory, "replies", "GetUserHeadPackHandler.json");
+        string badges = Path.Combine(AppContext.BaseDirectory, "replies", "GetUserAllBadgeHandler.json");
+        File.WriteAllText(heads, "{ \"state\": \"1\", \"type\": \"GetUserHeadPackRes\", \"body\": { \"list\": [ { \"headid\": \"1001\" } ] } }");
+        File.WriteAllText(badges, "{ \"state\": \"1\", \"type\": \"GetUserAllBadgeRes\" }");
+        const string P = Hall + "UserInfoPanel_phone(Clone)/";
+        try
+        {
+            GameSession.Hall();
+            GameSession.Click(Hall + "bottomPanel_phone/HandRollImg/HandImg");
+            GameSession.Wait(1.5f);
+            GameSession.Click(P + "personalPanel/leftmiddle/clickbg/headTog");
+            GameSession.Wait(1f);
+            GameSession.Click(P + "UserHeadPanel_phone/Scroll View/Viewport/Content/headItem(Clone)/headItem(Clone)_0");
+            int sent = GameSession.Sent("UpdateUserInfoHandler");
+            GameSession.Click(P + "UserHeadPanel_phone/headBg/sureBtn");
+            Assert.Equal(1, GameSession.Sent("UpdateUserInfoHandler") - sent);
+
+            GameSession.Click(P + "personalPanel/leftmiddle/gameobjectBg/right/addoneBtn");
+            GameSession.Wait(1f);
+            sent = GameSession.Sent("SelectUserBadegeHandler");
+            GameSession.Click(P + "UserBadgePanel_phone/BadgeBg/sureBtn");
+            Assert.Equal(1, GameSession.Sent("SelectUserBadegeHandler") - sent);
+        }
+        finally
+        {
+            File.Delete(heads);
+            File.Delete(badges);
+        }
         GameSession.Click(Back);
         GameSession.Wait(1.5f);
         Assert.False(MainHallPanelController.Instance.userInfoController_Phone.IsShow);

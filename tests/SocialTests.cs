@@ -35,13 +35,19 @@ public class SocialTests
     }
 
     [Fact]
-    public void FriendsListShowsTheFavouriteAndTheOnlineFriend()
+    public void FriendsListShowsTheFavouriteAndTheOnlineFriendAndItsHeadersOpenAndCloseTheirGroup()
     {
         GameSession.Hall();
         GameSession.Click(Bottom + "friendBtn");
         Assert.True(FriendView.Instance.IsShow);
         Assert.Equal("Birch", Text(Lists + "Favourite/FriendLine/FriendItem(Clone)/FriendLineItem/ItemNameLabel"));
         Assert.Equal("Alder", Text(Lists + "Online/FriendLine/FriendItem(Clone)/FriendLineItem/ItemNameLabel"));
+        GameObject offline = FriendView.Instance.offline.friendlineContent;
+        bool open = offline.activeSelf;
+        GameSession.Click(Lists + "Offline/FriendGroupDrop");
+        Assert.Equal(!open, offline.activeSelf);
+        GameSession.Click(Lists + "Offline/FriendGroupDrop");
+        Assert.Equal(open, offline.activeSelf);
         GameSession.Click(Friends + "CloseBack");
         Assert.False(FriendView.Instance.IsShow);
     }

@@ -1646,7 +1646,7 @@ namespace GalneDor
 
 			string titleName = "卡组构建";
 			MainTopPanelView.Instance.titleName.text = titleName;
-			MainTopPanelView.Instance.reAcList.Add(titleName, CloseGroupsManageView);
+			MainTopPanelView.Instance.reAcList[titleName] = CloseGroupsManageView;
 		}
 
 		public void CloseGroupsManageView(bool haveAc)
