@@ -24,8 +24,8 @@ namespace GalneDor
     public class LoginRegisterPanelControler : AView
     {
         /// <summary>
-        /// Set in OnEnable before any handler is registered. Handlers and other controllers read
-        /// it, so it always points at the most recently enabled panel.
+        /// Set in OnInit before any handler is registered, and again in OnEnable. Handlers and other
+        /// controllers read it, so it always points at the most recently enabled panel.
         /// </summary>
         public static LoginRegisterPanelControler Instance;
 
