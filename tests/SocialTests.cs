@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Text.Json;
 using BrinoVex;
 using GalneDor;
 using Google.Protobuf;
@@ -7,7 +10,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
 
-// Friends, chat and friend battles from the hall's bottom bar, on the shipped replies (friends Alder and Birch,
+// Friends, chat, friend battles and trades from the hall's bottom bar, on the shipped replies (friends Alder and Birch,
 // a request from Cedar).
 public class SocialTests
 {
@@ -106,6 +109,33 @@ public class SocialTests
         GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/backBtn");
         GameSession.Wait(0.5f);
         Assert.False(OtherInfoController.Instance.IsShow);
+    }
+
+    [Fact]
+    public void AnAgreedTradeInvitationOpensTheTradeScreenWithBothOffers()
+    {
+        GameSession.Hall();
+        // The next GetIsHaveEmailHandler poll (sent by the battle tab) brings Alder's invitation.
+        string file = Path.Combine(AppContext.BaseDirectory, "replies", "GetIsHaveEmailHandler.json");
+        File.WriteAllText(file, JsonSerializer.Serialize(new { state = "0", pushes = new[] { new { serviceName = "AskForFriendTradeHandler", state = "1", type = "AskForFriendTradeRes", body = new { friendUserName = "friend1", friendName = "Alder", friendHeadPicture = "100081" } } } }));
+        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/battleBtn");
+        GameSession.Wait(1f);
+        File.Delete(file);
+        Assert.Equal("Alder", Text("TradeFriendPopuBg_phone(Clone)/popuBg/infoTxt"));
+        // The friends panel opened while the invitation waits.
+        GameSession.Click(Bottom + "friendBtn");
+        GameSession.Click("TradeFriendPopuBg_phone(Clone)/popuBg/agreeBtn");
+        GameSession.Wait(0.5f);
+        const string Trade = Friends + "friendTradeBg/";
+        Assert.Equal("Alder", Text(Trade + "tradebg/otherName"));
+        Assert.Equal("Footman", Text(Trade + "collectCardBg/cardpanel/Scroll View/Viewport/Content/FriendTradeCard(Clone)/NewCardItem/tran_CardData/tran_CardUI/tran_text_name"));
+        GameSession.Click(Trade + "tradebg/lockBtn");
+        Assert.Equal("Archer", Text(Trade + "tradebg/otherCardsScroll/Viewport/otherViewContent/cardItem(Clone)/cardbg/nameTxt"));
+        GameSession.Click(Trade + "tradebg/closeBtn");
+        Assert.False(FriendView.Instance.tradeController.IsShow);
+        Assert.False(MainHallPanelController.Instance.isFriendTrade);
+        GameSession.Click(Friends + "CloseBack");
+        Assert.False(FriendView.Instance.IsShow);
     }
 
     [Fact]

@@ -179,7 +179,7 @@ namespace GalneDor
 				if (isClickAsk == false)
 				{
 					isClickAsk = true;
-					FriendsListPanelController.Instance.SendAskTrade(friendData);
+					FriendView.Instance.SendAskTrade(friendData);
 				}
 			});
 

@@ -64,6 +64,8 @@ namespace GalneDor
 		{
 			base.OnEnable();
 			Instance = this;
+			// Set up on the first enable only: the popup is shown again for every notice.
+			if (tradeAgreeBtn != null) return;
 			FindElement();
 			ElementInit();
 		}

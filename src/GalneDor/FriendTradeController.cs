@@ -32,6 +32,8 @@ namespace GalneDor
         {
             base.OnEnable();
             Instance = this;
+            // Set up on the first enable only: the trade panel is shown again for every trade.
+            if (tradeView != null) return;
             FindElement();
             ElementInit();
             ReceiveMessage();
@@ -144,8 +146,7 @@ namespace GalneDor
         }
 
         /// <summary>
-        /// Registers the server reply handlers; called from OnEnable, so each enable registers them
-        /// again.
+        /// Registers the server reply handlers; called from the first OnEnable.
         /// </summary>
         public void ReceiveMessage()
         {
@@ -207,7 +208,7 @@ namespace GalneDor
                 {
                     Debug.Log("交易处理确认：" + "FriendTradeCheckHandler" + ":  " + _msg.ToString());
                     // Both sides confirmed; the summary popup shows both current offers.
-                    FriendsListPanelController.Instance.OpenTradePopuView(1,tradeView.ReturnTradeContent());
+                    FriendView.Instance.OpenTradePopuView(1,tradeView.ReturnTradeContent());
                 }
                 else
                 {
@@ -249,12 +250,12 @@ namespace GalneDor
                             if (otherSure == false)
                             {
                                 Debug.Log("+++++++++++++++++++++++++++FriendTradeHandlermeSure = true; !otherSure+++++++++");
-                                FriendsListPanelController.Instance.OpenTradePopuView(2, "");
+                                FriendView.Instance.OpenTradePopuView(2, "");
                             }
                             else
                             {
                                 //交易完成
-                                FriendsListPanelController.Instance.OpenTradePopuView(3,"");
+                                FriendView.Instance.OpenTradePopuView(3,"");
                             }
                         }
                         else
@@ -264,7 +265,7 @@ namespace GalneDor
                             if (meSure)
                             {
                                 //完成交易提示
-                                FriendsListPanelController.Instance.OpenTradePopuView(3,"");
+                                FriendView.Instance.OpenTradePopuView(3,"");
                             }
                         }
                     }
@@ -273,9 +274,9 @@ namespace GalneDor
                 {
                     // The ask popup is closed on any failure, but only if the friend list panel
                     // still exists.
-                    if (FriendsListPanelController.Instance!=null)
+                    if (FriendView.Instance!=null)
                     {
-                        FriendsListPanelController.Instance.popuView.CloseTradeAskView();
+                        FriendView.Instance.popuView.CloseTradeAskView();
                     }
                     if (_msg.Msg =="9")
                     {

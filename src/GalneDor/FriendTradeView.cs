@@ -48,6 +48,8 @@ namespace GalneDor
         {
             base.OnEnable();
             Instance = this;
+            // Set up on the first enable only: the panel is shown again for every trade.
+            if (lockBtn != null) return;
             FindElement();
             ElementInit();
         }
@@ -135,14 +137,14 @@ namespace GalneDor
         }
 
         /// <summary>
-        /// ClearData runs first, so opening the panel always begins with both sides unlocked and
-        /// empty.
+        /// The partner is set before ClearData (its coin reset sends them an offer update), so opening
+        /// the panel always begins with both sides unlocked and empty.
         /// </summary>
         public void OpenView(FriendData friendData)
         {
+            this.friendData = friendData;
             ClearData();
             IsShow = true;
-            this.friendData = friendData;
             meHandImg.sprite = Zero.ResMgr.Ins.Load<Sprite>("ui_art/headsmallcoin.ab",
                 UserInfoModel.Instance.headPicture + ".png");
             //防止头像为服务器操作之前的PNG

@@ -54,6 +54,7 @@ namespace GalneDor {
         public FriendPopuView popuView;
         public SeekFriendView seekFriendView;            //查找朋友的界面
         public FriendTradeController tradeController;
+        public FriendBottomView bottomView;
 
         public List<FriendVo> friendVoList = new List<FriendVo>();
 
@@ -116,6 +117,7 @@ namespace GalneDor {
             popuView = CreatElementWithGameObject<FriendPopuView>(FindChild("friendPopu"));
             seekFriendView = CreatElementWithGameObject<SeekFriendView>(FindChild("SeekFriend"));   //查找朋友的界面
             tradeController= CreatElementWithGameObject<FriendTradeController>(FindChild("friendTradeBg"));
+            bottomView = CreatElementWithGameObject<FriendBottomView>(FindChild("bottomPanel"));
 
             favouriteListTxt = FindChild<Text>("FriendListImg/FirendScrollView/FirendScrollViewport/FirendScrollViewContent/Favourite/FriendGroupDrop/FriendGroupLabel");
             onlineListTxt     = FindChild<Text>("FriendListImg/FirendScrollView/FirendScrollViewport/FirendScrollViewContent/Online/FriendGroupDrop/FriendGroupLabel");
@@ -344,6 +346,22 @@ namespace GalneDor {
                 }
             });
 
+            // A cancelled trade closes the trade view; only a cancel from the partner shows a notice.
+            MainNetController.Ins.AddMessage("FriendTradeCancelHandler", (MessageResponse _msg) =>
+            {
+                if (_msg.State == "1")
+                {
+                    FriendTradeCancelRes cancelRes = FriendTradeCancelRes.Parser.ParseFrom(HASocket.ParseMemory(_msg.MessageBody));
+                    CloseTradeAndOpenCharView();
+                    if (cancelRes.RefreshUserName != UserInfoModel.Instance.userName)
+                    {
+                        string nick = tradeController.trafriendData.NickName;
+                        string str = GameStaticData.language == LanguageENUM.CH ? nick + "取消了与您的交易" : GameStaticData.GetWordValue(270) + " of " + nick;
+                        PublicMethodUtils.Instance.SetPopupWindows(1, str, null, null, GameStaticData.GetWordValue(268), 4, false);
+                    }
+                }
+            });
+
         }
 
         /// <summary>
@@ -480,6 +498,27 @@ namespace GalneDor {
 
 
         #region 交易部分:
+
+        public void SendAskTrade(FriendData friendData)
+        {
+            AskForFriendTrade ask = new AskForFriendTrade();
+            ask.FriendUserName = friendData.UserName;
+            MainNetController.Ins.SendMessage("AskForFriendTradeHandler", ask, ask.ToByteArray(), UserInfoModel.Instance.uid, UserInfoModel.Instance.userName);
+        }
+
+        /// <summary>
+        /// The trade view opens first; the chat with the partner and the sellable cards are then
+        /// asked for, so their replies have a visible view to fill.
+        /// </summary>
+        public void OpenFriendTradeView(string tradeSecret, FriendData friendData)
+        {
+            relationView.StartHideView();
+            tradeController.IsShow = true;
+            tradeController.OpenTradeView(friendData, tradeSecret);
+            SendChatMessage(friendData);
+            GetUserCanSellPackDetail sellReq = new GetUserCanSellPackDetail();
+            MainNetController.Ins.SendMessage("GetUserCanSellPackDetailHandler", sellReq, sellReq.ToByteArray());
+        }
 
         public void CloseTradeAndOpenCharView()
         {

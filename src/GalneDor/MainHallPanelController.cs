@@ -2267,8 +2267,13 @@ namespace GalneDor
 
 				topPanelView.isClickFriend = true;
 
-				TradeSecret = "";
-				askfriendData = null;
+				// A trade agreed while the panel was closed opens now; an invitation still waiting keeps its friend.
+				if (!string.IsNullOrEmpty(TradeSecret))
+				{
+					friendView.OpenFriendTradeView(TradeSecret, askfriendData);
+					TradeSecret = "";
+					askfriendData = null;
+				}
 			}
 		}
 
@@ -2954,6 +2959,7 @@ namespace GalneDor
 							askfriendData.NickName = result.FriendName;
 							askfriendData.headPicture = result.FriendHeadPicture;
 							askfriendData.online = "online";
+							friendView.OpenFriendTradeView(result.TradeSecret, askfriendData);
 
 							TradeSecret = "";
 							askfriendData = null;
@@ -2962,6 +2968,7 @@ namespace GalneDor
 						{
 							if (friendView != null && friendView.IsShow)
 							{
+								friendView.OpenFriendTradeView(result.TradeSecret, askfriendData);
 								TradeSecret = "";
 								askfriendData = null;
 							}
@@ -2969,6 +2976,7 @@ namespace GalneDor
 							{
 								TradeSecret = result.TradeSecret;
 								SendFriendHandler();
+								OpenFriendPanel();
 							}
 						}
 					}
