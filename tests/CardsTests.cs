@@ -166,4 +166,90 @@ public class CardsTests : IDisposable
         GameSession.Wait(0.5f);
         Assert.False(MainHallPanelController.Instance.groupManageController.IsShow);
     }
+
+    [Fact]
+    public void DeckListExportsADecksShareCodeThatImportsAndDeletesTheDeckOnConfirm()
+    {
+        GameSession.Hall();
+        GameSession.Click(Middle + "rightPanel/buttonGo/button02/button");
+        GameSession.Wait(1f);
+        const string List = "CardGroupManagePanel(Clone)/", Cell = List + "chooseScroll/Viewport/Content/groupdetails(Clone)";
+        Assert.Contains("First deck", Text(Cell + "/groupName"));
+
+        // The server's share data for the deck: two Footmen.
+        GameSession.Reply("GetShareCardGroupHandler", "{ \"state\": \"1\", \"type\": \"GetShareCardGroupRes\", \"body\": { \"tech\": \"1\", \"cardGroupName\": \"First deck\", \"cardGroupBackpacks\": [ { \"cid\": 10101, \"num\": 2 } ] } }");
+        GameSession.Click(Cell + "/clickHead");
+        GameSession.Click(List + "rightPanel/clickBg/exportBtn");
+        GameSession.Wait(0.5f);
+        string code = GameObject.Find(List + "popuview/InputGroup").GetComponent<TMPro.TMP_InputField>().text;
+        GameSession.Click(List + "popuview/ReightBut");
+        Assert.Equal(code, GUIUtility.systemCopyBuffer);
+
+        // A tap beside the decks drops the selection and brings back the import button.
+        GameSession.Click(List + "cancelClickBg");
+        GameSession.Click(List + "rightPanel/noclickBg/inputBtn");
+        GameSession.Type(List + "popuview/InputGroup", GUIUtility.systemCopyBuffer);
+        GameSession.Click(List + "popuview/ReightBut");
+        GameSession.Wait(1.5f);
+        const string Editor = "MakeCardGroupPanelNew_phone(Clone)/";
+        Assert.True(MainHallPanelController.Instance.makeCardController_Phone.IsShow);
+        Assert.Equal("First deck", Text(Editor + "btnsImgGo/clicktech/changeNameBtn/groupName"));
+        Assert.Equal("2", Text(Editor + "btnsImgGo/rightBg/cardgo/allImg/allnumTxt"));
+        GameSession.Click(Back);
+        GameSession.Wait(1f);
+
+        GameObject cell = GameObject.Find(Cell);
+        int deletes = GameSession.Sent("DeleteCardGroupHandler");
+        GameSession.Click(Cell + "/clickHead");
+        GameSession.Click(List + "rightPanel/clickBg/delBtn");
+        GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
+        Assert.Equal(1, GameSession.Sent("DeleteCardGroupHandler") - deletes);
+        Assert.True(cell == null);
+        Assert.Empty(MainHallPanelController.Instance.groupManageController.groupCellList);
+        GameSession.Click(Back);
+        GameSession.Wait(0.5f);
+        Assert.False(MainHallPanelController.Instance.groupManageController.IsShow);
+    }
+
+    [Fact]
+    public void ANewDeckTakesAFactionAndTwoOwnedCardsAndIsSavedOnce()
+    {
+        GameSession.Hall();
+        GameSession.Click(Middle + "rightPanel/buttonGo/button02/button");
+        GameSession.Wait(1f);
+        GameSession.Click("CardGroupManagePanel(Clone)/rightPanel/noclickBg/addNewBtn");
+        GameSession.Wait(1f);
+        const string Editor = "MakeCardGroupPanelNew_phone(Clone)/", Cards = Editor + "topColCards/cardContent/Viewport/Content/";
+        Assert.True(MainHallPanelController.Instance.makeCardController_Phone.IsShow);
+        Assert.Equal("2/3", Text(Cards + "2_101/numBg/Text"));
+        Assert.Equal("1/3", Text(Cards + "1_102/numBg/Text"));
+
+        GameSession.Click(Editor + "techgroupGo/Image/techPanel/content/orderBtn");
+        GameSession.Click(Editor + "techgroupGo/Image/maketechbtn");
+        GameSession.Wait(1f);
+        // The first tap on a card picks it, the second puts it in the deck.
+        foreach (string card in new[] { "2_101", "1_102" })
+        {
+            GameSession.Click(Cards + card + "/NewCardItem/tran_CardData/tran_img_coin");
+            GameSession.Click(Cards + card + "/NewCardItem/tran_CardData/tran_img_coin");
+        }
+        GameSession.Wait(0.5f);
+        Assert.Equal("2", Text(Editor + "btnsImgGo/rightBg/cardgo/allImg/allnumTxt"));
+        Assert.Equal("1/3", Text(Cards + "2_101/numBg/Text"));
+
+        // The server keeps the deck and lists it after the first.
+        GameSession.Reply("AddNewCardGroupHandler", "{ \"state\": \"1\", \"type\": \"AddNewCardGroupRes\", \"body\": { \"cardGroupId\": \"2\", \"cardGroupName\": \"NewCardGroup1\", \"tech\": \"O\" } }");
+        GameSession.Reply("GetUserCardGroupHandler", "{ \"state\": \"1\", \"type\": \"GetUserCardGroupRes\", \"body\": { \"list\": [ { \"id\": \"1\", \"name\": \"First deck\", \"states\": \"1\", \"tech\": \"1\" }, { \"id\": \"2\", \"name\": \"NewCardGroup1\", \"states\": \"0\", \"tech\": \"O\" } ] } }");
+        int saves = GameSession.Sent("AddNewCardGroupHandler");
+        GameSession.Click(Editor + "btnsImgGo/rightBg/nofinishBtn");
+        GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
+        GameSession.Wait(2f);
+        Assert.Equal(1, GameSession.Sent("AddNewCardGroupHandler") - saves);
+        Assert.False(MainHallPanelController.Instance.makeCardController_Phone.IsShow);
+        Assert.Equal(2, MainHallPanelController.Instance.groupManageController.groupCellList.Count);
+        GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+        GameSession.Click(Back);
+        GameSession.Wait(0.5f);
+        Assert.False(MainHallPanelController.Instance.groupManageController.IsShow);
+    }
 }

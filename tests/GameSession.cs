@@ -1,14 +1,25 @@
 extern alias server;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
 using System.Threading;
+using BrinoVex;
 using GalneDor;
+using Google.Protobuf;
+using Lorlania;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using Xunit.Sdk;
+
+[assembly: GameSession.OwnStart]
 
 // The program as its start builds it, against the server stand-in with its shipped replies, both in this
 // process. Clicks and typing go through the same stand-in members as the typed commands.
 static class GameSession
 {
-    static bool booted;
+    static bool booted, started;
+    static readonly string Replies = Path.Combine(AppContext.BaseDirectory, "replies");
     public const string Login = "LoginRegisterPanel_phone(Clone)/logandregPanel/loginPanel/";
     // What the first login saw when it clicked enter with the account field still empty.
     public static bool PopupOnEmptyAccount;
@@ -50,10 +61,57 @@ static class GameSession
         EventSystem.Type(GameObject.Find(path), text);
     }
 
-    // Logged in, at the main hall, on the main server's connection.
-    public static void Hall()
+    // This test's answer to a handler, in place of the shipped one (or of none) until the test ends.
+    public static void Reply(string handler, string json)
+    {
+        File.WriteAllText(Path.Combine(Replies, handler + ".json"), json);
+    }
+
+    // Each test starts on its own: the replies folder is put back as the test found it, and the test's first
+    // Hall() or LoginScreen() logs out a login that an earlier test left.
+    [AttributeUsage(AttributeTargets.Assembly)]
+    public class OwnStartAttribute : BeforeAfterTestAttribute
+    {
+        Dictionary<string, string> replies;
+
+        public override void Before(MethodInfo test)
+        {
+            started = false;
+            replies = new Dictionary<string, string>();
+            foreach (string file in Directory.GetFiles(Replies)) replies[file] = File.ReadAllText(file);
+        }
+
+        public override void After(MethodInfo test)
+        {
+            foreach (string file in Directory.GetFiles(Replies)) if (!replies.ContainsKey(file)) File.Delete(file);
+            foreach (var kv in replies) File.WriteAllText(kv.Key, kv.Value);
+        }
+    }
+
+    // At the login screen, logged out, on the main server's connection. A login is ended by the program's own
+    // log-out: the server answers the LoginOut that the program sends on quitting with a LoginOutHandler, whose
+    // handler runs ProjectMain.Go (a new connection, the login screen) and shows a popup, closed here.
+    public static void LoginScreen()
     {
         Boot();
+        if (MainNetController.Ins.port != GameStaticData.configvo.Port_Core)
+        {
+            MainNetController.Ins.OnInit();
+        }
+        if (LoginRegisterPanelControler.Instance.IsShow) return;
+        Reply("LoginOutHandler", "{ \"state\": \"1\" }");
+        var request = new LoginOut { UserName = UserInfoModel.Instance.userName };
+        MainNetController.Ins.SendMessage("LoginOutHandler", request, request.ToByteArray(), "", "");
+        Wait(1f);
+        File.Delete(Path.Combine(Replies, "LoginOutHandler.json"));
+        EventSystem.Click(PublicMethodUtils.Instance.popupController.FindChild("MiddleBut"));
+    }
+
+    // Logged in, at the main hall, on the main server's connection; the first call of a test logs in afresh.
+    public static void Hall()
+    {
+        if (!started) LoginScreen();
+        started = true;
         if (LoginRegisterPanelControler.Instance.IsShow)
         {
             if (MainHallPanelController.Instance == null)
@@ -66,10 +124,6 @@ static class GameSession
             Type(Login + "AccountLogin/PWInput", "secret");
             Click(Login + "enterBtn");
             Wait(2f);
-        }
-        if (MainNetController.Ins.port != GameStaticData.configvo.Port_Core)
-        {
-            MainNetController.Ins.OnInit();
         }
         // Replies still on their way from the test before are handled before this one starts.
         Wait(1f);

@@ -141,4 +141,21 @@ public class LobbyTests : IDisposable
         Assert.Null(LoginRegisterPanelControler.SignPanel);
     }
 
+    [Fact]
+    public void AServerPushedRewardShowsTheAchievementThenItsItems()
+    {
+        GameSession.Hall();
+        Push("SendRewardNotifyHandler", "SendRewardNotifyRes", new { ids = new[] { 1 } });
+        GameSession.Click(Top + "battleBtn");
+        GameSession.Wait(1f);
+        var reward = RewardReceivePanelControler.Instance;
+        Assert.True(reward.IsShow);
+        Assert.Equal(GameStaticData.language == LanguageENUM.EN ? "First battle" : "初战", reward.achieveName.text);
+        EventSystem.Click(reward.sureBtn.gameObject);
+        GameSession.Wait(1f);
+        Assert.Equal("10 CP", reward.itemname.text);
+        EventSystem.Click(reward.nextbtn.gameObject);
+        GameSession.Wait(1f);
+        Assert.False(reward.IsShow);
+    }
 }

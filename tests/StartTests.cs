@@ -1,9 +1,17 @@
 using BrinoVex;
 using GalneDor;
+using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 
+// The login screen's jobs: login, register, password reset, and a log-out that returns to it.
 public class StartTests
 {
+    const string Panels = "LoginRegisterPanel_phone(Clone)/logandregPanel/";
+    const string Popup = "PopupWindowsPanel(Clone)/";
+
+    static bool Active(string path) => GameObject.Find(path) != null && GameObject.Find(path).activeInHierarchy;
+
     [Fact]
     public void EmptyAccountGivesItsPopupAndALoginOpensTheMainHall()
     {
@@ -17,5 +25,96 @@ public class StartTests
         Assert.True(MainMiddlePanelView.Instance.IsShow);
         Assert.True(MainBottomPanelView.Instance.IsShow);
         Assert.False(LoginRegisterPanelControler.Instance.IsShow);
+    }
+
+    [Fact]
+    public void RegisterRefusesATakenNameThenANewAccountLogsInToTheHall()
+    {
+        GameSession.LoginScreen();
+        GameSession.Click(GameSession.Login + "changeBtn");
+        const string Reg = Panels + "registerPanel/", Account = Reg + "SetAccount/", Phone = Reg + "BindingPhone/";
+        Assert.True(Active(Account + "IDInput"));
+
+        // The server knows the first name already.
+        GameSession.Reply("CheckExitNameHandler", "{ \"state\": \"0\" }");
+        GameSession.Type(Account + "IDInput", "player1");
+        GameSession.Wait(0.5f);
+        Assert.True(Active(Account + "acerrimg"));
+        GameSession.Click(Popup + "MiddleBut");
+        GameSession.Type(Account + "PWInput", "secret1");
+        GameSession.Type(Account + "surePWInput", "secret1");
+        GameSession.Click(Account + "bindingBtn");
+        Assert.False(Active(Phone + "registerBtn"));
+        GameSession.Click(Popup + "MiddleBut");
+
+        GameSession.Reply("CheckExitNameHandler", "{ \"state\": \"1\" }");
+        GameSession.Type(Account + "IDInput", "newbie1");
+        GameSession.Wait(0.5f);
+        Assert.False(Active(Account + "acerrimg"));
+        GameSession.Click(Account + "bindingBtn");
+        GameSession.Type(Phone + "phoneInput", "13800000000");
+        GameSession.Click(Phone + "obtainBtn");
+        GameSession.Type(Phone + "verifInput", "1234");
+        int registers = GameSession.Sent("RegisterHandler"), logins = GameSession.Sent("LoginHandler");
+        GameSession.Click(Phone + "registerBtn");
+        GameSession.Wait(2f);
+        Assert.Equal(1, GameSession.Sent("RegisterHandler") - registers);
+        Assert.Equal(1, GameSession.Sent("LoginHandler") - logins);
+        Assert.False(LoginRegisterPanelControler.Instance.IsShow);
+        Assert.True(MainHallPanelController.Instance.IsShow);
+    }
+
+    [Fact]
+    public void PasswordResetRefusesAWrongCodeThenChangesThePasswordAndReturnsToLogin()
+    {
+        GameSession.LoginScreen();
+        GameSession.Click(GameSession.Login + "AccountLogin/mimaBtn");
+        const string Reset = Panels + "ForgetPWPanel/";
+        GameSession.Type(Reset + "phoneInput", "13800000000");
+        GameSession.Click(Reset + "obtainBtn");
+        GameSession.Type(Reset + "verifInput", "1234");
+        GameSession.Type(Reset + "PWInput", "secret2");
+        GameSession.Type(Reset + "surePWInput", "secret2");
+
+        // A wrong code: the server's refusal is shown and the form stays.
+        GameSession.Reply("ForgetPasswordHandler", "{ \"state\": \"0\", \"msg\": \"59\" }");
+        int sent = GameSession.Sent("ForgetPasswordHandler");
+        GameSession.Click(Reset + "changeBtn");
+        GameSession.Wait(0.5f);
+        Assert.Equal(1, GameSession.Sent("ForgetPasswordHandler") - sent);
+        Assert.True(PopupWindowsController.Instance.IsShow);
+        Assert.True(Active(Reset + "changeBtn"));
+        GameSession.Click(Popup + "MiddleBut");
+
+        GameSession.Reply("ForgetPasswordHandler", "{ \"state\": \"1\" }");
+        GameSession.Click(Reset + "changeBtn");
+        GameSession.Wait(0.5f);
+        Assert.Equal(2, GameSession.Sent("ForgetPasswordHandler") - sent);
+        Assert.True(PopupWindowsController.Instance.IsShow);
+        GameSession.Click(Popup + "MiddleBut");
+        Assert.False(Active(Reset + "changeBtn"));
+        Assert.True(Active(GameSession.Login + "enterBtn"));
+    }
+
+    [Fact]
+    public void AServerLogOutReturnsToTheLoginScreenAndOneClickLogsInAgain()
+    {
+        GameSession.Hall();
+        // The next GetIsHaveEmailHandler poll (sent by the battle tab) brings the server's log-out.
+        GameSession.Reply("GetIsHaveEmailHandler", "{ \"state\": \"0\", \"pushes\": [ { \"serviceName\": \"LoginOutHandler\", \"state\": \"9\" } ] }");
+        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/battleBtn");
+        GameSession.Wait(1f);
+        Assert.True(LoginRegisterPanelControler.Instance.IsShow);
+        Assert.True(Active(GameSession.Login + "enterBtn"));
+        GameSession.Click(Popup + "MiddleBut");
+
+        GameSession.Type(GameSession.Login + "AccountLogin/IDInput", "tester");
+        GameSession.Type(GameSession.Login + "AccountLogin/PWInput", "secret");
+        int logins = GameSession.Sent("LoginHandler");
+        GameSession.Click(GameSession.Login + "enterBtn");
+        GameSession.Wait(2f);
+        Assert.Equal(1, GameSession.Sent("LoginHandler") - logins);
+        Assert.False(LoginRegisterPanelControler.Instance.IsShow);
+        Assert.True(MainHallPanelController.Instance.IsShow);
     }
 }

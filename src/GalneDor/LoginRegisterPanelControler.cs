@@ -216,6 +216,7 @@ namespace GalneDor
             MainNetController.Ins.LoginHeartBeat();
             interfaceView.IsShow = false;
             loginAndregisterGo.SetActive(true);
+            showReg = false;
             loginView.IsShow = true;
             registerView.IsShow = false;
             forgetPsdView.IsShow = false;

@@ -6,7 +6,8 @@ namespace GalneDor
 {
     /// <summary>
     /// The launcher of the first scene: brings up the framework services, loads the configuration,
-    /// connects the main server and opens the login screen over the hall's moving background. A log-out runs Go again.
+    /// connects the main server and opens the login screen over the hall's moving background. A log-out runs Go again:
+    /// a shown hall goes back to the login screen its own way, and the login screen starts clean as it does then.
     /// </summary>
     public class ProjectMain : MonoBehaviour
     {
@@ -46,6 +47,7 @@ namespace GalneDor
             else
             {
                 LoginRegisterPanelControler.Instance.IsShow = true;
+                LoginRegisterPanelControler.Instance.OpenLoginView();
             }
         }
     }

@@ -480,6 +480,7 @@ namespace GalneDor
             }
             else if (obj.State == "0")
             {
+                ResultCardsPanelControllerMobile.Instance.isOpenPack = false;
                 PublicMethodUtils.Instance.SetPopupWindows(1, GameStaticData.GetWordValue(410), null, null, "", 4);
                 GameUIMgr.GetSingleController<LoadingController>().CloseView(null);
             }
