@@ -71,6 +71,8 @@ public class ModelRulesTests : System.IDisposable
     [Fact]
     public void TwoButtonPopupShowsLeftAndRightAndRightRunsTheConfirm()
     {
+        // The popup is built afresh on this test's tables, not taken over from a game that ran before.
+        Dispose();
         Tables();
         if (UIPanelMgr.Ins == null) AView.CreatElementWithGameObject<UIPanelMgr>(new GameObject("UIPanel"));
         bool ok = false, cancel = false;

@@ -6,8 +6,8 @@ namespace GalneDor
 {
     /// <summary>
     /// The launcher of the first scene: brings up the framework services, loads the configuration,
-    /// connects the main server and opens the login screen over the hall's moving background. A log-out runs Go again:
-    /// a shown hall goes back to the login screen its own way, and the login screen starts clean as it does then.
+    /// connects the main server and opens the login screen over the hall's moving background. A log-out runs Go again.
+    /// The login screen then comes back through OpenLoginView, as on every way back to login (static tables cleared).
     /// </summary>
     public class ProjectMain : MonoBehaviour
     {
