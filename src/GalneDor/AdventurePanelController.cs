@@ -39,6 +39,15 @@ namespace GalneDor
             battleArea = CreateChildView<AdventureBattleArea>(FindChild("AdventureBattleArea"));
             levelPanel.gameObject.SetActive(false);
             IsShow = false;
+            MainNetController.Ins.AddMessage(ServiceEnum.GetAdventureUserProgressHandler, (_msg) =>
+            {
+                if (_msg.State == "1")
+                {
+                    var res = GetAdventureUserProgressResponse.Parser.ParseFrom(_msg.MessageBody);
+                    AdventureData.GetSinglton().AddUnlockProgressData(res.ChapterId, res.List);
+                    levelPanel.SetListDataAndShowPanel(AdventureData.GetLevelByChapter(res.ChapterId));
+                }
+            });
         }
 
         /// <summary>
@@ -81,7 +90,9 @@ namespace GalneDor
             {
                 return;
             }
-            levelPanel.SetListDataAndShowPanel(levels);
+            // The levels open once the player's progress in the chapter has come.
+            var request = new GetAdventureUserProgressRequest { ChapterId = chapter.Id };
+            MainNetController.Ins.SendMessage(ServiceEnum.GetAdventureUserProgressHandler, request);
         }
 
         /// <summary>

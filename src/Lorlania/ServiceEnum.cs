@@ -143,5 +143,6 @@ namespace Lorlania {
     [pbr::OriginalName("UserRefuseMatchBattleHandler")] UserRefuseMatchBattleHandler = 121,
     [pbr::OriginalName("WatchCombatCheckHandler")] WatchCombatCheckHandler = 122,
     [pbr::OriginalName("WatchCombatHandler")] WatchCombatHandler = 123,
+    [pbr::OriginalName("GetAdventureUserProgressHandler")] GetAdventureUserProgressHandler = 124,
   }
 }
