@@ -6,6 +6,7 @@
 //   { "state": "1", "msg": "", "type": "LoginResponse", "body": { protobuf JSON },
 //     "pushes": [ { "serviceName": "XHandler", "state": ..., "msg": ..., "type": ..., "body": ... } ] }
 // A handler with no file gets state "0". The first command-line argument names another replies folder.
+// At Port_Video it speaks HTTP instead: a GET /NAME answers the file NAME of the replies folder (a recorded battle).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -32,10 +33,13 @@ public static class Program
         repliesDir = args.Length > 0 ? Path.GetFullPath(args[0]) : Path.Combine(AppContext.BaseDirectory, "replies");
         string configPath = Path.Combine(AppContext.BaseDirectory, "GameConfig", "GameConfig.json");
         var ports = new SortedSet<int>();
+        int videoPort;
         using (var config = JsonDocument.Parse(File.ReadAllText(configPath)))
         {
             ports.Add(int.Parse(config.RootElement.GetProperty("Port_Core").GetString()));
+            videoPort = int.Parse(config.RootElement.GetProperty("Port_Video").GetString());
         }
+        new Thread(() => ServeFiles(videoPort)) { IsBackground = true }.Start();
         foreach (string file in Directory.GetFiles(repliesDir, "*.json"))
         {
             using (var reply = JsonDocument.Parse(File.ReadAllText(file)))
@@ -127,6 +131,29 @@ public static class Program
         catch (Exception e) when (e is IOException || e is SocketException || e is InvalidProtocolBufferException)
         {
             Console.WriteLine(port + ": " + e.Message);
+        }
+    }
+
+    static void ServeFiles(int port)
+    {
+        var http = new HttpListener();
+        http.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        http.Start();
+        Console.WriteLine("files on http://127.0.0.1:" + port + "/");
+        while (true)
+        {
+            HttpListenerContext context = http.GetContext();
+            string file = Path.Combine(repliesDir, Path.GetFileName(context.Request.Url.LocalPath));
+            Console.WriteLine(port + " <- GET " + context.Request.Url.LocalPath);
+            if (File.Exists(file))
+            {
+                context.Response.OutputStream.Write(File.ReadAllBytes(file));
+            }
+            else
+            {
+                context.Response.StatusCode = 404;
+            }
+            context.Response.Close();
         }
     }
 
