@@ -286,6 +286,12 @@ public class TaskPanelController : AView
                 Lorlania.GetTaskList rs = Lorlania.GetTaskList.Parser.ParseFrom(memoryStream);
                 Debug.Log("请求任务列表：GetTaskListHandler:  " + JsonMapper.ToJson(rs.ToString()));
                 TaskListData = rs;
+                if (taskInventoryView != null && taskInventoryView.IsShow)
+                {
+                    // The open panel draws and edits the list the reply brings.
+                    taskInventoryView.TaskListData = rs;
+                    taskInventoryView.RefreshTaskDetail();
+                }
                 // If both flags are set, the inventory wins over the list.
                 if (isOpenInventory)
                 {
