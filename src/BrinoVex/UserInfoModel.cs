@@ -126,6 +126,7 @@ namespace BrinoVex
         public void UpDateUserInfo(UpdateUserInfoRes res)
         {
             nickname = res.NickName;
+            headPicture = res.HeadPicture;
         }
 
         public void SetSystemSettingData(TGameSystemSetting setting)

@@ -740,8 +740,10 @@ namespace GalneDor
             {
                 // Runs before the slot is assigned. If the chosen badge already sits in another
                 // slot, the two slots swap, which keeps a badge from showing twice. Because
-                // isSetUserBadge is true here, the badge fields are updated as well.
-                ResetBadgePicOfHave(userbadgeId, true);
+                // isSetUserBadge is true here, the badge fields are updated as well. "No badge"
+                // (-1) sits in no other slot, though an empty one holds -1 too.
+                if (userbadgeId != -1)
+                    ResetBadgePicOfHave(userbadgeId, true);
                 switch (badegeIndextemp)
                 {
                     case 1:
