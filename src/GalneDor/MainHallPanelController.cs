@@ -2515,7 +2515,7 @@ namespace GalneDor
 			{
 				Debug.Log("好友列表：GetFriendHandler:  " + _msg.ToString());
 				// The dictionary is cleared before the state check, so a failed reply leaves it
-				// empty. When two friends share a nickname, only the first is kept.
+				// empty. It is keyed by user name, as the search and the popup look it up.
 				frienddic.Clear();
 				if (_msg.State == "1")
 				{
@@ -2526,9 +2526,9 @@ namespace GalneDor
 					foreach (var f in getFriendRes.List)
 					{
 						Debug.Log("我的好友 ：" + f.NickName);
-						if (!frienddic.ContainsKey(f.NickName))
+						if (!frienddic.ContainsKey(f.UserName))
 						{
-							frienddic.Add(f.NickName, f);
+							frienddic.Add(f.UserName, f);
 						}
 					}
 					friendView.SetData(getFriendRes);
