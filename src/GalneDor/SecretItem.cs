@@ -22,6 +22,7 @@ namespace GalneDor
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            FindElement();
         }
 
 

@@ -985,6 +985,7 @@ namespace GalneDor
             quenceShowAni.Play();
 
             AudioDeviceData.StopStoreBackActionBGM();
+            storeMainObj.SetActive(true);
 
 
             Message message = new Message();
@@ -1077,6 +1078,7 @@ namespace GalneDor
 
         public void BackToStoreMainPanel(bool haveAc)
         {
+            SecondSensePopUp(nowPanel, storeMainObj);
             IsSecond = false;
             ResetBarPos();
         }
