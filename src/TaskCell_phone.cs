@@ -32,12 +32,12 @@ public class TaskCell_phone : AView
     public System.Action<int> ReceiveAc;
     #region 生命周期函数
     /// <summary>
-    /// References are looked up and listeners are added on every enable. Each re-enable of the same
-    /// object adds another copy of every click listener.
+    /// References are looked up and listeners are added once, when the row is made: a row reused
+    /// for another list is enabled again.
     /// </summary>
-    protected override void OnEnable()
+    protected override void OnInit(object data)
     {
-        base.OnEnable();
+        base.OnInit(data);
         FindElement();
         ElementInit();
     }
