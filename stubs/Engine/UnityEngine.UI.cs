@@ -61,6 +61,14 @@ namespace UnityEngine.UI
     public class Text : MaskableGraphic
     {
         private string m_Text = "";
+        private bool m_ColorSet;
+
+        // A placeholder standing for a prefab's Text starts with the colour Unity's editor gives a new UI Text.
+        public override Color color
+        {
+            get { return m_ColorSet || !gameObject.lenient ? base.color : new Color(50 / 255f, 50 / 255f, 50 / 255f, 1f); }
+            set { m_ColorSet = true; base.color = value; }
+        }
 
         public virtual string text
         {
