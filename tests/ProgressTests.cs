@@ -1,3 +1,4 @@
+using System.Linq;
 using GalneDor;
 using UnityEngine;
 using UnityEngine.UI;
@@ -19,19 +20,29 @@ public class ProgressTests
         GameSession.Wait(1f);
     }
 
+    // The server lists a claimable task and one in progress; its refresh answer is a claimable task.
     [Fact]
-    public void TaskListShowsTheServersTaskAndClaimsItsReward()
+    public void AClaimedTaskLeavesTheListAndARefreshShowsTheServersNewTask()
     {
         OpenTasks();
-        Assert.True(TaskPanelController.Instance.taskInventoryView.IsShow);
+        NewTaskInventoryPanel panel = TaskPanelController.Instance.taskInventoryView;
+        Assert.True(panel.IsShow);
+        Assert.Equal(2, panel.taskcell_phoneList.Count(c => c.IsShow));
         Assert.True(GameObject.Find(Cell + "/receiveBtn").activeInHierarchy);
 
         GameSession.Click(Cell + "/receiveBtn");
         GameSession.Wait(0.5f);
-        Assert.Empty(TaskPanelController.Instance.TaskListData.TaskDetails);
         Assert.True(PopupWindowsController.Instance.IsShow);
-
         GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+        Assert.Equal(1, panel.taskcell_phoneList.Count(c => c.IsShow));
+        Assert.Null(GameObject.Find(Cell + "/receiveBtn"));
+
+        GameSession.Click(Cell + "/itemBg");
+        GameSession.Click(Cell + "/rewardBg/changeBtn");
+        GameSession.Wait(0.5f);
+        Assert.True(GameObject.Find(Cell + "/receiveBtn").activeInHierarchy);
+        Assert.Equal("0", EventSystemText(Task + "rightpart/inventoryBg/Text"));
+
         GameSession.Click(Task + "rightpart/backBtn");
         GameSession.Wait(1f);
         Assert.False(TaskPanelController.Instance.taskInventoryView.IsShow);
@@ -68,6 +79,57 @@ public class ProgressTests
         GameSession.Click(Back);
         GameSession.Wait(1.5f);
         Assert.False(MainHallPanelController.Instance.userInfoController_Phone.IsShow);
+    }
+
+    const string Profile = Hall + "UserInfoPanel_phone(Clone)/";
+    const string Heads = Profile + "UserHeadPanel_phone/Scroll View/Viewport/Content/headItem(Clone)/headItem(Clone)_";
+
+    static void OpenProfile()
+    {
+        GameSession.Hall();
+        GameSession.Click(Hall + "bottomPanel_phone/HandRollImg/HandImg");
+        GameSession.Wait(1.5f);
+    }
+
+    // The head list lists the knight head first, the recruit head (the login's) second; the server keeps the knight head.
+    [Fact]
+    public void ANewHeadIsKeptWhenTheProfileOpensAgain()
+    {
+        OpenProfile();
+        GameSession.Click(Profile + "personalPanel/leftmiddle/clickbg/headTog");
+        GameSession.Wait(1f);
+        Assert.Contains("#9B8662", EventSystemText(Heads + "3"));
+        GameSession.Click(Heads + "0");
+        GameSession.Click(Profile + "UserHeadPanel_phone/headBg/sureBtn");
+        GameSession.Wait(1f);
+        GameSession.Click(Back);
+        GameSession.Wait(1.5f);
+
+        OpenProfile();
+        GameSession.Click(Profile + "personalPanel/leftmiddle/clickbg/headTog");
+        GameSession.Wait(1f);
+        Assert.Equal("100081", MainHallPanelController.Instance.userInfoController_Phone.headPic);
+        Assert.Contains("#c8c693", EventSystemText(Heads + "3"));
+        GameSession.Click(Back);
+        GameSession.Wait(1.5f);
+    }
+
+    // The server has the player wear badge 3001 in the first slot; the list's first row is "no badge".
+    [Fact]
+    public void NoBadgeEmptiesItsSlotAndFillsNoOther()
+    {
+        OpenProfile();
+        UserInfoController_phone profile = MainHallPanelController.Instance.userInfoController_Phone;
+        Assert.Equal(3001, profile.badge1);
+        GameSession.Click(Profile + "personalPanel/leftmiddle/gameobjectBg/right/addoneBtn");
+        GameSession.Wait(1f);
+        GameSession.Click(Profile + "UserBadgePanel_phone/Scroll View/Viewport/Content/badgeItem(Clone)/badgeItem(Clone)_0");
+        GameSession.Click(Profile + "UserBadgePanel_phone/BadgeBg/sureBtn");
+        Assert.Equal(-1, profile.badge1);
+        Assert.Equal(-1, profile.badge2);
+        Assert.False(profile.twebadgeImg.gameObject.activeSelf);
+        GameSession.Click(Back);
+        GameSession.Wait(1.5f);
     }
 
     [Fact]
@@ -133,6 +195,58 @@ public class ProgressTests
         GameSession.Click(Back);
         GameSession.Wait(1.5f);
         Assert.False(profile.IsShow);
+    }
+
+    // The PC layout (isPhoneShow false) runs as its own program, as the README starts it, on a copy of the shipped data
+    // whose config says so, against this test's server stand-in, with typed commands. Purchases are answered unpaid.
+    [Fact]
+    public void OnThePcLayoutTheValiantTabOpensTheBattlePassAndWhatItLeadsTo()
+    {
+        GameSession.Boot();
+        string[] handlers = { "GetFightOrderTaskListHandler", "BuyFightOrderLevelHandler", "SubscribeHandler", "ChipUpgradeHandler" };
+        int[] before = handlers.Select(GameSession.Sent).ToArray();
+        const string V = "click ValiantWritPanel(Clone)/ValiantBg/";
+        string screen = PlayPc("type IDInput tester", "type PWInput secret", "click enterBtn", "wait 3",
+            "click bottomPanel/HandRollImg/HandImg", "wait 2", "click UserInfoPanel(Clone)/top/valiant", "wait 2",
+            V + "bottombg/bg/buyBtn", "wait 1", "click BuyLevelPackageController(Clone)/packageBg/Bg/Right/GoldPurchase", "wait 1",
+            "click BuyLevelPackageController(Clone)/packageBg/Bg/Right/Close", "wait 1",
+            V + "bottombg/bg/subBtn", "wait 1", "click TaskOpenVWPopuPanel(Clone)/lockBg/popubg/suboneBtn", "wait 1",
+            "click TaskOpenVWPopuPanel(Clone)/lockBg", V + "topbg/left/heroBtn", "wait 1", "screen", "click topPanel/backBtn", "wait 1",
+            V + "topbg/middle/midbot/rdcard1/exchangeBtn", "wait 1", "click ExchangeViewPanel(Clone)/exchangeBg/middle/midbot/tyBtn",
+            "click PopupWindowsPanel(Clone)/ReightBut", "wait 1", "screen");
+        Assert.Equal(before.Select(n => n + 1), handlers.Select(GameSession.Sent));
+        Assert.Contains("FreeCardPanel(Clone)/cardScroll/Viewport/Content/cardItem(Clone)/tran_CardData/tran_CardUI/tran_text_name \"Archer\"", screen);
+        Assert.Contains("ValiantWritPanel(Clone)/ValiantBg/topbg/middle/midbot/rdcard1/numBg/numTxt \"7\"", screen);
+        Assert.Contains("ValiantWritPanel(Clone)/ValiantBg/topbg/middle/midbot/rdcard2/numBg/numTxt \"1\"", screen);
+    }
+
+    static string PlayPc(params string[] commands)
+    {
+        string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pc-" + System.Guid.NewGuid());
+        string assets = System.IO.Path.Combine(System.AppContext.BaseDirectory, "StreamingAssets");
+        foreach (string file in System.IO.Directory.GetFiles(assets, "*", System.IO.SearchOption.AllDirectories))
+        {
+            string copy = System.IO.Path.Combine(data, System.IO.Path.GetRelativePath(assets, file));
+            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(copy));
+            System.IO.File.Copy(file, copy);
+        }
+        string config = System.IO.Path.Combine(data, "GameConfig", "GameConfig.json");
+        System.IO.File.WriteAllText(config, System.IO.File.ReadAllText(config).Replace("\"isPhoneShow\": true", "\"isPhoneShow\": false"));
+        var start = new System.Diagnostics.ProcessStartInfo("dotnet", System.IO.Path.Combine(System.AppContext.BaseDirectory, "Game.dll"))
+        {
+            RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true,
+        };
+        start.Environment["GAME_STREAMING_ASSETS_PATH"] = data;
+        start.Environment["GAME_PERSISTENT_DATA_PATH"] = data;
+        using (var program = System.Diagnostics.Process.Start(start))
+        {
+            var output = program.StandardOutput.ReadToEndAsync();
+            program.StandardError.ReadToEndAsync();
+            program.StandardInput.Write(string.Join("\n", commands) + "\nquit\n");
+            program.StandardInput.Close();
+            program.WaitForExit(120000);
+            return output.Result;
+        }
     }
 
     // The replay file is not on this machine, so its download button first asks to fetch it.

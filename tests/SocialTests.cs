@@ -63,6 +63,35 @@ public class SocialTests
         Assert.False(FriendView.Instance.IsShow);
     }
 
+    // The search finds Alder (friend1), who is already a friend: no request is sent.
+    [Fact]
+    public void SearchingAFriendSendsNoRequest()
+    {
+        string file = System.IO.Path.Combine(System.AppContext.BaseDirectory, "replies", "SearchFriendHandler.json");
+        string shipped = System.IO.File.ReadAllText(file);
+        System.IO.File.WriteAllText(file, "{ \"state\": \"1\", \"type\": \"SearchFriendRes\", \"body\": { \"list\": [ { \"username\": \"friend1\", \"name\": \"Alder\", \"status\": \"1\" } ] } }");
+        try
+        {
+            GameSession.Hall();
+            int sent = GameSession.Sent("AddFriendHandler");
+            GameSession.Click(Bottom + "friendBtn");
+            GameSession.Click(Friends + "FriendListImg/listGo/SeekPlayerbtn");
+            GameSession.Type(Friends + "SeekFriend/findInput", "Alder");
+            GameSession.Click(Friends + "SeekFriend/findBtn");
+            Assert.Equal("Alder", Text(Friends + "SeekFriend/resultBg/nameTxt"));
+            GameSession.Click(Friends + "SeekFriend/resultBg/addBtn");
+            Assert.Equal(sent, GameSession.Sent("AddFriendHandler"));
+            Assert.True(PopupWindowsController.Instance.IsShow);
+            GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+            GameSession.Click(Friends + "SeekFriend/closeBtn");
+            GameSession.Click(Friends + "CloseBack");
+        }
+        finally
+        {
+            System.IO.File.WriteAllText(file, shipped);
+        }
+    }
+
     [Fact]
     public void AgreeingToARequestTakesItOffTheInbox()
     {

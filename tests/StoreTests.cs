@@ -39,6 +39,22 @@ public class StoreTests
         Assert.False(StoreController.Self.IsShow);
     }
 
+    // Back from the pack page shows the store's main page: the limited-time shop with the server's six items.
+    [Fact]
+    public void BackFromThePackPageShowsTheLimitedShopsItems()
+    {
+        OpenStorePack();
+        GameSession.Click(Top + "backBtn");
+        GameSession.Wait(0.5f);
+        const string Layout = Store + "StoreMain/LimitedPanel/Layout/";
+        Assert.False(StoreController.Self.itemDetailObj.activeSelf);
+        Assert.Equal("100", Text(Layout + "SecretItem0/Price"));
+        Assert.Equal("600", Text(Layout + "SecretItem5/Price"));
+        Assert.True(GameObject.Find(Layout + "SecretItem5/Block").activeSelf);
+        Assert.Equal("50", Text(Store + "StoreMain/LimitedPanel/Refresh/RefreshPrice"));
+        LeaveStore();
+    }
+
     [Fact]
     public void BuyingAPackShowsTheUnpaidAnswerAndOpensNothing()
     {
