@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using GalneDor;
 using UnityEngine;
@@ -95,13 +97,22 @@ public class ProgressTests
     [Fact]
     public void ANewHeadIsKeptWhenTheProfileOpensAgain()
     {
-        OpenProfile();
-        GameSession.Click(Profile + "personalPanel/leftmiddle/clickbg/headTog");
-        GameSession.Wait(1f);
-        Assert.Contains("#9B8662", EventSystemText(Heads + "3"));
-        GameSession.Click(Heads + "0");
-        GameSession.Click(Profile + "UserHeadPanel_phone/headBg/sureBtn");
-        GameSession.Wait(1f);
+        string reply = Path.Combine(AppContext.BaseDirectory, "replies", "UpdateUserInfoHandler.json");
+        File.WriteAllText(reply, "{ \"state\": \"1\", \"type\": \"UpdateUserInfoRes\", \"body\": { \"nickName\": \"player\", \"headPicture\": \"100081\" } }");
+        try
+        {
+            OpenProfile();
+            GameSession.Click(Profile + "personalPanel/leftmiddle/clickbg/headTog");
+            GameSession.Wait(1f);
+            Assert.Contains("#9B8662", EventSystemText(Heads + "3"));
+            GameSession.Click(Heads + "0");
+            GameSession.Click(Profile + "UserHeadPanel_phone/headBg/sureBtn");
+            GameSession.Wait(1f);
+        }
+        finally
+        {
+            File.Delete(reply);
+        }
         GameSession.Click(Back);
         GameSession.Wait(1.5f);
 
@@ -130,6 +141,44 @@ public class ProgressTests
         Assert.False(profile.twebadgeImg.gameObject.activeSelf);
         GameSession.Click(Back);
         GameSession.Wait(1.5f);
+    }
+
+    // The server offers one head and no badge; each picker's confirm sends its change once.
+    [Fact]
+    public void AvatarAndBadgePickersSendOneRequestPerConfirm()
+    {
+        string heads = Path.Combine(AppContext.BaseDirectory, "replies", "GetUserHeadPackHandler.json");
+        string badges = Path.Combine(AppContext.BaseDirectory, "replies", "GetUserAllBadgeHandler.json");
+        string shippedHeads = File.ReadAllText(heads), shippedBadges = File.ReadAllText(badges);
+        File.WriteAllText(heads, "{ \"state\": \"1\", \"type\": \"GetUserHeadPackRes\", \"body\": { \"list\": [ { \"headid\": \"1001\" } ] } }");
+        File.WriteAllText(badges, "{ \"state\": \"1\", \"type\": \"GetUserAllBadgeRes\" }");
+        const string P = Hall + "UserInfoPanel_phone(Clone)/";
+        try
+        {
+            GameSession.Hall();
+            GameSession.Click(Hall + "bottomPanel_phone/HandRollImg/HandImg");
+            GameSession.Wait(1.5f);
+            GameSession.Click(P + "personalPanel/leftmiddle/clickbg/headTog");
+            GameSession.Wait(1f);
+            GameSession.Click(P + "UserHeadPanel_phone/Scroll View/Viewport/Content/headItem(Clone)/headItem(Clone)_0");
+            int sent = GameSession.Sent("UpdateUserInfoHandler");
+            GameSession.Click(P + "UserHeadPanel_phone/headBg/sureBtn");
+            Assert.Equal(1, GameSession.Sent("UpdateUserInfoHandler") - sent);
+
+            GameSession.Click(P + "personalPanel/leftmiddle/gameobjectBg/right/addoneBtn");
+            GameSession.Wait(1f);
+            sent = GameSession.Sent("SelectUserBadegeHandler");
+            GameSession.Click(P + "UserBadgePanel_phone/BadgeBg/sureBtn");
+            Assert.Equal(1, GameSession.Sent("SelectUserBadegeHandler") - sent);
+        }
+        finally
+        {
+            File.WriteAllText(heads, shippedHeads);
+            File.WriteAllText(badges, shippedBadges);
+        }
+        GameSession.Click(Back);
+        GameSession.Wait(1.5f);
+        Assert.False(MainHallPanelController.Instance.userInfoController_Phone.IsShow);
     }
 
     [Fact]
