@@ -80,7 +80,6 @@ namespace GalneDor
         {
             LoadResources();
             Self = this;
-            IsShow = false;
             AniBgCanvas = FindChild<CanvasGroup>("AniBg");
             blackScreen = FindChild<Image>("BlackScreen");
             blocker = FindChild<Image>("Blocker");
@@ -208,6 +207,7 @@ namespace GalneDor
             FindChild<Canvas>("SlideBar").sortingLayerName = "UI";
 
             IsNeedUpdate = true;
+            IsShow = false;
         }
 
         public override void LoadResources()
@@ -985,6 +985,7 @@ namespace GalneDor
             quenceShowAni.Play();
 
             AudioDeviceData.StopStoreBackActionBGM();
+            storeMainObj.SetActive(true);
 
 
             Message message = new Message();
@@ -1077,6 +1078,7 @@ namespace GalneDor
 
         public void BackToStoreMainPanel(bool haveAc)
         {
+            SecondSensePopUp(nowPanel, storeMainObj);
             IsSecond = false;
             ResetBarPos();
         }
