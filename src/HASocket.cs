@@ -243,7 +243,13 @@ public class HASocket
                 {
                     relayBeginConnectedCallback(socket.Connected);
                 }
-                thread = new Thread(Receive);
+                // CloseSocket lets go of the thread before it closes the socket, so a read that the
+                // close cuts off ends the thread.
+                thread = new Thread(() =>
+                {
+                    try { Receive(); }
+                    catch (Exception) when (thread != Thread.CurrentThread) { }
+                });
                 thread.IsBackground = true;
                 thread.Start();
             }
@@ -458,6 +464,7 @@ public class HASocket
         if (socket != null && socket.Connected)
         {
             Debug.Log("DisconnectDisconnectDisconnectDisconnectDisconnectDisconnect");
+            thread = null;
             socket.Shutdown(SocketShutdown.Both);
             socket.Disconnect(false);
             socket.Close();
@@ -465,7 +472,6 @@ public class HASocket
             //由程序或应用程序代码中的用户显示释放或隐式释放。执行必须关闭的应用程序定义的任务，如释放非托管资源、执行其他清理操作或释放引用，以避免阻止垃圾回收
             socket.Dispose();
             IsConnectionSuccessful = false;
-            thread = null;
             socket = null;
             Debug.Log("socket close");
         }

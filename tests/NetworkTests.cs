@@ -61,4 +61,48 @@ public class NetworkTests
         Assert.Equal("UserCompleteGuideHandler 3", asked);
         Assert.Equal("done", got.Msg);
     }
+
+    [Fact]
+    public void QuittingWhileRepliesArriveEndsTheReceiveThreadQuietly()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        byte[] reply = new Message { ServiceName = "QuitTestHandler", MessageBody = new MessageResponse { State = "1" }.ToByteString() }.ToByteArray();
+        byte[] head = BitConverter.GetBytes(reply.Length);
+        Array.Reverse(head);
+        // Each connection gets a stream of replies, so the close falls while the socket is being read.
+        new Thread(() =>
+        {
+            try
+            {
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    new Thread(() =>
+                    {
+                        try { for (int i = 0; i < 400; i++) { client.GetStream().Write(head); client.GetStream().Write(reply); Thread.Sleep(1); } }
+                        catch (Exception) { }
+                    }) { IsBackground = true }.Start();
+                }
+            }
+            catch (Exception) { }
+        }) { IsBackground = true }.Start();
+
+        int got = 0;
+        MainNetController.Ins.AddMessage("QuitTestHandler", r => got++);
+        for (int round = 0; round < 200; round++)
+        {
+            int before = got;
+            MainNetController.Ins.OnInit("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
+            for (int i = 0; i < 100 && got == before; i++)
+            {
+                PlayerLoop.RunFrames(1);
+                Thread.Sleep(5);
+            }
+            ApplicationQuit.QuitGame();
+        }
+        listener.Stop();
+        MainNetController.Ins.ExitLogin();
+        Assert.True(got > 0);
+    }
 }
