@@ -24,6 +24,8 @@ public class NetworkTests
         listener.Start();
         string asked = null;
         var done = new ManualResetEvent(false);
+        var answer = new ManualResetEvent(false);
+        var answered = new ManualResetEvent(false);
         var server = new Thread(() =>
         {
             using (TcpClient client = listener.AcceptTcpClient())
@@ -33,22 +35,33 @@ public class NetworkTests
                 Array.Reverse(head);
                 Message request = Message.Parser.ParseFrom(Read(stream, BitConverter.ToInt32(head, 0)));
                 asked = request.ServiceName + " " + UserCompleteGuideRequest.Parser.ParseFrom(request.MessageBody).GuideId;
+                answer.WaitOne(5000);
                 var body = new MessageResponse { State = "1", Msg = "done" };
                 byte[] reply = new Message { ServiceName = request.ServiceName, MessageBody = body.ToByteString() }.ToByteArray();
                 head = BitConverter.GetBytes(reply.Length);
                 Array.Reverse(head);
                 stream.Write(head);
                 stream.Write(reply);
+                answered.Set();
                 done.WaitOne(5000);
             }
         });
         server.Start();
 
         MessageResponse got = null;
-        // A handler that no screen listens to: the program's own listeners don't run before this one.
-        MainNetController.Ins.AddMessage(ServiceEnum.UserCompleteGuideHandler, r => got = r);
         MainNetController.Ins.OnInit("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
         MainNetController.Ins.SendMessage(ServiceEnum.UserCompleteGuideHandler, new UserCompleteGuideRequest { GuideId = 3 });
+        for (int i = 0; i < 300 && asked == null; i++)
+        {
+            PlayerLoop.RunFrames(1);
+            Thread.Sleep(10);
+        }
+        answer.Set();
+        answered.WaitOne(5000);
+        Thread.Sleep(300);
+        // As the hall's handlers at login: added after the reply came in, before the main thread handles it.
+        // A handler that no screen listens to: the program's own listeners don't run before this one.
+        MainNetController.Ins.AddMessage(ServiceEnum.UserCompleteGuideHandler, r => got = r);
         for (int i = 0; i < 300 && got == null; i++)
         {
             PlayerLoop.RunFrames(1);
@@ -59,7 +72,7 @@ public class NetworkTests
         listener.Stop();
 
         Assert.Equal("UserCompleteGuideHandler 3", asked);
-        Assert.Equal("done", got.Msg);
+        Assert.Equal("done", got?.Msg);
     }
 
     [Fact]

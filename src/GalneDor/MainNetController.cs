@@ -282,25 +282,26 @@ namespace GalneDor
         /// </summary>
         public void MessageDispatchProtoActionDelegate(string type, MessageResponse msg)
         {
-            if (protoDic.TryGetValue(type, out var action))
+            // Handlers are looked up and run on the main thread, so a handler added before the
+            // queued call runs gets the reply too.
+            Loom.QueueOnMainThread(() =>
             {
-                if (action != null)
+                if (protoDic.TryGetValue(type, out var action))
                 {
-                    // Handlers always run on the main thread, never on the socket thread.
-                    Loom.QueueOnMainThread(() =>
+                    if (action != null)
                     {
                         action(msg);
-                    });
+                    }
+                    else
+                    {
+                        Debug.Log("该协议号无回调: " + type);
+                    }
                 }
                 else
                 {
-                    Debug.Log("该协议号无回调: " + type);
+                    Debug.Log("未知协议号: " + type);
                 }
-            }
-            else
-            {
-                Debug.Log("未知协议号: " + type);
-            }
+            });
         }
 
         public void AddMessage(string responseHandler, Action<MessageResponse> action)
