@@ -78,7 +78,7 @@ namespace GalneDor
         /// True while the register, reset or quick-login view is showing and false on the login
         /// view. changeBtn reads it to decide which view to toggle to.
         /// </summary>
-        public bool showReg = true;
+        public bool showReg = false;
         public UserCardGroup tempUserCardGroup;
         private RectTransform rectTrans;
         private ReConnectResponse reconnect;
