@@ -1,4 +1,7 @@
 extern alias server;
+using System;
+using System.Diagnostics;
+using System.IO;
 using System.Threading;
 using GalneDor;
 using UnityEngine;
@@ -73,5 +76,37 @@ static class GameSession
         }
         // Replies still on their way from the test before are handled before this one starts.
         Wait(1f);
+    }
+    // The program in a process of its own, from its start, with typed commands, against this process's
+    // server stand-in; it runs on a copy of the data files, with GameConfig.json's isPhoneShow as given.
+    public static (string output, string errors, int exitCode) Typed(string commands, bool isPhoneShow = true)
+    {
+        Boot();
+        string shipped = Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
+        string assets = Path.Combine(Path.GetTempPath(), "game-" + Guid.NewGuid().ToString("N"));
+        foreach (string file in Directory.GetFiles(shipped, "*", SearchOption.AllDirectories))
+        {
+            string copy = Path.Combine(assets, Path.GetRelativePath(shipped, file));
+            Directory.CreateDirectory(Path.GetDirectoryName(copy));
+            File.Copy(file, copy);
+        }
+        string config = Path.Combine(assets, "GameConfig", "GameConfig.json");
+        File.WriteAllText(config, File.ReadAllText(config).Replace("\"isPhoneShow\": true", "\"isPhoneShow\": " + (isPhoneShow ? "true" : "false")));
+        var start = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "Game.dll"))
+        {
+            RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
+        };
+        start.Environment["GAME_STREAMING_ASSETS_PATH"] = assets;
+        start.Environment["GAME_PERSISTENT_DATA_PATH"] = assets;
+        using (Process game = Process.Start(start))
+        {
+            var errors = game.StandardError.ReadToEndAsync();
+            game.StandardInput.Write(commands);
+            game.StandardInput.Close();
+            string output = game.StandardOutput.ReadToEnd();
+            game.WaitForExit();
+            Directory.Delete(assets, true);
+            return (output, errors.Result, game.ExitCode);
+        }
     }
 }

@@ -138,8 +138,7 @@ namespace GalneDor
 
         /// <summary>
         /// Looks up every child by path, so renaming a child in the prefab makes the lookup come
-        /// back empty and fails the first use after it. btnText and aniCanBg are only looked up on
-        /// phone builds.
+        /// back empty and fails the first use after it. btnText is only looked up on phone builds.
         /// </summary>
         public void Init()
         {
@@ -164,13 +163,13 @@ namespace GalneDor
             });
             linkTxt = FindChild<TextMeshProUGUI>("Button/Text (TMP)");
 
-            // btnText and aniCanBg stay unassigned on non-phone configs. Every later use of
-            // btnText is guarded by the same flag.
+            // btnText stays unassigned on non-phone configs. Every later use of btnText is
+            // guarded by the same flag.
             if (GameStaticData.configvo.isPhoneShow)
             {
                 btnText = FindChild<TextMeshProUGUI>("logandregPanel/loginPanel/changeBtn/btnText");
-                aniCanBg = FindChild<CanvasGroup>("aniCan");
             }
+            aniCanBg = FindChild<CanvasGroup>("aniCan");
 
             rightBgGo = FindChild("Imagebg/Image");
             loginView = AView.CreatElementWithGameObject<LoginPanelView>(FindChild("logandregPanel/loginPanel"));
@@ -2458,8 +2457,6 @@ namespace GalneDor
                 quenceHideAni.Kill();
             }
             quenceShowAni = DOTween.Sequence();
-            // aniCanBg is only found on phone configs, so this runs on the assumption it was
-            // assigned.
             aniCanBg.gameObject.SetActive(true);
             aniCanBg.alpha = 1;
             IsShow = true;
