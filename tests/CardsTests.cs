@@ -1,3 +1,6 @@
+using System;
+using System.IO;
+using System.Text.Json;
 using GalneDor;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -80,5 +83,41 @@ public class CardsTests
         GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/battleBtn");
         GameSession.Wait(1f);
         Assert.False(MainHallPanelController.Instance.propbag.IsShow);
+    }
+
+    [Fact]
+    public void FlashingACardSendsItsRequestAndShowsTheAnswer()
+    {
+        GameSession.Hall();
+        // The server counts two copies of the card, none flashed yet, and flashes one.
+        string counts = Path.Combine(AppContext.BaseDirectory, "replies", "GetUserCardNumHandler.json");
+        string flash = Path.Combine(AppContext.BaseDirectory, "replies", "UserFlashingCardHandler.json");
+        File.WriteAllText(counts, JsonSerializer.Serialize(new { state = "1", type = "GetUserCardNumRes", body = new { cid = 10101, notBindNum = 2 } }));
+        File.WriteAllText(flash, JsonSerializer.Serialize(new { state = "1", type = "UserFlashingCardResponse", body = new { num = 1 } }));
+        try
+        {
+            const string Details = "CardDetailsPanel(Clone)/";
+            GameSession.Click(Middle + "rightPanel/buttonGo/button01/button");
+            GameSession.Wait(1f);
+            GameSession.Click(Tile + "NewCardItem/tran_CardData/tran_img_coin");
+            GameSession.Wait(0.5f);
+            GameSession.Click(Details + "leftbtnBg/flashBtn");
+            Assert.Equal("10", Text(Details + "FlashViewPanel/bg/expbg/yuanshibg/xiaohao"));
+            int sent = GameSession.Sent("UserFlashingCardHandler");
+            GameSession.Click(Details + "FlashViewPanel/bg/sureBtn");
+            GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
+            GameSession.Wait(1f);
+            Assert.Equal(sent + 1, GameSession.Sent("UserFlashingCardHandler"));
+            Assert.Equal("1/3", Text(Details + "rightBg/Scroll View/Viewport/Content/detailbg/numlimitbg/flashNum"));
+            Assert.True(PopupWindowsController.Instance.IsShow);
+            GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+            GameSession.Click(Details + "closeBtn");
+            GameSession.Click(Back);
+        }
+        finally
+        {
+            File.Delete(counts);
+            File.Delete(flash);
+        }
     }
 }

@@ -119,4 +119,23 @@ public class LobbyTests : IDisposable
         Assert.Null(LoginRegisterPanelControler.SignPanel);
     }
 
+    [Fact]
+    public void ATaskMailShowsItsTaskAndItsClaimClosesThePanel()
+    {
+        GameSession.Hall();
+        string items = JsonSerializer.Serialize(new { taskid = 1 });
+        Reply("GetIsHaveEmailHandler", new { state = "1", type = "GetIsHaveEmailResponse", body = new { type = 4, jsonstr = JsonSerializer.Serialize(new { emailid = "9", items }) } });
+        GameSession.Click(Top + "battleBtn");
+        GameSession.Wait(1f);
+        Dispose();
+        const string Mail = "TaskPanel(Clone)/";
+        Assert.Equal("初战", EventSystem.TextOf(GameObject.Find(Mail + "jiesuan/tran_text_title")));
+        Assert.Contains(EventSystem.TextOf(GameObject.Find(Mail + "jiesuan/tran_text_info")), new[] { "完成一场对战", "Finish a battle" });
+        Assert.Equal("0/1", EventSystem.TextOf(GameObject.Find(Mail + "jiesuan/tran_text_num")));
+        int claims = GameSession.Sent("GetEmailHandler");
+        GameSession.Click(Mail + "nextbtn");
+        GameSession.Wait(1f);
+        Assert.Equal(claims + 1, GameSession.Sent("GetEmailHandler"));
+        Assert.Null(LoginRegisterPanelControler.TaskPanel);
+    }
 }
