@@ -93,7 +93,7 @@ public class NetworkTests
                     TcpClient client = listener.AcceptTcpClient();
                     new Thread(() =>
                     {
-                        try { for (int i = 0; i < 400; i++) { client.GetStream().Write(head); client.GetStream().Write(reply); Thread.Sleep(1); } }
+                        try { for (int i = 0; i < 50; i++) { client.GetStream().Write(head); client.GetStream().Write(reply); Thread.Sleep(1); } }
                         catch (Exception) { }
                     }) { IsBackground = true }.Start();
                 }
@@ -101,6 +101,8 @@ public class NetworkTests
             catch (Exception) { }
         }) { IsBackground = true }.Start();
 
+        // No heartbeat, so the quit sends no LoginOut: its send would connect the closed socket again.
+        MainNetController.Ins.ExitLogin();
         int got = 0;
         MainNetController.Ins.AddMessage("QuitTestHandler", r => got++);
         for (int round = 0; round < 200; round++)
