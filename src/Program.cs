@@ -7,8 +7,8 @@ using Zero;
 
 /// <summary>
 /// The start: builds what Unity's first scene held (the UI root with its camera, canvas and layers,
-/// the event system with its audio listener, ApplicationQuit and the launcher) and runs the player loop
-/// on the commands typed on standard input.
+/// the event system with its audio listener, ApplicationQuit and the launcher), fills the combat scene
+/// when it loads, and runs the player loop on the commands typed on standard input.
 /// </summary>
 public static class Program
 {
@@ -27,5 +27,13 @@ public static class Program
         new GameObject("EventSystem", typeof(EventSystem), typeof(AudioListener), typeof(PreloadUI));
         new GameObject("ApplicationQuit", typeof(ApplicationQuit));
         new GameObject("ProjectMain", typeof(ProjectMain));
+        // Unity's combat scene held SceneInit (the fight is built under it; its Canvas lets `screen` list the
+        // fight) and the light CombatManage finds by name.
+        UnityEngine.SceneManagement.SceneManager.sceneLoaded += (scene, mode) =>
+        {
+            if (scene.name != "combat") return;
+            UnityEngine.SceneManagement.SceneManager.MoveGameObjectToScene(new GameObject("SceneInit", typeof(SceneInit), typeof(Canvas)), scene);
+            UnityEngine.SceneManagement.SceneManager.MoveGameObjectToScene(new GameObject("MainLight", typeof(Light)), scene);
+        };
     }
 }

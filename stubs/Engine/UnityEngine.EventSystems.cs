@@ -135,6 +135,9 @@ namespace UnityEngine.EventSystems
                 eligibleForClick = true,
             };
             data.pressPosition = data.position;
+            // The pointer enters go (and every parent) before the press and leaves it after the click.
+            for (Transform t = go.transform; t != null; t = t.parent)
+                Execute<IPointerEnterHandler>(t.gameObject, h => h.OnPointerEnter(data));
             GameObject selectHandler = GetEventHandler<ISelectHandler>(go);
             if (selectHandler != selected)
                 SetSelected(null, data);
@@ -154,6 +157,8 @@ namespace UnityEngine.EventSystems
             data.eligibleForClick = false;
             data.pointerPress = null;
             data.rawPointerPress = null;
+            for (Transform t = go.transform; t != null; t = t.parent)
+                Execute<IPointerExitHandler>(t.gameObject, h => h.OnPointerExit(data));
             return pressed != null;
         }
 

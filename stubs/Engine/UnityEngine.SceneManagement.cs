@@ -2,6 +2,7 @@
 // empty; build index 0 is the first scene, "GameStart", that the start fills, 1 is "combat").
 using System.Collections.Generic;
 using System.Linq;
+using UnityEngine.Events;
 
 namespace UnityEngine.SceneManagement
 {
@@ -52,7 +53,9 @@ namespace UnityEngine.SceneManagement
             }
             if (!loaded.Contains(sceneName)) loaded.Add(sceneName);
             if (mode == LoadSceneMode.Single) activeName = sceneName;
+            sceneLoaded?.Invoke(new Scene(sceneName), mode);
         }
+        public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
         public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
         public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode) { return new AsyncOperation(() => LoadScene(sceneName, mode)); }
         public static AsyncOperation UnloadSceneAsync(string sceneName) { return UnloadSceneAsync(sceneName, UnloadSceneOptions.None); }
