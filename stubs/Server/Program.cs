@@ -4,8 +4,15 @@
 // length and a Lorlania.Message. Each request is answered with a Message of the same ServiceName
 // whose MessageBody is a MessageResponse built from replies/HANDLER.json:
 //   { "state": "1", "msg": "", "type": "LoginResponse", "body": { protobuf JSON },
-//     "pushes": [ { "serviceName": "XHandler", "state": ..., "msg": ..., "type": ..., "body": ... } ] }
-// A handler with no file gets state "0". The first command-line argument names another replies folder.
+//     "operuid": "...", "roomData": { RoomData JSON }, "reqType": "...", "reqBody": { protobuf JSON },
+//     "pushes": [ { "serviceName": "XHandler", "state": ..., "msg": ..., "type": ..., "body": ...,
+//                   "operuid": ..., "roomData": ..., "reqType": ..., "reqBody": ...,
+//                   "lobby": true, "delay": 1.5 } ] }
+// operuid (the acting player) is the asking user's id unless given; reqBody echoes the request's
+// body unless reqType/reqBody give another (e.g. the opponent's move). A push with "lobby" goes to
+// the connection on Port_Core instead of the one that asked; "delay" holds it back that many
+// seconds after the message before it. A handler with no file gets state "0". The first
+// command-line argument names another replies folder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -23,6 +30,9 @@ public static class Program
     const int MaxFrame = 1 << 20;
 
     static string repliesDir;
+    static int corePort;
+    // The newest connection on Port_Core: where "lobby" pushes go.
+    static NetworkStream lobby;
 
     /// <summary>The service names of the requests received so far, in order (tests count them).</summary>
     public static readonly List<string> Received = new List<string>();
@@ -34,7 +44,8 @@ public static class Program
         var ports = new SortedSet<int>();
         using (var config = JsonDocument.Parse(File.ReadAllText(configPath)))
         {
-            ports.Add(int.Parse(config.RootElement.GetProperty("Port_Core").GetString()));
+            corePort = int.Parse(config.RootElement.GetProperty("Port_Core").GetString());
+            ports.Add(corePort);
         }
         foreach (string file in Directory.GetFiles(repliesDir, "*.json"))
         {
@@ -97,6 +108,10 @@ public static class Program
             using (client)
             {
                 NetworkStream stream = client.GetStream();
+                if (port == corePort)
+                {
+                    lobby = stream;
+                }
                 var head = new byte[4];
                 while (ReadFull(stream, head))
                 {
@@ -114,12 +129,22 @@ public static class Program
                     Message request = Message.Parser.ParseFrom(data);
                     lock (Received) Received.Add(request.ServiceName);
                     Console.WriteLine(port + " <- " + request.ServiceName + " (" + request.MessageBody.Length + " bytes)");
-                    foreach (Message reply in Answer(request.ServiceName))
+                    List<Outgoing> replies = Answer(request);
+                    int now = replies.TakeWhile(o => o.Delay <= 0).Count();
+                    foreach (Outgoing reply in replies.Take(now))
                     {
-                        byte[] body = reply.ToByteArray();
-                        stream.Write(new[] { (byte)(body.Length >> 24), (byte)(body.Length >> 16), (byte)(body.Length >> 8), (byte)body.Length });
-                        stream.Write(body);
-                        Console.WriteLine(port + " -> " + reply.ServiceName);
+                        Send(reply, stream, port);
+                    }
+                    if (now < replies.Count)
+                    {
+                        new Thread(() =>
+                        {
+                            foreach (Outgoing reply in replies.Skip(now))
+                            {
+                                Thread.Sleep((int)(reply.Delay * 1000));
+                                Send(reply, stream, port);
+                            }
+                        }) { IsBackground = true }.Start();
                     }
                 }
             }
@@ -127,6 +152,36 @@ public static class Program
         catch (Exception e) when (e is IOException || e is SocketException || e is InvalidProtocolBufferException)
         {
             Console.WriteLine(port + ": " + e.Message);
+        }
+    }
+
+    class Outgoing
+    {
+        public Message Message;
+        public bool Lobby;
+        public double Delay;
+    }
+
+    static void Send(Outgoing reply, NetworkStream stream, int port)
+    {
+        if (reply.Lobby)
+        {
+            stream = lobby;
+            port = corePort;
+        }
+        byte[] body = reply.Message.ToByteArray();
+        try
+        {
+            lock (stream)
+            {
+                stream.Write(new[] { (byte)(body.Length >> 24), (byte)(body.Length >> 16), (byte)(body.Length >> 8), (byte)body.Length });
+                stream.Write(body);
+            }
+            Console.WriteLine(port + " -> " + reply.Message.ServiceName);
+        }
+        catch (Exception e) when (e is IOException || e is ObjectDisposedException || e is ArgumentNullException)
+        {
+            Console.WriteLine(port + ": " + reply.Message.ServiceName + " not sent: " + e.Message);
         }
     }
 
@@ -146,13 +201,13 @@ public static class Program
     }
 
     /// <summary>The reply to a request, then the pushes its file lists.</summary>
-    static List<Message> Answer(string serviceName)
+    static List<Outgoing> Answer(Message request)
     {
-        var messages = new List<Message>();
-        string file = Path.Combine(repliesDir, serviceName + ".json");
+        var messages = new List<Outgoing>();
+        string file = Path.Combine(repliesDir, request.ServiceName + ".json");
         if (!File.Exists(file))
         {
-            messages.Add(Build(serviceName, "0", "", null, null));
+            messages.Add(new Outgoing { Message = Build(request.ServiceName, new MessageResponse { State = "0" }) });
             return messages;
         }
         try
@@ -160,12 +215,17 @@ public static class Program
             using (var doc = JsonDocument.Parse(File.ReadAllText(file)))
             {
                 JsonElement root = doc.RootElement;
-                messages.Add(Build(serviceName, Text(root, "state"), Text(root, "msg"), Text(root, "type"), Body(root)));
+                messages.Add(new Outgoing { Message = Build(request.ServiceName, Response(root, request)) });
                 if (root.TryGetProperty("pushes", out JsonElement pushes))
                 {
                     foreach (JsonElement push in pushes.EnumerateArray())
                     {
-                        messages.Add(Build(Text(push, "serviceName"), Text(push, "state"), Text(push, "msg"), Text(push, "type"), Body(push)));
+                        messages.Add(new Outgoing
+                        {
+                            Message = Build(Text(push, "serviceName"), Response(push, request)),
+                            Lobby = push.TryGetProperty("lobby", out JsonElement l) && l.GetBoolean(),
+                            Delay = push.TryGetProperty("delay", out JsonElement d) ? d.GetDouble() : 0,
+                        });
                     }
                 }
             }
@@ -174,20 +234,34 @@ public static class Program
         {
             Console.WriteLine(file + ": " + e.Message);
             messages.Clear();
-            messages.Add(Build(serviceName, "0", "", null, null));
+            messages.Add(new Outgoing { Message = Build(request.ServiceName, new MessageResponse { State = "0" }) });
         }
         return messages;
     }
 
-    static Message Build(string serviceName, string state, string msg, string type, string bodyJson)
+    /// <summary>A MessageResponse from one reply or push of a file, about the request it answers.</summary>
+    static MessageResponse Response(JsonElement e, Message request)
     {
-        var response = new MessageResponse { State = state ?? "0", Msg = msg ?? "" };
-        if (!string.IsNullOrEmpty(type))
+        return new MessageResponse
         {
-            IMessage body = JsonParser.Default.Parse(bodyJson ?? "{}", Descriptor(type));
-            response.MessageBody = body.ToByteString();
-        }
+            State = Text(e, "state") ?? "0",
+            Msg = Text(e, "msg") ?? "",
+            MessageBody = Proto(Text(e, "type"), Json(e, "body")),
+            Operuid = Text(e, "operuid") ?? request.UserId,
+            RoomData = Proto(e.TryGetProperty("roomData", out _) ? "RoomData" : null, Json(e, "roomData")),
+            ReqBody = Text(e, "reqType") != null ? Proto(Text(e, "reqType"), Json(e, "reqBody")) : request.MessageBody,
+        };
+    }
+
+    static Message Build(string serviceName, MessageResponse response)
+    {
         return new Message { ServiceName = serviceName, MessageBody = response.ToByteString() };
+    }
+
+    /// <summary>A protocol message of the named type from its JSON; none without a type.</summary>
+    static ByteString Proto(string type, string json)
+    {
+        return string.IsNullOrEmpty(type) ? ByteString.Empty : JsonParser.Default.Parse(json ?? "{}", Descriptor(type)).ToByteString();
     }
 
     static string Text(JsonElement e, string name)
@@ -195,9 +269,9 @@ public static class Program
         return e.TryGetProperty(name, out JsonElement v) ? v.GetString() : null;
     }
 
-    static string Body(JsonElement e)
+    static string Json(JsonElement e, string name)
     {
-        return e.TryGetProperty("body", out JsonElement v) ? v.GetRawText() : null;
+        return e.TryGetProperty(name, out JsonElement v) ? v.GetRawText() : null;
     }
 
     /// <summary>A protocol message type by its name (e.g. "LoginResponse" or "Lorlania.LoginResponse").</summary>
