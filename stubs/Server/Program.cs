@@ -31,7 +31,7 @@ public static class Program
 
     static string repliesDir;
     static int corePort;
-    // The newest connection on Port_Core: where "lobby" pushes go.
+    // The connection on Port_Core that asked last: where "lobby" pushes go.
     static NetworkStream lobby;
 
     /// <summary>The service names of the requests received so far, in order (tests count them).</summary>
@@ -108,10 +108,6 @@ public static class Program
             using (client)
             {
                 NetworkStream stream = client.GetStream();
-                if (port == corePort)
-                {
-                    lobby = stream;
-                }
                 var head = new byte[4];
                 while (ReadFull(stream, head))
                 {
@@ -128,6 +124,10 @@ public static class Program
                     }
                     Message request = Message.Parser.ParseFrom(data);
                     lock (Received) Received.Add(request.ServiceName);
+                    if (port == corePort)
+                    {
+                        lobby = stream;
+                    }
                     Console.WriteLine(port + " <- " + request.ServiceName + " (" + request.MessageBody.Length + " bytes)");
                     List<Outgoing> replies = Answer(request);
                     int now = replies.TakeWhile(o => o.Delay <= 0).Count();
