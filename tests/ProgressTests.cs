@@ -96,7 +96,7 @@ public class ProgressTests
         GameSession.Wait(1f);
     }
 
-    // A found match can't become a fight here: the battle scenes are not written.
+    // A found match stops at the match-found panel here: the shipped replies hold no battle for it.
     [Fact]
     public void MatchSendsTheChosenDeckAndShowsTheMatchFoundPanelUntilRefused()
     {
@@ -112,7 +112,17 @@ public class ProgressTests
     [Fact]
     public void AiBattleAsksForAnOpponentAndShowsTheServersRefusal()
     {
-        ChooseDeckAndFight("button03");
+        string file = System.IO.Path.Combine(System.AppContext.BaseDirectory, "replies", "GetArtificialIntelligenceHandler.json");
+        string shipped = System.IO.File.ReadAllText(file);
+        System.IO.File.WriteAllText(file, "{ \"state\": \"2\" }");
+        try
+        {
+            ChooseDeckAndFight("button03");
+        }
+        finally
+        {
+            System.IO.File.WriteAllText(file, shipped);
+        }
         Assert.True(PopupWindowsController.Instance.IsShow);
         GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
         Assert.False(PopupWindowsController.Instance.IsShow);

@@ -505,9 +505,7 @@ namespace GalneDor
             else if(openState == (int)ChatChannelTypeEnum.AIMatchType)//人机
             {
                 UserCardGroupid = cardList[chooseIndex].Id;
-                // The AI reply handler is registered before the request is sent, so the reply has
-                // a listener when it arrives.
-                MainNetController.Ins.AddMessage(ServiceEnum.GetArtificialIntelligenceHandler.ToString(), MainHallPanelController.Instance.Call_GetAIHandler);
+                // The hall listens for the AI reply (MainHallPanelController.ReceiveMessage).
                 MainNetController.Ins.SendMessage(ServiceEnum.GetArtificialIntelligenceHandler,new Message(), "");
             } 
         }

@@ -61,6 +61,8 @@ namespace GalneDor
             {
                 return;
             }
+            // The hand clears its content's children (HandCardManage.ResetList): cells gone are made anew.
+            handCardList.RemoveAll(item => item.gameObject == null);
             while (handCardList.Count > maxCount)
             {
                 HandCardItem last = handCardList[handCardList.Count - 1];

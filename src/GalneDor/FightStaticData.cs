@@ -436,10 +436,6 @@ namespace GalneDor {
                     ASingleton<MainNetController>.Ins.SendMessage<Lorlania.WatchVideoRequest>("WatchVideoHandler", _watchVideoRes, _watchVideoRes.ToByteArray(), UserInfoModel.Instance.uid, UserInfoModel.Instance.userName);
                 }
             }
-            if (LoginRegisterPanelControler.Instance != null) {
-                LoginRegisterPanelControler.Instance.gameObject.SetActive(true);
-            }
-            
             // Flag "0" on the login response triggers the default group search on return.
             if (LoginRegisterPanelControler.Instance != null && UserInfoModel.Instance.loginRes.Flag == "0") {
                 //组队搜索

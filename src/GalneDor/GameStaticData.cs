@@ -44,8 +44,9 @@ namespace GalneDor
         public static int strpid;
         public static int stepID;
         public static int isFirstGame;
-        public static int LuckyID;
-        public static int PlayCardID;
+        /// <summary>The card ids of the lucky coin and of a player's own card (field site 100/200): 800 and 801 (CardData.cs).</summary>
+        public static int LuckyID = 800;
+        public static int PlayCardID = 801;
         public static int IsFightDebug;
         public static int Gold;
         public static int Silver;
