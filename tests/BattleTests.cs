@@ -51,5 +51,7 @@ public class BattleTests
         // The AI result's button reopens the AI deck choice, asking for the decks once.
         Assert.Equal(decks + 2, GameSession.Sent("GetUserCardGroupHandler"));
         Assert.True(ChooseDeckControllerNew.Instance.IsShow);
+        GameSession.Click(Deck + "CancelBtn");
+        GameSession.Wait(1f);
     }
 }
