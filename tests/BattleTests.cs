@@ -53,5 +53,9 @@ public class BattleTests
         Assert.True(ChooseDeckControllerNew.Instance.IsShow);
         GameSession.Click(Deck + "CancelBtn");
         GameSession.Wait(1f);
+        // The hall's buttons act once: the settings open (a second listener would shut them again).
+        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/setBtn");
+        Assert.True(SettingPanelController.Instance.IsShow);
+        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/backBtn");
     }
 }

@@ -133,9 +133,6 @@ namespace GalneDor
         {
             base.OnEnable();
             Instance = this;
-            // Init runs on every enable, so every lookup, sprite load and listener registration
-            // below runs again each time the view is shown.
-            Init();
         }
         public void Init()
         {
@@ -965,6 +962,8 @@ namespace GalneDor
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            Instance = this;
+            Init();
         }
 
         protected override void OnDisable()

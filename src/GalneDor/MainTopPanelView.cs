@@ -88,7 +88,6 @@ namespace GalneDor
         {
             base.OnEnable();
             Instance = this;
-            Init();
         }
 
         /// <summary>
@@ -162,8 +161,7 @@ namespace GalneDor
             ClearData();
         }
         /// <summary>
-        /// Adds click listeners without removing old ones. Init runs on every OnEnable, so each
-        /// re-enable adds another copy of every handler.
+        /// Adds click listeners without removing old ones; Init runs once, when the view is set up.
         /// </summary>
         public void ElementInit()
         {
@@ -955,6 +953,8 @@ namespace GalneDor
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            Instance = this;
+            Init();
         }
 
         protected override void OnDisable()
