@@ -38,13 +38,19 @@ public class SocialTests
     }
 
     [Fact]
-    public void FriendsListShowsTheFavouriteAndTheOnlineFriend()
+    public void FriendsListShowsTheFavouriteAndTheOnlineFriendAndItsHeadersOpenAndCloseTheirGroup()
     {
         GameSession.Hall();
         GameSession.Click(Bottom + "friendBtn");
         Assert.True(FriendView.Instance.IsShow);
         Assert.Equal("Birch", Text(Lists + "Favourite/FriendLine/FriendItem(Clone)/FriendLineItem/ItemNameLabel"));
         Assert.Equal("Alder", Text(Lists + "Online/FriendLine/FriendItem(Clone)/FriendLineItem/ItemNameLabel"));
+        GameObject offline = FriendView.Instance.offline.friendlineContent;
+        bool open = offline.activeSelf;
+        GameSession.Click(Lists + "Offline/FriendGroupDrop");
+        Assert.Equal(!open, offline.activeSelf);
+        GameSession.Click(Lists + "Offline/FriendGroupDrop");
+        Assert.Equal(open, offline.activeSelf);
         GameSession.Click(Friends + "CloseBack");
         Assert.False(FriendView.Instance.IsShow);
     }
@@ -64,6 +70,35 @@ public class SocialTests
         GameSession.Click(Friends + "SeekFriend/closeBtn");
         GameSession.Click(Friends + "CloseBack");
         Assert.False(FriendView.Instance.IsShow);
+    }
+
+    // The search finds Alder (friend1), who is already a friend: no request is sent.
+    [Fact]
+    public void SearchingAFriendSendsNoRequest()
+    {
+        string file = System.IO.Path.Combine(System.AppContext.BaseDirectory, "replies", "SearchFriendHandler.json");
+        string shipped = System.IO.File.ReadAllText(file);
+        System.IO.File.WriteAllText(file, "{ \"state\": \"1\", \"type\": \"SearchFriendRes\", \"body\": { \"list\": [ { \"username\": \"friend1\", \"name\": \"Alder\", \"status\": \"1\" } ] } }");
+        try
+        {
+            GameSession.Hall();
+            int sent = GameSession.Sent("AddFriendHandler");
+            GameSession.Click(Bottom + "friendBtn");
+            GameSession.Click(Friends + "FriendListImg/listGo/SeekPlayerbtn");
+            GameSession.Type(Friends + "SeekFriend/findInput", "Alder");
+            GameSession.Click(Friends + "SeekFriend/findBtn");
+            Assert.Equal("Alder", Text(Friends + "SeekFriend/resultBg/nameTxt"));
+            GameSession.Click(Friends + "SeekFriend/resultBg/addBtn");
+            Assert.Equal(sent, GameSession.Sent("AddFriendHandler"));
+            Assert.True(PopupWindowsController.Instance.IsShow);
+            GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+            GameSession.Click(Friends + "SeekFriend/closeBtn");
+            GameSession.Click(Friends + "CloseBack");
+        }
+        finally
+        {
+            System.IO.File.WriteAllText(file, shipped);
+        }
     }
 
     [Fact]
