@@ -166,4 +166,30 @@ public class CardsTests : IDisposable
         GameSession.Wait(0.5f);
         Assert.False(MainHallPanelController.Instance.groupManageController.IsShow);
     }
+
+    [Fact]
+    public void FlashingACardSendsItsRequestAndShowsTheAnswer()
+    {
+        GameSession.Hall();
+        // The server counts two copies of the card, none flashed yet, and flashes one.
+        Reply("GetUserCardNumHandler", "{ \"state\": \"1\", \"type\": \"GetUserCardNumRes\", \"body\": { \"cid\": 10101, \"notBindNum\": 2 } }");
+        Reply("UserFlashingCardHandler", "{ \"state\": \"1\", \"type\": \"UserFlashingCardResponse\", \"body\": { \"num\": 1 } }");
+        const string Details = "CardDetailsPanel(Clone)/";
+        GameSession.Click(Middle + "rightPanel/buttonGo/button01/button");
+        GameSession.Wait(1f);
+        GameSession.Click(Tile + "NewCardItem/tran_CardData/tran_img_coin");
+        GameSession.Wait(0.5f);
+        GameSession.Click(Details + "leftbtnBg/flashBtn");
+        Assert.Equal("10", Text(Details + "FlashViewPanel/bg/expbg/yuanshibg/xiaohao"));
+        int sent = GameSession.Sent("UserFlashingCardHandler");
+        GameSession.Click(Details + "FlashViewPanel/bg/sureBtn");
+        GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
+        GameSession.Wait(1f);
+        Assert.Equal(sent + 1, GameSession.Sent("UserFlashingCardHandler"));
+        Assert.Equal("1/3", Text(Details + "rightBg/Scroll View/Viewport/Content/detailbg/numlimitbg/flashNum"));
+        Assert.True(PopupWindowsController.Instance.IsShow);
+        GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+        GameSession.Click(Details + "closeBtn");
+        GameSession.Click(Back);
+    }
 }

@@ -78,7 +78,7 @@ namespace GalneDor
         /// True while the register, reset or quick-login view is showing and false on the login
         /// view. changeBtn reads it to decide which view to toggle to.
         /// </summary>
-        public bool showReg = true;
+        public bool showReg = false;
         public UserCardGroup tempUserCardGroup;
         private RectTransform rectTrans;
         private ReConnectResponse reconnect;
@@ -141,8 +141,7 @@ namespace GalneDor
 
         /// <summary>
         /// Looks up every child by path, so renaming a child in the prefab makes the lookup come
-        /// back empty and fails the first use after it. btnText and aniCanBg are only looked up on
-        /// phone builds.
+        /// back empty and fails the first use after it. btnText is only looked up on phone builds.
         /// </summary>
         public void Init()
         {
@@ -179,13 +178,13 @@ namespace GalneDor
             });
             linkTxt = FindChild<TextMeshProUGUI>("Button/Text (TMP)");
 
-            // btnText and aniCanBg stay unassigned on non-phone configs. Every later use of
-            // btnText is guarded by the same flag.
+            // btnText stays unassigned on non-phone configs. Every later use of btnText is
+            // guarded by the same flag.
             if (GameStaticData.configvo.isPhoneShow)
             {
                 btnText = FindChild<TextMeshProUGUI>("logandregPanel/loginPanel/changeBtn/btnText");
-                aniCanBg = FindChild<CanvasGroup>("aniCan");
             }
+            aniCanBg = FindChild<CanvasGroup>("aniCan");
 
             rightBgGo = FindChild("Imagebg/Image");
             loginView = AView.CreatElementWithGameObject<LoginPanelView>(FindChild("logandregPanel/loginPanel"));
@@ -2457,8 +2456,6 @@ namespace GalneDor
                 quenceHideAni.Kill();
             }
             quenceShowAni = DOTween.Sequence();
-            // aniCanBg is only found on phone configs, so this runs on the assumption it was
-            // assigned.
             aniCanBg.gameObject.SetActive(true);
             aniCanBg.alpha = 1;
             IsShow = true;
