@@ -30,6 +30,7 @@ namespace GalneDor
             {
                 ViewAutoRegister.Register();
                 AudioDeviceData.Init();
+                NoviceDataManage.StaticDataInit_Novice();
             }
             GameStaticData.configvo = ConfigMgr.Ins.LoadJsonConfig<TestConfigVO>("GameConfig/GameConfig.json");
             MainNetController.Ins.OnInit(GameStaticData.configvo.Ip_Core, GameStaticData.configvo.Port_Core);
