@@ -11,8 +11,9 @@
 // operuid (the acting player) is the asking user's id unless given; reqBody echoes the request's
 // body unless reqType/reqBody give another (e.g. the opponent's move). A push with "lobby" goes to
 // the connection on Port_Core instead of the one that asked; "delay" holds it back that many
-// seconds after the message before it. A handler with no file gets state "0". The first
-// command-line argument names another replies folder.
+// seconds after the message before it. A handler with no file gets state "0". A file
+// HANDLER.ACCOUNT.json answers instead for that account (LoginHandler.novice.json: a login as
+// "novice" is a new player). The first command-line argument names another replies folder.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -200,11 +201,21 @@ public static class Program
         return true;
     }
 
-    /// <summary>The reply to a request, then the pushes its file lists.</summary>
+    /// <summary>The account a request comes from: the one a login names, else the one the message carries.</summary>
+    static string Account(Message request)
+    {
+        return request.ServiceName == "LoginHandler" ? LoginRequest.Parser.ParseFrom(request.MessageBody).UserName : request.UserName;
+    }
+
+    /// <summary>The reply to a request (HANDLER.ACCOUNT.json for its account if there is one), then the pushes its file lists.</summary>
     static List<Outgoing> Answer(Message request)
     {
         var messages = new List<Outgoing>();
-        string file = Path.Combine(repliesDir, request.ServiceName + ".json");
+        string file = Path.Combine(repliesDir, request.ServiceName + "." + Account(request) + ".json");
+        if (!File.Exists(file))
+        {
+            file = Path.Combine(repliesDir, request.ServiceName + ".json");
+        }
         if (!File.Exists(file))
         {
             messages.Add(new Outgoing { Message = Build(request.ServiceName, new MessageResponse { State = "0" }) });
