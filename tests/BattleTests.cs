@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using GalneDor;
 using UnityEngine;
@@ -9,44 +6,9 @@ using Xunit;
 
 // An AI battle from the hall, against the shipped replies: the opening hand, a passed turn, the surrender,
 // the settlement and the way back to the hall. Then each other way into a fight, typed into the program from
-// its start (GameSession.Typed); a reply the way needs beyond the shipped ones is written for the test.
-public class BattleTests : IDisposable
+// its start (GameSession.Typed).
+public class BattleTests
 {
-    const string Self = "canvas_UI/HandCardManage(Clone)_self/tran_playerDate/tran_text_name ";
-    const string Other = "canvas_UI/HandCardManage(Clone)_other/tran_playerDate_Other/tran_text_name ";
-    const string Login = "type IDInput tester\ntype PWInput secret\nclick enterBtn\nwait 3\n";
-    readonly Dictionary<string, string> shipped = new Dictionary<string, string>();
-
-    void Reply(string handler, string json)
-    {
-        string file = Path.Combine(AppContext.BaseDirectory, "replies", handler + ".json");
-        shipped[file] = File.Exists(file) ? File.ReadAllText(file) : null;
-        File.WriteAllText(file, json);
-    }
-
-    public void Dispose()
-    {
-        foreach (var file in shipped)
-        {
-            if (file.Value == null) File.Delete(file.Key); else File.WriteAllText(file.Key, file.Value);
-        }
-    }
-
-    // The program's screens (each `screen` command's lines), after it ran the commands with no exception in its log.
-    static string[] Screens(string commands)
-    {
-        var run = GameSession.Typed(commands + "quit\n");
-        Assert.DoesNotContain("Exception", run.errors);
-        // The echoed commands are left out; each screen ends with its "-- N on screen" line.
-        return string.Join("\n", run.output.Split('\n').Where(l => !l.StartsWith("click ") && !l.StartsWith("type "))).Split("\n-- ");
-    }
-
-    static void BothPlayers(string screen, string self, string other)
-    {
-        Assert.Contains(Fight + Self + "\"" + self + "\"", screen);
-        Assert.Contains(Fight + Other + "\"" + other + "\"", screen);
-    }
-
     const string Deck = "ChooseCardDeckPanelNew(Clone)/";
     const string Fight = "SceneInit/CombatManage/";
 
@@ -98,6 +60,27 @@ public class BattleTests : IDisposable
         GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/backBtn");
     }
 
+    const string Self = "canvas_UI/HandCardManage(Clone)_self/tran_playerDate/tran_text_name ";
+    const string Other = "canvas_UI/HandCardManage(Clone)_other/tran_playerDate_Other/tran_text_name ";
+    const string Login = "type IDInput tester\ntype PWInput secret\nclick enterBtn\nwait 3\n";
+
+    static string LoginAs(string account) => Login.Replace("tester", account);
+
+    // The program's screens (each `screen` command's lines), after it ran the commands with no exception in its log.
+    static string[] Screens(string commands)
+    {
+        var run = GameSession.Typed(commands + "quit\n");
+        Assert.DoesNotContain("Exception", run.errors);
+        // The echoed commands are left out; each screen ends with its "-- N on screen" line.
+        return string.Join("\n", run.output.Split('\n').Where(l => !l.StartsWith("click ") && !l.StartsWith("type "))).Split("\n-- ");
+    }
+
+    static void BothPlayers(string screen, string self, string other)
+    {
+        Assert.Contains(Fight + Self + "\"" + self + "\"", screen);
+        Assert.Contains(Fight + Other + "\"" + other + "\"", screen);
+    }
+
     [Fact]
     public void CasualMatchAcceptedReachesTheFightOnTheBattleServer()
     {
@@ -116,13 +99,12 @@ public class BattleTests : IDisposable
         BothPlayers(screens[1], "player", "robot");
     }
 
-    // The friend accepts the invitation: the server tells the inviter where the battle server is.
+    // Alder accepts the invitation of the account "inviter": the server tells it where the battle server is.
     [Fact]
     public void AFriendsAcceptanceLeadsThroughTheFriendDeckChoiceToTheFight()
     {
-        Reply("ApplyFriendBattleHandler", "{\"state\": \"1\", \"type\": \"ApplyFriendBattleResponse\", \"body\": {\"userName\": \"player\"}, \"pushes\": [{\"serviceName\": \"ReplyFriendBattleHandler\", \"state\": \"1\", \"type\": \"ReplyFriendBattleResponse\", \"delay\": 1, \"body\": {\"ip\": \"127.0.0.1\", \"port\": \"8091\", \"type\": \"1\", \"userName\": \"friend1\"}}]}");
         int starts = GameSession.Sent("StartFriendBattleHandler");
-        string[] screens = Screens(Login + "click friendBtn\nwait 1\nclick Online/FriendLine/FriendItem(Clone)\nwait 1\nclick btnbg/battleBtn\nwait 4\nclick MiddleBut\nclick clickHead\nclick FriendFigBtn\nwait 12\nscreen\n");
+        string[] screens = Screens(LoginAs("inviter") + "click friendBtn\nwait 1\nclick Online/FriendLine/FriendItem(Clone)\nwait 1\nclick btnbg/battleBtn\nwait 4\nclick MiddleBut\nclick clickHead\nclick FriendFigBtn\nwait 12\nscreen\n");
         BothPlayers(screens[0], "player", "robot");
         Assert.Equal(starts + 1, GameSession.Sent("StartFriendBattleHandler"));
     }
@@ -159,13 +141,11 @@ public class BattleTests : IDisposable
         Assert.Contains("PosPlayer_Other_0/CombatCardChild_Sprite(Clone)/tran_text_atk \"1\"", screens[0]);
     }
 
-    // A login that names a running battle resumes it on the battle server, as its room data stands.
+    // The account "rejoin" is in a running battle: its login resumes it on the battle server, as its room data stands.
     [Fact]
     public void ALoginInARunningBattleResumesItsBoard()
     {
-        string login = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "replies", "LoginHandler.json"));
-        Reply("LoginHandler", login.Replace("\"battleIp\": \"\"", "\"battleIp\": \"127.0.0.1\"").Replace("\"battlePort\": \"\"", "\"battlePort\": \"8091\""));
-        string[] screens = Screens(Login + "wait 5\nscreen\n");
+        string[] screens = Screens(LoginAs("rejoin") + "wait 5\nscreen\n");
         BothPlayers(screens[0], "player", "robot");
         Assert.Contains("handCardItem_1_Archer/tran_text_name \"Archer\"", screens[0]);
         Assert.Contains("PosPlayer_Other_0/CombatCardChild_Sprite(Clone)/tran_text_atk \"1\"", screens[0]);
