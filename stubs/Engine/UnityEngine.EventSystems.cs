@@ -121,11 +121,18 @@ namespace UnityEngine.EventSystems
 
         // A press, release and click on go, as the input module sends them: the press goes to the first object from go
         // upwards that handles it (every enabled handler component there), the release to that object, the click to the
-        // first click handler from go upwards.
-        public static bool Click(GameObject go)
+        // first click handler from go upwards. A press held for some seconds runs the frames it lasts before the release. A non-UI
+        // object also takes it through its collider (a placeholder gets one): Physics.Raycast hits that from the next frame on.
+        public static bool Click(GameObject go, float held = 0f)
         {
             if (go == null || !go.activeInHierarchy || !BlocksRaycasts(go))
                 return false;
+            int frames = Math.Max(1, (int)Math.Ceiling(held / Time.frameStep - 1e-4));
+            Collider collider = null;
+            if (go.GetComponentInParent<Canvas>() == null)
+                AsGameCode(() => collider = go.GetComponent<Collider>(), null);
+            if (collider != null)
+                Input.Press(collider, frames);
             PointerEventData data = new PointerEventData(null)
             {
                 pointerEnter = go,
@@ -147,6 +154,8 @@ namespace UnityEngine.EventSystems
             data.pointerDrag = GetEventHandler<IDragHandler>(go);
             data.clickTime = Time.unscaledTime;
             data.clickCount = 1;
+            if (frames > 1)
+                AsGameCode(() => PlayerLoop.Paced(frames - 1), null);
             if (pressed != null)
                 Execute<IPointerUpHandler>(pressed, h => h.OnPointerUp(data));
             if (clickHandler != null && clickHandler == GetEventHandler<IPointerClickHandler>(go) && data.eligibleForClick)
@@ -188,7 +197,7 @@ namespace UnityEngine.EventSystems
                 return null;
             foreach (Component c in go.GetComponents<Component>())
             {
-                if (!ShouldSend(c))
+                if (!ShouldSend(c) && !(c is InputField) && !(c is TMP_InputField)) // a disabled input field still shows its text
                     continue;
                 if (c is Text text)
                     return text.text;

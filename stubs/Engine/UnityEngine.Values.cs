@@ -234,7 +234,8 @@ namespace UnityEngine
     public struct Ray
     {
         public Vector3 origin, direction;
-        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
+        internal Camera camera;
+        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; camera = null; }
     }
 
     public struct RaycastHit
@@ -244,11 +245,19 @@ namespace UnityEngine
         public Transform transform => collider != null ? collider.transform : null;
     }
 
-    // Nothing in the stand-in has physics colliders, so no ray hits.
+    // No geometry: while a typed click or press holds button 0 on a collider (Input.pressed), a ray that an active camera casts
+    // through the pointer hits it; no other ray hits.
     public static class Physics
     {
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = default; return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default; return false; }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, float.PositiveInfinity); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+        {
+            Collider c = Input.pressed;
+            bool hit = Input.GetMouseButton(0) && c != null && c.enabled && c.gameObject.activeInHierarchy && ray.camera != null && ray.camera.isActiveAndEnabled
+                && ray.origin.x == Input.mousePosition.x && ray.origin.y == Input.mousePosition.y;
+            hitInfo = hit ? new RaycastHit { collider = c, point = c.transform.position } : default;
+            return hit;
+        }
     }
 
     public struct Resolution
@@ -309,14 +318,24 @@ namespace UnityEngine
         static int Env(string name, int dflt) => int.TryParse(Environment.GetEnvironmentVariable(name), out int v) && v > 0 ? v : dflt;
     }
 
-    // No device input: the player loop's typed commands act through the UI, not through Input.
+    // No device: the player loop's typed commands act through the UI; a typed click or press on a non-UI object with a collider
+    // also holds button 0 down over it, from the next frame for the frames it lasts (Press).
     public static class Input
     {
+        internal static Collider pressed;
+        static int downFrom, downTo = -1;
         public static Vector3 mousePosition { get; internal set; }
         public static bool multiTouchEnabled { get; set; }
         public static bool GetKeyDown(KeyCode key) => false;
-        public static bool GetMouseButton(int button) => false;
-        public static bool GetMouseButtonDown(int button) => false;
+        public static bool GetMouseButton(int button) => button == 0 && Time.frameCount >= downFrom && Time.frameCount <= downTo;
+        public static bool GetMouseButtonDown(int button) => button == 0 && Time.frameCount == downFrom;
+        internal static void Press(Collider c, int frames)
+        {
+            pressed = c;
+            mousePosition = c.transform.position;
+            downFrom = Time.frameCount + 1;
+            downTo = Time.frameCount + frames;
+        }
     }
 
     public static class Application

@@ -508,6 +508,7 @@ namespace UnityEngine
         {
             GameObject g = new GameObject(name, parent.go.isAsset, parent is RectTransform);
             g.lenient = true;
+            if (name == "Canvas") g.AddComponent<Canvas>(); // the name Unity's editor gives a new Canvas
             g.transform.SetParent(parent, false);
             return g.transform;
         }
@@ -984,9 +985,17 @@ namespace UnityEngine
                     Screen(output);
                     return true;
                 case "click":
+                case "press":
                 case "type":
                     {
                         string path = arg, text = null;
+                        float held = 0f;
+                        if (cmd == "press")
+                        {
+                            int sp = arg.LastIndexOf(' ');
+                            float.TryParse(arg.Substring(sp + 1), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out held);
+                            path = sp < 0 ? arg : arg.Substring(0, sp);
+                        }
                         GameObject go = Resolve(path);
                         if (go == null && cmd == "type")
                         {
@@ -997,13 +1006,14 @@ namespace UnityEngine
                             }
                         }
                         if (go == null) { output.WriteLine(cmd + ": no active object " + arg); return true; }
-                        bool ok = cmd == "click" ? Ui(() => EventSystems.EventSystem.Click(go), go) : Ui(() => EventSystems.EventSystem.Type(go, text ?? ""), go);
+                        bool ok = cmd == "type" ? Ui(() => EventSystems.EventSystem.Type(go, text ?? ""), go)
+                            : Ui(() => EventSystems.EventSystem.Click(go, held), go) || (Input.pressed != null && Input.pressed.gameObject == go);
                         output.WriteLine(cmd + " " + PathOf(go) + (ok ? "" : ": nothing took it"));
                         Paced(1);
                         return true;
                     }
                 default:
-                    output.WriteLine("unknown command: " + cmd + " (click PATH, type PATH TEXT, screen, wait SECONDS, quit)");
+                    output.WriteLine("unknown command: " + cmd + " (click PATH, press PATH SECONDS, type PATH TEXT, screen, wait SECONDS, quit)");
                     return true;
             }
         }
@@ -1017,7 +1027,7 @@ namespace UnityEngine
             finally { Lenient.off = was; }
         }
 
-        static void Paced(int frames)
+        internal static void Paced(int frames)
         {
             System.Diagnostics.Stopwatch w = System.Diagnostics.Stopwatch.StartNew();
             for (int i = 0; i < frames && !Quitting; i++)
@@ -1028,16 +1038,22 @@ namespace UnityEngine
             }
         }
 
+        // The i-th (from 1) of the active siblings that share a name is Name[i]; the first is plain Name.
         internal static string PathOf(GameObject go)
         {
-            string p = go.name;
-            for (Transform t = go.transform.parentT; t != null; t = t.parentT) p = t.go.name + "/" + p;
+            string p = null;
+            for (Transform t = go.transform; t != null; t = t.parentT)
+            {
+                int i = t.parentT == null ? 1 : t.parentT.children.TakeWhile(c => c != t).Count(c => c.go.name == t.go.name && c.go.activeSelf) + 1;
+                p = t.go.name + (i > 1 ? "[" + i + "]" : "") + (p == null ? "" : "/" + p);
+            }
             return p;
         }
 
         static GameObject Resolve(string path)
         {
             if (string.IsNullOrEmpty(path)) return null;
+            path = System.Text.RegularExpressions.Regex.Replace(path, @"\[1\](?=/|$)", "");
             List<GameObject> all = AllActive().ToList();
             return all.FirstOrDefault(g => PathOf(g) == path)
                 ?? all.FirstOrDefault(g => PathOf(g).EndsWith("/" + path) && Ui(() => EventSystems.EventSystem.TakesClick(g), g))
@@ -1195,7 +1211,7 @@ namespace UnityEngine
         public int cullingMask { get; set; } = -1;
         public Vector3 WorldToScreenPoint(Vector3 position) { return position; }
         public Vector3 ScreenToWorldPoint(Vector3 position) { return position; }
-        public Ray ScreenPointToRay(Vector3 pos) { return new Ray(new Vector3(pos.x, pos.y, -1000f), new Vector3(0f, 0f, 1f)); }
+        public Ray ScreenPointToRay(Vector3 pos) { return new Ray(new Vector3(pos.x, pos.y, -1000f), new Vector3(0f, 0f, 1f)) { camera = this }; }
     }
 
     public sealed class Canvas : Behaviour
@@ -1286,7 +1302,8 @@ namespace UnityEngine
         public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
         Material[] Mats()
         {
-            if (mats == null || mats.Length == 0) mats = new Material[] { new Material((Shader)null) { name = "Default-Material" } };
+            // A placeholder's (blank prefab's) mesh carries two materials, as the card meshes' front and back.
+            if (mats == null || mats.Length == 0) mats = Enumerable.Range(0, go != null && go.lenient ? 2 : 1).Select(i => new Material((Shader)null) { name = "Default-Material" }).ToArray();
             return mats;
         }
     }
