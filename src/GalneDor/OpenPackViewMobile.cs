@@ -893,6 +893,8 @@ namespace GalneDor
                         Skip.GetComponent<CanvasGroup>().DOFade(1, fadeTime);
                         if (isGivePack)
                             stopBtn.GetComponent<CanvasGroup>().DOFade(1, fadeTime);
+                        // Pack A is laid out: idle until the pack (or Skip) is tapped.
+                        animeStage.AnimeStage = AnimeStage.NullAnime;
                     }
 
                     yield break;
