@@ -37,9 +37,9 @@ namespace GalneDor
 
         public float durationThreshold = 1.0f; // 长按触发阈值
 
-        protected override void OnEnable()
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             FindElement();
             ElementInit();
         }
