@@ -50,6 +50,21 @@ public class SocialTests
     }
 
     [Fact]
+    public void ALongPressOnAFriendMakesItAFavourite()
+    {
+        GameSession.Hall();
+        GameSession.Click(Bottom + "friendBtn");
+        EventSystem.Click(GameObject.Find(Lists + "Online/FriendLine/FriendItem(Clone)"), 1.5f);
+        GameSession.Click(Friends + "FriendListImg/FirendScrollView/LongClickFriend/Popup/Favourite/Button");
+        Assert.Equal(new[] { "Alder", "Birch" }, GameObject.Find(Lists + "Favourite/FriendLine").transform.Cast<Transform>()
+            .Where(t => t.gameObject.activeSelf).Select(t => EventSystem.TextOf(t.Find("FriendLineItem/ItemNameLabel").gameObject)));
+        GameSession.Click(Friends + "CloseBack");
+        // The friends list is asked for again, as the hall does after a change, so the next test starts on the shipped one.
+        MainHallPanelController.Instance.SendFriendHandler();
+        GameSession.Wait(0.5f);
+    }
+
+    [Fact]
     public void SearchFindsAPlayerWhoCanBeAsked()
     {
         GameSession.Hall();

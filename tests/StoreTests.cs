@@ -1,5 +1,10 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
 using BrinoVex;
 using GalneDor;
+using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
@@ -132,5 +137,59 @@ public class StoreTests
         GameSession.Wait(1f);
         Assert.False(ExchangeCardController.Instance.IsShow);
         Assert.False(ExchangeViewController.Instance.IsShow);
+    }
+
+    // A reply for this test's run, written into the server stand-in's replies folder (removed by the caller).
+    static string Reply(string handler, object reply)
+    {
+        string file = Path.Combine(AppContext.BaseDirectory, "replies", handler + ".json");
+        File.WriteAllText(file, JsonSerializer.Serialize(reply));
+        return file;
+    }
+
+    // A saved pack (its count comes in a pushed user info) opens from the bottom bar: a tap on the pack deals the server's
+    // cards, each of the six is opened by a click, and a tap on the table closes the pack scene on the results.
+    [Fact]
+    public void ASavedPackIsOpenedCardByCardAndEndsOnTheServersCards()
+    {
+        const string Pack = "DrawMain_phone(Clone)/DrawMain_Pack_phone/";
+        GameSession.Hall();
+        var user = new { goldenMoney = "0", silverMoney = "0", dust = "0", level = 1, copperChip = "12", silverChip = "0", goldChip = "0", cardPackCnt = 1 };
+        string poll = Reply("GetIsHaveEmailHandler", new { state = "0", pushes = new[] { new { serviceName = "GetUserInfoHandler", state = "1", type = "GetUserInfo", body = new { userVo = user } } } });
+        string pack = Path.Combine(AppContext.BaseDirectory, "replies", "UserOpenCardPackHandler.json"), shipped = File.ReadAllText(pack);
+        int sent = GameSession.Sent("UserOpenCardPackHandler");
+        try
+        {
+            GameSession.Click(Top + "battleBtn");
+            GameSession.Wait(1f);
+            GameSession.Click("MainHallPanel_New(Clone)/bottomPanel_phone/savepackbtm");
+            GameSession.Wait(3f);
+            GameSession.Click(Pack + "jar_cardpackage/CardPackageModel");
+            GameSession.Wait(3f);
+            OpenPackViewMobile view = DrawMainController.Self.openPackViewMobile;
+            Assert.Equal(new[] { "Archer", "Archer", "Footman", "Footman", "Footman", "Footman" }, Enumerable.Range(1, 6)
+                .Select(i => view.FindChild<TextMeshPro>("CardDraw_" + i + "/CombatCardChild/tran_CardData/tran_CardUI/tran_text_name").text).OrderBy(n => n));
+            for (int i = 1; i <= 6; i++)
+                GameSession.Click(Pack + "CardDraw_" + i + "/CombatCardChild/tran_CardData/CardPrefab");
+            Assert.Equal(6, view.cardnum);
+            // The table asks the server once more (Num 0) before it closes: this server has nothing more to open.
+            Reply("UserOpenCardPackHandler", new { state = "0" });
+            GameSession.Wait(2f);
+            GameSession.Click(Pack + "desk13");
+            GameSession.Wait(2f);
+            Assert.False(view.IsShow);
+            Assert.True(ILContent.UICanvas.gameObject.activeInHierarchy);
+            Transform results = GameObject.Find(Store + "ResultCardsPanel_phone/Scroll View/Viewport/Content").transform;
+            Assert.Equal(new[] { "Archer x2", "Footman x4" }, results.Cast<Transform>().Where(t => t.gameObject.activeSelf)
+                .Select(t => EventSystem.TextOf(t.Find("nameTxt").gameObject) + " " + EventSystem.TextOf(t.Find("numTxt").gameObject)).OrderBy(r => r));
+            Assert.Equal(sent + 2, GameSession.Sent("UserOpenCardPackHandler"));
+            GameSession.Click(Store + "ResultCardsPanel_phone/closeBtn");
+            LeaveStore();
+        }
+        finally
+        {
+            File.Delete(poll);
+            File.WriteAllText(pack, shipped);
+        }
     }
 }
