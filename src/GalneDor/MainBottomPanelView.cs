@@ -54,10 +54,9 @@ namespace GalneDor
         protected override void OnEnable()
         {
             base.OnEnable(); 
-            // Instance is set before Init so code reached during Init can already find this view.
-            // Each enable runs Init again.
+            // Set up once (OnInit); each enable shows the current user info again.
             Instance = this;
-            Init();
+            UpDateUserInfo();
         }
         
         public void Init() 
@@ -91,8 +90,6 @@ namespace GalneDor
             contentGo = FindChild("fhContent");
             handShowGo = FindChild("BottomHandShow");
             taskBtn = FindChild<Button>("otherBtn");
-            // ElementInit adds listeners without removing old ones. Because OnEnable calls Init
-            // each time, every re-enable stacks one more handler on each button.
             ElementInit();
             GetOpenTime();
         }
@@ -533,6 +530,7 @@ namespace GalneDor
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            Init();
         }
 
         protected override void OnDisable()

@@ -88,7 +88,7 @@ namespace GalneDor
         {
             base.OnEnable();
             Instance = this;
-            Init();
+            ClearData();
         }
 
         /// <summary>
@@ -162,8 +162,7 @@ namespace GalneDor
             ClearData();
         }
         /// <summary>
-        /// Adds click listeners without removing old ones. Init runs on every OnEnable, so each
-        /// re-enable adds another copy of every handler.
+        /// Adds the click listeners, once: Init runs from OnInit.
         /// </summary>
         public void ElementInit()
         {
@@ -955,6 +954,7 @@ namespace GalneDor
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            Init();
         }
 
         protected override void OnDisable()
