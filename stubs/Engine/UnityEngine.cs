@@ -1008,7 +1008,7 @@ namespace UnityEngine
                         if (go == null) { output.WriteLine(cmd + ": no active object " + arg); return true; }
                         bool ok = cmd == "type" ? Ui(() => EventSystems.EventSystem.Type(go, text ?? ""), go)
                             : Ui(() => EventSystems.EventSystem.Click(go, held), go) || (Input.pressed != null && Input.pressed.gameObject == go);
-                        output.WriteLine(cmd + " " + PathOf(go) + (ok ? "" : ": nothing took it"));
+                        output.WriteLine(cmd + " " + PathOf(go, true) + (ok ? "" : ": nothing took it"));
                         Paced(1);
                         return true;
                     }
@@ -1038,13 +1038,13 @@ namespace UnityEngine
             }
         }
 
-        // The i-th (from 1) of the active siblings that share a name is Name[i]; the first is plain Name.
-        internal static string PathOf(GameObject go)
+        // Indexed, the i-th (from 1) of the active siblings that share a name is Name[i] (the first stays plain Name).
+        internal static string PathOf(GameObject go, bool indexed = false)
         {
             string p = null;
             for (Transform t = go.transform; t != null; t = t.parentT)
             {
-                int i = t.parentT == null ? 1 : t.parentT.children.TakeWhile(c => c != t).Count(c => c.go.name == t.go.name && c.go.activeSelf) + 1;
+                int i = !indexed || t.parentT == null ? 1 : t.parentT.children.TakeWhile(c => c != t).Count(c => c.go.name == t.go.name && c.go.activeSelf) + 1;
                 p = t.go.name + (i > 1 ? "[" + i + "]" : "") + (p == null ? "" : "/" + p);
             }
             return p;
@@ -1055,9 +1055,9 @@ namespace UnityEngine
             if (string.IsNullOrEmpty(path)) return null;
             path = System.Text.RegularExpressions.Regex.Replace(path, @"\[1\](?=/|$)", "");
             List<GameObject> all = AllActive().ToList();
-            return all.FirstOrDefault(g => PathOf(g) == path)
-                ?? all.FirstOrDefault(g => PathOf(g).EndsWith("/" + path) && Ui(() => EventSystems.EventSystem.TakesClick(g), g))
-                ?? all.FirstOrDefault(g => PathOf(g).EndsWith("/" + path));
+            return all.FirstOrDefault(g => PathOf(g, true) == path)
+                ?? all.FirstOrDefault(g => PathOf(g, true).EndsWith("/" + path) && Ui(() => EventSystems.EventSystem.TakesClick(g), g))
+                ?? all.FirstOrDefault(g => PathOf(g, true).EndsWith("/" + path));
         }
 
         static void Screen(System.IO.TextWriter output)
