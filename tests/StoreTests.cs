@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text.Json;
+using System.Text.Json.Nodes;
 using BrinoVex;
 using GalneDor;
 using TMPro;
@@ -170,8 +171,9 @@ public class StoreTests
     {
         const string Pack = "DrawMain_phone(Clone)/DrawMain_Pack_phone/";
         GameSession.Hall();
-        var user = new { goldenMoney = "0", silverMoney = "0", dust = "0", level = 1, copperChip = "12", silverChip = "0", goldChip = "0", cardPackCnt = 1 };
-        string poll = Reply("GetIsHaveEmailHandler", new { state = "0", pushes = new[] { new { serviceName = "GetUserInfoHandler", state = "1", type = "GetUserInfo", body = new { userVo = user } } } });
+        JsonNode info = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "replies", "GetUserInfoHandler.json")));
+        info["body"]["userVo"]["cardPackCnt"] = 1;
+        string poll = Reply("GetIsHaveEmailHandler", new { state = "0", pushes = new[] { new { serviceName = "GetUserInfoHandler", state = "1", type = "GetUserInfo", body = info["body"] } } });
         string pack = Path.Combine(AppContext.BaseDirectory, "replies", "UserOpenCardPackHandler.json"), shipped = File.ReadAllText(pack);
         int sent = GameSession.Sent("UserOpenCardPackHandler");
         try
