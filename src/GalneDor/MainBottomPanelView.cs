@@ -54,8 +54,8 @@ namespace GalneDor
         protected override void OnEnable()
         {
             base.OnEnable(); 
-            // Set up once (OnInit); each enable shows the current user info again.
             Instance = this;
+            // Set up once (OnInit); each enable shows the current user info again (the saved packs left after the pack scene).
             UpDateUserInfo();
         }
         
@@ -530,6 +530,8 @@ namespace GalneDor
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            // Instance is set before Init so code reached during Init can already find this view.
+            Instance = this;
             Init();
         }
 

@@ -88,7 +88,6 @@ namespace GalneDor
         {
             base.OnEnable();
             Instance = this;
-            ClearData();
         }
 
         /// <summary>
@@ -162,7 +161,7 @@ namespace GalneDor
             ClearData();
         }
         /// <summary>
-        /// Adds the click listeners, once: Init runs from OnInit.
+        /// Adds click listeners without removing old ones; Init runs once, when the view is set up.
         /// </summary>
         public void ElementInit()
         {
@@ -954,6 +953,7 @@ namespace GalneDor
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            Instance = this;
             Init();
         }
 
