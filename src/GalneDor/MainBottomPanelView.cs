@@ -55,6 +55,8 @@ namespace GalneDor
         {
             base.OnEnable(); 
             Instance = this;
+            // Set up once (OnInit); each enable shows the current user info again (the saved packs left after the pack scene).
+            UpDateUserInfo();
         }
         
         public void Init() 
