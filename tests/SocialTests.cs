@@ -56,6 +56,21 @@ public class SocialTests
     }
 
     [Fact]
+    public void ALongPressOnAFriendMakesItAFavourite()
+    {
+        GameSession.Hall();
+        GameSession.Click(Bottom + "friendBtn");
+        EventSystem.Click(GameObject.Find(Lists + "Online/FriendLine/FriendItem(Clone)"), 1.5f);
+        GameSession.Click(Friends + "FriendListImg/FirendScrollView/LongClickFriend/Popup/Favourite/Button");
+        Assert.Equal(new[] { "Alder", "Birch" }, GameObject.Find(Lists + "Favourite/FriendLine").transform.Cast<Transform>()
+            .Where(t => t.gameObject.activeSelf).Select(t => EventSystem.TextOf(t.Find("FriendLineItem/ItemNameLabel").gameObject)));
+        GameSession.Click(Friends + "CloseBack");
+        // The friends list is asked for again, as the hall does after a change, so the next test starts on the shipped one.
+        MainHallPanelController.Instance.SendFriendHandler();
+        GameSession.Wait(0.5f);
+    }
+
+    [Fact]
     public void SearchFindsAPlayerWhoCanBeAsked()
     {
         GameSession.Hall();
@@ -70,6 +85,35 @@ public class SocialTests
         GameSession.Click(Friends + "SeekFriend/closeBtn");
         GameSession.Click(Friends + "CloseBack");
         Assert.False(FriendView.Instance.IsShow);
+    }
+
+    // The search finds Alder (friend1), who is already a friend: no request is sent.
+    [Fact]
+    public void SearchingAFriendSendsNoRequest()
+    {
+        string file = System.IO.Path.Combine(System.AppContext.BaseDirectory, "replies", "SearchFriendHandler.json");
+        string shipped = System.IO.File.ReadAllText(file);
+        System.IO.File.WriteAllText(file, "{ \"state\": \"1\", \"type\": \"SearchFriendRes\", \"body\": { \"list\": [ { \"username\": \"friend1\", \"name\": \"Alder\", \"status\": \"1\" } ] } }");
+        try
+        {
+            GameSession.Hall();
+            int sent = GameSession.Sent("AddFriendHandler");
+            GameSession.Click(Bottom + "friendBtn");
+            GameSession.Click(Friends + "FriendListImg/listGo/SeekPlayerbtn");
+            GameSession.Type(Friends + "SeekFriend/findInput", "Alder");
+            GameSession.Click(Friends + "SeekFriend/findBtn");
+            Assert.Equal("Alder", Text(Friends + "SeekFriend/resultBg/nameTxt"));
+            GameSession.Click(Friends + "SeekFriend/resultBg/addBtn");
+            Assert.Equal(sent, GameSession.Sent("AddFriendHandler"));
+            Assert.True(PopupWindowsController.Instance.IsShow);
+            GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+            GameSession.Click(Friends + "SeekFriend/closeBtn");
+            GameSession.Click(Friends + "CloseBack");
+        }
+        finally
+        {
+            System.IO.File.WriteAllText(file, shipped);
+        }
     }
 
     [Fact]

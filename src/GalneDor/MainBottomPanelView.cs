@@ -55,6 +55,8 @@ namespace GalneDor
         {
             base.OnEnable(); 
             Instance = this;
+            // Set up once (OnInit); each enable shows the current user info again (the saved packs left after the pack scene).
+            UpDateUserInfo();
         }
         
         public void Init() 
@@ -88,7 +90,6 @@ namespace GalneDor
             contentGo = FindChild("fhContent");
             handShowGo = FindChild("BottomHandShow");
             taskBtn = FindChild<Button>("otherBtn");
-            // ElementInit adds listeners without removing old ones, so Init runs once, in OnInit.
             ElementInit();
             GetOpenTime();
         }
@@ -529,6 +530,8 @@ namespace GalneDor
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            // Instance is set before Init so code reached during Init can already find this view.
+            Instance = this;
             Init();
         }
 

@@ -962,7 +962,7 @@ namespace GalneDor
         protected override void OnInit(object data)
         {
             base.OnInit(data);
-            // Once, so that the sprite loads and listeners are not added again at each show.
+            Instance = this;
             Init();
         }
 

@@ -161,7 +161,7 @@ namespace GalneDor
             ClearData();
         }
         /// <summary>
-        /// Adds click listeners without removing old ones, so Init runs once, in OnInit.
+        /// Adds click listeners without removing old ones; Init runs once, when the view is set up.
         /// </summary>
         public void ElementInit()
         {
@@ -953,6 +953,7 @@ namespace GalneDor
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            Instance = this;
             Init();
         }
 

@@ -986,6 +986,7 @@ namespace GalneDor
             quenceShowAni.Play();
 
             AudioDeviceData.StopStoreBackActionBGM();
+            storeMainObj.SetActive(true);
 
 
             Message message = new Message();
@@ -1078,6 +1079,7 @@ namespace GalneDor
 
         public void BackToStoreMainPanel(bool haveAc)
         {
+            SecondSensePopUp(nowPanel, storeMainObj);
             IsSecond = false;
             ResetBarPos();
         }

@@ -1,0 +1,153 @@
+using System.Linq;
+using GalneDor;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+
+// An AI battle from the hall, against the shipped replies: the opening hand, a passed turn, the surrender,
+// the settlement and the way back to the hall. Then each other way into a fight, typed into the program from
+// its start (GameSession.Typed).
+public class BattleTests
+{
+    const string Deck = "ChooseCardDeckPanelNew(Clone)/";
+    const string Fight = "SceneInit/CombatManage/";
+
+    static string[] Hand()
+    {
+        return CombatManage.Self.handCardManage_self.scrollRect_handList.content.Cast<Transform>().Select(t => t.name).ToArray();
+    }
+
+    [Fact]
+    public void AiBattleDealsTheHandPassesATurnAndASurrenderLeadsBackToTheHall()
+    {
+        GameSession.Hall();
+        int aiBattles = GameSession.Sent("AiBattleHandler"), decks = GameSession.Sent("GetUserCardGroupHandler");
+        GameSession.Click("MainHallPanel_New(Clone)/middlePanel/leftPanel/buttonGo/button03/button");
+        GameSession.Wait(1.5f);
+        GameSession.Click(Deck + "chooseScroll/Viewport/Content/groupdetails(Clone)/clickHead");
+        GameSession.Click(Deck + "rightPanel/FindFigBtn");
+        GameSession.Wait(10f);
+        Assert.Equal(aiBattles + 1, GameSession.Sent("AiBattleHandler"));
+        Assert.Equal("Archer", EventSystem.TextOf(GameObject.Find(Fight + "canvas_UI/Panle_HandCard(Clone)/tran_cardList/card_1/text_name")));
+
+        GameSession.Click(Fight + "canvas_UI/Panle_HandCard(Clone)/tran_btn_confirm");
+        GameSession.Wait(4f);
+        Assert.Equal(new[] { "handCardItem_0_Footman", "handCardItem_1_Footman", "handCardItem_2_Archer" }, Hand());
+
+        // The robot's turn comes back with a drawn card.
+        GameSession.Click(Fight + "canvas_3D/CombatDesktop(Clone)/tran_btn_make_self");
+        GameSession.Wait(6f);
+        Assert.Equal(4, Hand().Length);
+
+        GameSession.Click(Fight + "tran_btn_btnList");
+        GameSession.Click(Fight + "canvas_UI_Win/Panel_ExitGame(Clone)/tran_btn_touxiang");
+        GameSession.Wait(4f);
+        Assert.True(Panle_GameOver.Self.IsShow);
+
+        GameSession.Click(Fight + "canvas_UI_Win/Panle_GameOver(Clone)/tran_btn_2");
+        GameSession.Wait(2f);
+        Assert.Null(GameObject.Find("SceneInit"));
+        Assert.True(MainHallPanelController.Instance.IsShow);
+        Assert.False(LoginRegisterPanelControler.Instance.IsShow);
+        // The AI result's button reopens the AI deck choice, asking for the decks once.
+        Assert.Equal(decks + 2, GameSession.Sent("GetUserCardGroupHandler"));
+        Assert.True(ChooseDeckControllerNew.Instance.IsShow);
+        GameSession.Click(Deck + "CancelBtn");
+        GameSession.Wait(1f);
+        // The hall's buttons act once: the settings open (a second listener would shut them again).
+        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/setBtn");
+        Assert.True(SettingPanelController.Instance.IsShow);
+        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/backBtn");
+    }
+
+    const string Self = "canvas_UI/HandCardManage(Clone)_self/tran_playerDate/tran_text_name ";
+    const string Other = "canvas_UI/HandCardManage(Clone)_other/tran_playerDate_Other/tran_text_name ";
+    const string Login = "type IDInput tester\ntype PWInput secret\nclick enterBtn\nwait 3\n";
+
+    static string LoginAs(string account) => Login.Replace("tester", account);
+
+    // The program's screens (each `screen` command's lines), after it ran the commands with no exception in its log.
+    static string[] Screens(string commands)
+    {
+        var run = GameSession.Typed(commands + "quit\n");
+        Assert.DoesNotContain("Exception", run.errors);
+        // The echoed commands are left out; each screen ends with its "-- N on screen" line.
+        return string.Join("\n", run.output.Split('\n').Where(l => !l.StartsWith("click ") && !l.StartsWith("type "))).Split("\n-- ");
+    }
+
+    static void BothPlayers(string screen, string self, string other)
+    {
+        Assert.Contains(Fight + Self + "\"" + self + "\"", screen);
+        Assert.Contains(Fight + Other + "\"" + other + "\"", screen);
+    }
+
+    [Fact]
+    public void CasualMatchAcceptedReachesTheFightOnTheBattleServer()
+    {
+        int battles = GameSession.Sent("FriendBattleHandler");
+        string[] screens = Screens(Login + "click leftPanel/buttonGo/button01/button\nwait 2\nclick clickHead\nclick FindFigBtn\nwait 2\nclick acceptBtn\nwait 12\nscreen\n");
+        BothPlayers(screens[0], "player", "robot");
+        Assert.Equal(battles + 1, GameSession.Sent("FriendBattleHandler"));
+    }
+
+    [Fact]
+    public void RankedListsOnlyTheRankedDeckAndReachesTheFight()
+    {
+        string[] screens = Screens(Login + "click leftPanel/buttonGo/button02/button\nwait 2\nscreen\nclick clickHead\nclick FindFigBtn\nwait 2\nclick acceptBtn\nwait 12\nscreen\n");
+        Assert.Contains("groupName \"<color=#9B8662>Ranked deck</color>\"", screens[0]);
+        Assert.DoesNotContain("First deck", screens[0]);
+        BothPlayers(screens[1], "player", "robot");
+    }
+
+    // Alder accepts the invitation of the account "inviter": the server tells it where the battle server is.
+    [Fact]
+    public void AFriendsAcceptanceLeadsThroughTheFriendDeckChoiceToTheFight()
+    {
+        int starts = GameSession.Sent("StartFriendBattleHandler");
+        string[] screens = Screens(LoginAs("inviter") + "click friendBtn\nwait 1\nclick Online/FriendLine/FriendItem(Clone)\nwait 1\nclick btnbg/battleBtn\nwait 4\nclick MiddleBut\nclick clickHead\nclick FriendFigBtn\nwait 12\nscreen\n");
+        BothPlayers(screens[0], "player", "robot");
+        Assert.Equal(starts + 1, GameSession.Sent("StartFriendBattleHandler"));
+    }
+
+    [Fact]
+    public void AnAdventureLevelOfTheUnlockedChapterReachesTheFight()
+    {
+        string[] screens = Screens(Login + "click rightPanel/buttonGo/button03/button\nwait 3\nclick chapter_1\nwait 2\nscreen\nclick AdventureBattleArea/enterBtn\nwait 12\nscreen\n");
+        Assert.Contains("AdventureBattleArea/levelNameTxt \"第一关\"", screens[0]);
+        BothPlayers(screens[1], "player", "robot");
+    }
+
+    // Birch is in a battle: watching it shows the board the server sends; leaving returns to the hall.
+    [Fact]
+    public void WatchingAFriendsBattleShowsItsBoardAndLeavingReturnsToTheHall()
+    {
+        string[] screens = Screens(Login + "click friendBtn\nwait 1\nclick Favourite/FriendLine/FriendItem(Clone)\nwait 1\nclick btnbg/lookBtn\nwait 8\nscreen\nclick tran_btn_btnList\nclick tran_btn_touxiang\nwait 3\nscreen\n");
+        BothPlayers(screens[0], "friend2", "rival");
+        Assert.Contains("PosPlayer_Self_0/CombatCardChild_Sprite(Clone)/tran_text_atk \"2\"", screens[0]);
+        Assert.Contains("PosPlayer_Other_0/CombatCardChild_Sprite(Clone)/tran_text_atk \"1\"", screens[0]);
+        Assert.Contains("HandCardItem(Clone)_2/tran_text_name \"Archer\"", screens[0]);
+        Assert.DoesNotContain("SceneInit", screens[1]);
+        Assert.Contains("MainHallPanel_New(Clone)/topPanel_phone/titleName", screens[1]);
+    }
+
+    // The record is downloaded from the server's file port, then played on the board it recorded.
+    [Fact]
+    public void ARecordIsDownloadedAndPlaysOnItsRecordedBoard()
+    {
+        string[] screens = Screens(Login + "click HandRollImg/HandImg\nwait 2\nclick etchistory\nwait 2\nclick btn/down\nwait 1\nclick ReightBut\nwait 2\nclick btn/play\nwait 6\nscreen\n");
+        BothPlayers(screens[0], "player", "friend1");
+        Assert.Contains("SceneInit/CombatManage/tran_text_roomid \"room1\"", screens[0]);
+        Assert.Contains("PosPlayer_Self_0/CombatCardChild_Sprite(Clone)/tran_text_atk \"2\"", screens[0]);
+        Assert.Contains("PosPlayer_Other_0/CombatCardChild_Sprite(Clone)/tran_text_atk \"1\"", screens[0]);
+    }
+
+    // The account "rejoin" is in a running battle: its login resumes it on the battle server, as its room data stands.
+    [Fact]
+    public void ALoginInARunningBattleResumesItsBoard()
+    {
+        string[] screens = Screens(LoginAs("rejoin") + "wait 5\nscreen\n");
+        BothPlayers(screens[0], "player", "robot");
+        Assert.Contains("handCardItem_1_Archer/tran_text_name \"Archer\"", screens[0]);
+        Assert.Contains("PosPlayer_Other_0/CombatCardChild_Sprite(Clone)/tran_text_atk \"1\"", screens[0]);
+    }
+}
