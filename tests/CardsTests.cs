@@ -176,8 +176,6 @@ public class CardsTests : IDisposable
         const string List = "CardGroupManagePanel(Clone)/", Cell = List + "chooseScroll/Viewport/Content/groupdetails(Clone)";
         Assert.Contains("First deck", Text(Cell + "/groupName"));
 
-        // The server's share data for the deck: two Footmen.
-        GameSession.Reply("GetShareCardGroupHandler", "{ \"state\": \"1\", \"type\": \"GetShareCardGroupRes\", \"body\": { \"tech\": \"1\", \"cardGroupName\": \"First deck\", \"cardGroupBackpacks\": [ { \"cid\": 10101, \"num\": 2 } ] } }");
         GameSession.Click(Cell + "/clickHead");
         GameSession.Click(List + "rightPanel/clickBg/exportBtn");
         GameSession.Wait(0.5f);
@@ -194,7 +192,8 @@ public class CardsTests : IDisposable
         const string Editor = "MakeCardGroupPanelNew_phone(Clone)/";
         Assert.True(MainHallPanelController.Instance.makeCardController_Phone.IsShow);
         Assert.Equal("First deck", Text(Editor + "btnsImgGo/clicktech/changeNameBtn/groupName"));
-        Assert.Equal("2", Text(Editor + "btnsImgGo/rightBg/cardgo/allImg/allnumTxt"));
+        // The shipped share data: two Footmen and an Archer.
+        Assert.Equal("3", Text(Editor + "btnsImgGo/rightBg/cardgo/allImg/allnumTxt"));
         GameSession.Click(Back);
         GameSession.Wait(1f);
 
@@ -205,7 +204,8 @@ public class CardsTests : IDisposable
         GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
         Assert.Equal(1, GameSession.Sent("DeleteCardGroupHandler") - deletes);
         Assert.True(cell == null);
-        Assert.Empty(MainHallPanelController.Instance.groupManageController.groupCellList);
+        Assert.Contains("Ranked deck", Text(Cell + "/groupName"));
+        Assert.Single(MainHallPanelController.Instance.groupManageController.groupCellList);
         GameSession.Click(Back);
         GameSession.Wait(0.5f);
         Assert.False(MainHallPanelController.Instance.groupManageController.IsShow);
@@ -237,16 +237,16 @@ public class CardsTests : IDisposable
         Assert.Equal("2", Text(Editor + "btnsImgGo/rightBg/cardgo/allImg/allnumTxt"));
         Assert.Equal("1/3", Text(Cards + "2_101/numBg/Text"));
 
-        // The server keeps the deck and lists it after the first.
-        GameSession.Reply("AddNewCardGroupHandler", "{ \"state\": \"1\", \"type\": \"AddNewCardGroupRes\", \"body\": { \"cardGroupId\": \"2\", \"cardGroupName\": \"NewCardGroup1\", \"tech\": \"O\" } }");
-        GameSession.Reply("GetUserCardGroupHandler", "{ \"state\": \"1\", \"type\": \"GetUserCardGroupRes\", \"body\": { \"list\": [ { \"id\": \"1\", \"name\": \"First deck\", \"states\": \"1\", \"tech\": \"1\" }, { \"id\": \"2\", \"name\": \"NewCardGroup1\", \"states\": \"0\", \"tech\": \"O\" } ] } }");
+        // The server keeps the deck and lists it after the two shipped ones.
+        GameSession.Reply("AddNewCardGroupHandler", "{ \"state\": \"1\", \"type\": \"AddNewCardGroupRes\", \"body\": { \"cardGroupId\": \"3\", \"cardGroupName\": \"NewCardGroup1\", \"tech\": \"O\" } }");
+        GameSession.Reply("GetUserCardGroupHandler", "{ \"state\": \"1\", \"type\": \"GetUserCardGroupRes\", \"body\": { \"list\": [ { \"id\": \"1\", \"name\": \"First deck\", \"states\": \"1\", \"tech\": \"1\" }, { \"id\": \"2\", \"name\": \"Ranked deck\", \"states\": \"2\", \"tech\": \"1\" }, { \"id\": \"3\", \"name\": \"NewCardGroup1\", \"states\": \"0\", \"tech\": \"O\" } ] } }");
         int saves = GameSession.Sent("AddNewCardGroupHandler");
         GameSession.Click(Editor + "btnsImgGo/rightBg/nofinishBtn");
         GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
         GameSession.Wait(2f);
         Assert.Equal(1, GameSession.Sent("AddNewCardGroupHandler") - saves);
         Assert.False(MainHallPanelController.Instance.makeCardController_Phone.IsShow);
-        Assert.Equal(2, MainHallPanelController.Instance.groupManageController.groupCellList.Count);
+        Assert.Equal(3, MainHallPanelController.Instance.groupManageController.groupCellList.Count);
         GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
         GameSession.Click(Back);
         GameSession.Wait(0.5f);

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using BrinoVex;
@@ -71,19 +72,19 @@ static class GameSession
     [AttributeUsage(AttributeTargets.Assembly)]
     public class OwnStartAttribute : BeforeAfterTestAttribute
     {
-        Dictionary<string, string> replies;
+        Dictionary<string, byte[]> replies;
 
         public override void Before(MethodInfo test)
         {
             started = false;
-            replies = new Dictionary<string, string>();
-            foreach (string file in Directory.GetFiles(Replies)) replies[file] = File.ReadAllText(file);
+            replies = new Dictionary<string, byte[]>();
+            foreach (string file in Directory.GetFiles(Replies)) replies[file] = File.ReadAllBytes(file);
         }
 
         public override void After(MethodInfo test)
         {
             foreach (string file in Directory.GetFiles(Replies)) if (!replies.ContainsKey(file)) File.Delete(file);
-            foreach (var kv in replies) File.WriteAllText(kv.Key, kv.Value);
+            foreach (var kv in replies) if (!File.Exists(kv.Key) || !File.ReadAllBytes(kv.Key).SequenceEqual(kv.Value)) File.WriteAllBytes(kv.Key, kv.Value);
         }
     }
 
@@ -97,11 +98,16 @@ static class GameSession
         {
             MainNetController.Ins.OnInit();
         }
-        if (LoginRegisterPanelControler.Instance.IsShow) return;
+        if (LoginRegisterPanelControler.Instance.IsShow)
+        {
+            // Back from a register or password-reset view, as their back buttons go.
+            if (!LoginRegisterPanelControler.Instance.loginView.IsShow) LoginRegisterPanelControler.Instance.OpenData(2);
+            return;
+        }
         Reply("LoginOutHandler", "{ \"state\": \"1\" }");
         var request = new LoginOut { UserName = UserInfoModel.Instance.userName };
         MainNetController.Ins.SendMessage("LoginOutHandler", request, request.ToByteArray(), "", "");
-        Wait(1f);
+        for (int i = 0; i < 50 && !LoginRegisterPanelControler.Instance.IsShow; i++) Wait(0.1f);
         File.Delete(Path.Combine(Replies, "LoginOutHandler.json"));
         EventSystem.Click(PublicMethodUtils.Instance.popupController.FindChild("MiddleBut"));
     }
@@ -121,6 +127,7 @@ static class GameSession
         // Replies still on their way from the test before are handled before this one starts.
         Wait(1f);
     }
+
     // The program in a process of its own, from its start, with typed commands, against this process's
     // server stand-in; it runs on a copy of the data files, with GameConfig.json's isPhoneShow as given.
     public static (string output, string errors, int exitCode) Typed(string commands, bool isPhoneShow = true)

@@ -64,8 +64,6 @@ namespace GalneDor
         {
             base.OnEnable();
             LoadResources();
-            FindElement();
-            ElementInit();
         }
 
         public override void LoadResources()
@@ -577,9 +575,12 @@ namespace GalneDor
         }
 
 
+        // Once: a slot shown again keeps the card view that its data was set on.
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            FindElement();
+            ElementInit();
         }
 
         protected override void OnDisable()
