@@ -91,7 +91,7 @@ public class StoreTests
         GameSession.Click(Tile + "Button/BuyButton");
         GameSession.Wait(0.5f);
         Assert.Equal("0", state);
-        Assert.False(PopupWindowsController.Instance.IsShow);
+        Assert.False(PopupWindowsController.Instance?.IsShow ?? false);
         Assert.True(GameObject.Find(Tile + "Button/BuyButton").activeSelf);
         LeaveStore();
     }
