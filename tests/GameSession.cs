@@ -50,8 +50,10 @@ static class GameSession
         lock (server::Program.Received) return server::Program.Received.FindAll(n => n == handler).Count;
     }
 
+    // An object that a reply brings is waited for (up to five seconds), as a player waits for it to show.
     public static void Click(string path)
     {
+        for (int i = 0; i < 50 && GameObject.Find(path) == null; i++) Wait(0.1f);
         EventSystem.Click(GameObject.Find(path));
         Wait(0.5f);
     }

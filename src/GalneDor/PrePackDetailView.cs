@@ -46,6 +46,13 @@ namespace GalneDor
             {
                 ClosePanel();
             });
+            GoldBuyButton.onClick.AddListener(() =>
+            {
+                PurchaseButton?.Invoke();
+                AudioDeviceData.PalyAudioEffect("13", "3");
+                // Closes immediately without the fade; OnDisable then drops the item and callback.
+                gameObject.SetActive(false);
+            });
             // Shares the same event object, so clicking the dark background closes the popup just
             // like the close button.
             BackGroundCancel.onClick = Cancel.onClick;
@@ -105,15 +112,6 @@ namespace GalneDor
                 ImageShow.gameObject.SetActive(false);
             }
 
-            // A listener is added on every enable and never removed, so after n openings one click
-            // invokes the purchase n times.
-            GoldBuyButton.onClick.AddListener(() =>
-            {
-                PurchaseButton?.Invoke();
-                AudioDeviceData.PalyAudioEffect("13", "3");
-                // Closes immediately without the fade; OnDisable then drops the item and callback.
-                gameObject.SetActive(false);
-            });
             BarMain.SetActive(true);
             BackGroundCancel.image.DOComplete();
             // Background starts transparent and fades to 0.8 alpha over 0.6 seconds, reusing the
