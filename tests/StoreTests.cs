@@ -96,6 +96,31 @@ public class StoreTests
         LeaveStore();
     }
 
+    // The gold store button: a one-button notice with the shipped config (isOpenCheat false), the gold page with isOpenCheat.
+    [Fact]
+    public void GoldStoreButtonShowsANoticeOrWithCheatsTheGoldPage()
+    {
+        const string Bar = Store + "SlideBar/LeftBar/Bg/";
+        GameSession.Hall();
+        GameSession.Click(Top + "shopBtn");
+        GameSession.Wait(1f);
+        GameSession.Click(Bar + "GoldStore/Button");
+        Assert.True(PopupWindowsController.Instance.IsShow);
+        Assert.False(StoreController.Self.goldStoreObj.activeSelf);
+        GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+        GameStaticData.configvo.isOpenCheat = true;
+        try
+        {
+            GameSession.Click(Bar + "Items/Button");
+            GameSession.Click(Bar + "GoldStore/Button");
+            GameSession.Wait(1f);
+            Assert.True(StoreController.Self.goldStoreObj.activeSelf);
+            Assert.False(StoreController.Self.packageObj.activeSelf);
+        }
+        finally { GameStaticData.configvo.isOpenCheat = false; }
+        LeaveStore();
+    }
+
     [Fact]
     public void TradingTabListsTheCardsOnSale()
     {

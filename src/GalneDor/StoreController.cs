@@ -326,6 +326,32 @@ namespace GalneDor
             });
             goldStore.onClick.AddListener(() =>
             {
+                AudioDeviceData.PalyAudioEffect("1", "3");
+                if (GameStaticData.configvo.isOpenCheat)
+                {
+                    if (!IsSecond)
+                    {
+                        if (FriendsListPanelController.Instance != null && FriendsListPanelController.Instance.IsShow == true)
+                        {
+                            MainTopPanelView.Instance.isClickFriend = false;
+                            FriendsListPanelController.Instance.IsShow = false;
+                        }
+                        SecondSensePopUp(storeMainObj, goldStoreObj);
+                        MainTopPanelView.Instance.reAcList.Add(MainTopPanelView.Instance.titleName.text, BackToStoreMainPanel);
+                        IsSecond = true;
+                    }
+                    else
+                    {
+                        SecondSensePopUp(nowPanel, goldStoreObj);
+                    }
+                }
+                else
+                {
+                    PublicMethodUtils.Instance.SetPopupWindows(1, GameStaticData.GetWordValue(413), null, null, GameStaticData.GetWordValue(405));
+                }
+                SetButtonState(goldStore);
+                arrow.transform.position = goldStore.transform.position;
+                arrow.SetActive(true);
             });
         }
 
@@ -1093,6 +1119,7 @@ namespace GalneDor
             prePack.interactable = true;
             mainPack.interactable = true;
             items.interactable = true;
+            goldStore.interactable = true;
 
             button.interactable = false;
         }
@@ -1105,6 +1132,7 @@ namespace GalneDor
             prePack.interactable = true;
             mainPack.interactable = true;
             items.interactable = true;
+            goldStore.interactable = true;
             arrow.SetActive(false);
         }
 
