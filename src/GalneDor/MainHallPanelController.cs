@@ -1051,6 +1051,13 @@ namespace GalneDor
 		/// <param name="ac"></param>
 		public void OpenFunctionGuideView(int key, System.Action ac = null)
         {
+			if (guideController == null)
+			{
+				guideController = GameUIMgr.GetSingleController<FunctionGuideController>();
+			}
+			guideController.transform.SetAsLastSibling();
+			guideController.ac = ac;
+			guideController.SetGuideData(key);
         }
 		#region 推理术语
 		public void OpenKeywordView(System.Action ac = null)
