@@ -244,6 +244,10 @@ public class NewTaskInventoryPanel : AView
         {
             return;
         });
+        valiantBtn.onClick.AddListener(delegate
+        {
+            GalneDor.MainHallPanelController.Instance.OpenVWInTaskView();
+        });
 
 
 

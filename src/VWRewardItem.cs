@@ -22,9 +22,10 @@ public class VWRewardItem : AView
     public Action<Vector3, PropItemConfig> PropDesAc;
     public Action<Vector3> BoxDesAc;
     public Action closeDesAc;
-    protected override void OnEnable()
+    // Once: an item is made while its panel is hidden and enabled again when the panel opens.
+    protected override void OnInit(object data)
     {
-        base.OnEnable();
+        base.OnInit(data);
         FindElement();
         ElementInit();
     }

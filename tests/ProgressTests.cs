@@ -239,13 +239,26 @@ public class ProgressTests
         Assert.False(PopupWindowsController.Instance.IsShow);
     }
 
-    // On the phone the battle pass is only reached by a task link; the phone profile's valiant tab has no listener.
+    const string Pass = "ValiantWritPanel(Clone)/ValiantBg/";
+    const string Level = Pass + "bottombg/bg/Scroll View/Viewport/Content/rewardItemBg(Clone)/";
+
+    // Once the friends' reply shows (up to five seconds), the pass's task list and friends were each asked for once.
+    static void AssertThePassOpened(int tasks, int friends)
+    {
+        for (int i = 0; i < 50 && GameObject.Find(Pass + "topbg/right/Image/Scroll View/Viewport/Content/friendItem(Clone)") == null; i++) GameSession.Wait(0.1f);
+        Assert.Equal(tasks + 1, GameSession.Sent("GetFightOrderTaskListHandler"));
+        Assert.Equal(friends + 1, GameSession.Sent("GetFightOrderFriendsHandler"));
+        Assert.Equal("1级未完成", EventSystemText(Level + "noReceiveBtn/Text"));
+    }
+
+    // The task panel's "进入战令" is a task link: the profile opens on its valiant tab, whose listener asks for the pass.
     [Fact]
     public void TaskLinkToTheBattlePassOpensTheProfileOnItsValiantTab()
     {
         OpenTasks();
-        MainHallPanelController.Instance.OpenVWInTaskView();
-        GameSession.Wait(1.5f);
+        int tasks = GameSession.Sent("GetFightOrderTaskListHandler"), friends = GameSession.Sent("GetFightOrderFriendsHandler");
+        GameSession.Click(Task + "rightpart/valiantBtn/Button");
+        AssertThePassOpened(tasks, friends);
         UserInfoController_phone profile = MainHallPanelController.Instance.userInfoController_Phone;
         Assert.True(profile.IsShow);
         Assert.True(profile.valiantTog.isOn);
@@ -254,6 +267,32 @@ public class ProgressTests
         GameSession.Click(Back);
         GameSession.Wait(1.5f);
         Assert.False(profile.IsShow);
+    }
+
+    [Fact]
+    public void TheProfilesValiantTabOpensTheBattlePass()
+    {
+        OpenProfile();
+        int tasks = GameSession.Sent("GetFightOrderTaskListHandler"), friends = GameSession.Sent("GetFightOrderFriendsHandler");
+        GameSession.Click(Profile + "top_phone/topbg/valiant");
+        AssertThePassOpened(tasks, friends);
+        GameSession.Click(Back);
+        GameSession.Wait(1.5f);
+        Assert.False(ValiantWritPanelController.Instance.IsShow);
+    }
+
+    // 150 pass points at 100 a level: level 1 can be claimed. A level made while the pass is hidden is enabled again when it opens.
+    [Fact]
+    public void OneClickOnAPassLevelsReceiveButtonClaimsItOnce()
+    {
+        GameSession.Reply("GetUserInfoHandler", File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "replies", "GetUserInfoHandler.json")).Replace("\"level\": 1,", "\"level\": 1, \"fighbraroTrop\": 150,"));
+        OpenProfile();
+        GameSession.Click(Profile + "top_phone/topbg/valiant");
+        int sent = GameSession.Sent("ReceiveFightOrderLevelRewardHandler");
+        GameSession.Click(Level + "receiveBtn");
+        Assert.Equal(1, GameSession.Sent("ReceiveFightOrderLevelRewardHandler") - sent);
+        GameSession.Click(Back);
+        GameSession.Wait(1.5f);
     }
 
     // The PC layout (isPhoneShow false) runs as its own program, as the README starts it, on a copy of the shipped data

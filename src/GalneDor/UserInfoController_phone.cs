@@ -244,7 +244,7 @@ namespace GalneDor
             recordPanel.IsShow = false;
             userNameInput.gameObject.SetActive(false);
             personalTog.isOn = true;
-            // clickUserType records the active top tab: 1 is personal, 2 is history. Each tab
+            // clickUserType records the active top tab: 1 is personal, 2 is history, 3 is valiant. Each tab
             // handler returns early if its tab is already active, so selecting it again does
             // nothing.
             clickUserType = 1;
@@ -317,6 +317,31 @@ namespace GalneDor
             });
             valiantTog.onValueChanged.AddListener((b) =>
             {
+                if (b)
+                {
+                    if (clickUserType == 3)
+                    {
+                        return;
+                    }
+                    clickUserType = 3;
+                    // An expired end time opens the lock view instead of asking for the task list.
+                    if (UserInfoModel.Instance.fightOrderEndtime < GameStaticData.SystemTime)
+                    {
+                        OpenVWLockView();
+                    }
+                    else
+                    {
+                        SendGetFightOrderData();
+                    }
+                }
+                else
+                {
+                    if (valiantController != null && valiantController.IsShow)
+                    {
+                        valiantController.StartValiantDownAni(true);
+                    }
+                    CloseVWLockView(true);
+                }
             });
             headTog.onClick.AddListener(() =>
             {
