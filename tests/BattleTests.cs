@@ -27,7 +27,7 @@ public class BattleTests
         GameSession.Click(Deck + "chooseScroll/Viewport/Content/groupdetails(Clone)/clickHead");
         GameSession.Click(Deck + "rightPanel/FindFigBtn");
         GameSession.Wait(10f);
-        Assert.Equal(aiBattles + 1, GameSession.Sent("AiBattleHandler"));
+        Assert.Equal(aiBattles + 1, GameSession.Sent("AiBattleHandler", aiBattles + 1));
         Assert.Equal("Archer", EventSystem.TextOf(GameObject.Find(Fight + "canvas_UI/Panle_HandCard(Clone)/tran_cardList/card_1/text_name")));
 
         GameSession.Click(Fight + "canvas_UI/Panle_HandCard(Clone)/tran_btn_confirm");
@@ -50,7 +50,7 @@ public class BattleTests
         Assert.True(MainHallPanelController.Instance.IsShow);
         Assert.False(LoginRegisterPanelControler.Instance.IsShow);
         // The AI result's button reopens the AI deck choice, asking for the decks once.
-        Assert.Equal(decks + 2, GameSession.Sent("GetUserCardGroupHandler"));
+        Assert.Equal(decks + 2, GameSession.Sent("GetUserCardGroupHandler", decks + 2));
         Assert.True(ChooseDeckControllerNew.Instance.IsShow);
         GameSession.Click(Deck + "CancelBtn");
         GameSession.Wait(1f);
@@ -87,7 +87,7 @@ public class BattleTests
         int battles = GameSession.Sent("FriendBattleHandler");
         string[] screens = Screens(Login + "click leftPanel/buttonGo/button01/button\nwait 2\nclick clickHead\nclick FindFigBtn\nwait 2\nclick acceptBtn\nwait 12\nscreen\n");
         BothPlayers(screens[0], "player", "robot");
-        Assert.Equal(battles + 1, GameSession.Sent("FriendBattleHandler"));
+        Assert.Equal(battles + 1, GameSession.Sent("FriendBattleHandler", battles + 1));
     }
 
     [Fact]
@@ -106,7 +106,7 @@ public class BattleTests
         int starts = GameSession.Sent("StartFriendBattleHandler");
         string[] screens = Screens(LoginAs("inviter") + "click friendBtn\nwait 1\nclick Online/FriendLine/FriendItem(Clone)\nwait 1\nclick btnbg/battleBtn\nwait 4\nclick MiddleBut\nclick clickHead\nclick FriendFigBtn\nwait 12\nscreen\n");
         BothPlayers(screens[0], "player", "robot");
-        Assert.Equal(starts + 1, GameSession.Sent("StartFriendBattleHandler"));
+        Assert.Equal(starts + 1, GameSession.Sent("StartFriendBattleHandler", starts + 1));
     }
 
     [Fact]

@@ -6,7 +6,6 @@ using GalneDor;
 using Google.Protobuf;
 using Lorlania;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using Xunit;
 
 // Cards and decks from the hall's middle buttons, on the shipped replies and static data (two cards, one deck).
@@ -26,7 +25,7 @@ public class CardsTests : IDisposable
     const string Back = "MainHallPanel_New(Clone)/topPanel_phone/backBtn";
     const string Tile = "NewCollectionCardsPanel_phone(Clone)/cardScroll/Viewport/Content/NewColCardParent(Clone)/";
 
-    static string Text(string path) => EventSystem.TextOf(GameObject.Find(path));
+    static string Text(string path) => GameSession.Text(path);
 
     [Fact]
     public void CollectionShowsEachOwnedCardWithItsCount()
@@ -111,7 +110,7 @@ public class CardsTests : IDisposable
         int used = GameSession.Sent("UserUseItemHandler");
         GameSession.Click("propsbackpack(Clone)/propshowPrefab/Usebtn");
         GameSession.Wait(1f);
-        Assert.Equal(1, GameSession.Sent("UserUseItemHandler") - used);
+        Assert.Equal(used + 1, GameSession.Sent("UserUseItemHandler", used + 1));
         Assert.True(PopupWindowsController.Instance.IsShow);
         GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
         GameSession.Click(Back);
@@ -139,7 +138,7 @@ public class CardsTests : IDisposable
         {
             GameSession.Click(List + "popuview/ReightBut");
             GameSession.Wait(1.5f);
-            Assert.Equal(1, GameSession.Sent("GetUserPackDetailHandler") - asked);
+            Assert.Equal(asked + 1, GameSession.Sent("GetUserPackDetailHandler", asked + 1));
             Assert.Equal("2", Text(Editor + "btnsImgGo/rightBg/cardgo/allImg/allnumTxt"));
 
             Reply("AddNewCardGroupHandler", "{ \"state\": \"1\", \"type\": \"AddNewCardGroupRes\", \"body\": { \"cardGroupId\": \"2\", \"cardGroupName\": \"Shared\", \"tech\": \"1\" } }");
@@ -147,7 +146,7 @@ public class CardsTests : IDisposable
             GameSession.Click(Editor + "btnsImgGo/rightBg/nofinishBtn");
             GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
             GameSession.Wait(2f);
-            Assert.Equal(1, GameSession.Sent("AddNewCardGroupHandler") - saves);
+            Assert.Equal(saves + 1, GameSession.Sent("AddNewCardGroupHandler", saves + 1));
             Assert.False(MainHallPanelController.Instance.makeCardController_Phone.IsShow);
             Assert.Equal("卡组构建", Text("MainHallPanel_New(Clone)/topPanel_phone/titleName"));
 
@@ -202,8 +201,8 @@ public class CardsTests : IDisposable
         GameSession.Click(Cell + "/clickHead");
         GameSession.Click(List + "rightPanel/clickBg/delBtn");
         GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
-        Assert.Equal(1, GameSession.Sent("DeleteCardGroupHandler") - deletes);
-        Assert.True(cell == null);
+        Assert.Equal(deletes + 1, GameSession.Sent("DeleteCardGroupHandler", deletes + 1));
+        Assert.True(GameSession.Until(() => cell == null));
         Assert.Contains("Ranked deck", Text(Cell + "/groupName"));
         Assert.Single(MainHallPanelController.Instance.groupManageController.groupCellList);
         GameSession.Click(Back);
@@ -244,7 +243,7 @@ public class CardsTests : IDisposable
         GameSession.Click(Editor + "btnsImgGo/rightBg/nofinishBtn");
         GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
         GameSession.Wait(2f);
-        Assert.Equal(1, GameSession.Sent("AddNewCardGroupHandler") - saves);
+        Assert.Equal(saves + 1, GameSession.Sent("AddNewCardGroupHandler", saves + 1));
         Assert.False(MainHallPanelController.Instance.makeCardController_Phone.IsShow);
         Assert.Equal(3, MainHallPanelController.Instance.groupManageController.groupCellList.Count);
         GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
@@ -271,7 +270,7 @@ public class CardsTests : IDisposable
         GameSession.Click(Details + "FlashViewPanel/bg/sureBtn");
         GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
         GameSession.Wait(1f);
-        Assert.Equal(sent + 1, GameSession.Sent("UserFlashingCardHandler"));
+        Assert.Equal(sent + 1, GameSession.Sent("UserFlashingCardHandler", sent + 1));
         Assert.Equal("1/3", Text(Details + "rightBg/Scroll View/Viewport/Content/detailbg/numlimitbg/flashNum"));
         Assert.True(PopupWindowsController.Instance.IsShow);
         GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using BrinoVex;
@@ -29,7 +30,12 @@ static class GameSession
         if (booted) return;
         booted = true;
         new Thread(() => server::Program.Main(new string[0])) { IsBackground = true }.Start();
-        Thread.Sleep(500);
+        // The server stand-in listens once it has read its replies.
+        for (int i = 0; i < 100; i++)
+        {
+            try { new TcpClient("127.0.0.1", int.Parse(GameStaticData.configvo.Port_Core)).Dispose(); break; }
+            catch (SocketException) { Thread.Sleep(100); }
+        }
         Program.Boot();
         Wait(0.2f);
     }
@@ -44,18 +50,35 @@ static class GameSession
         }
     }
 
-    // How many requests of this handler the server stand-in has received so far.
-    public static int Sent(string handler)
+    // What a reply brings is waited for (up to ten seconds), as a player waits for it to show; whether it came.
+    public static bool Until(Func<bool> done)
     {
-        lock (server::Program.Received) return server::Program.Received.FindAll(n => n == handler).Count;
+        for (int i = 0; i < 100 && !done(); i++) Wait(0.1f);
+        return done();
     }
 
-    // An object that a reply brings is waited for (up to five seconds), as a player waits for it to show.
+    // How many requests of this handler the server stand-in has received so far; given a count, once they
+    // reach it (waited for as a reply is).
+    public static int Sent(string handler, int count = 0)
+    {
+        Func<int> sent = () => { lock (server::Program.Received) return server::Program.Received.FindAll(n => n == handler).Count; };
+        Until(() => sent() >= count);
+        return sent();
+    }
+
+    // An object that a reply brings is waited for.
     public static void Click(string path)
     {
-        for (int i = 0; i < 50 && GameObject.Find(path) == null; i++) Wait(0.1f);
+        Until(() => GameObject.Find(path) != null);
         EventSystem.Click(GameObject.Find(path));
         Wait(0.5f);
+    }
+
+    // A text that a reply brings is waited for too.
+    public static string Text(string path)
+    {
+        Until(() => EventSystem.TextOf(GameObject.Find(path)) != null);
+        return EventSystem.TextOf(GameObject.Find(path));
     }
 
     public static void Type(string path, string text)
@@ -109,7 +132,7 @@ static class GameSession
         Reply("LoginOutHandler", "{ \"state\": \"1\" }");
         var request = new LoginOut { UserName = UserInfoModel.Instance.userName };
         MainNetController.Ins.SendMessage("LoginOutHandler", request, request.ToByteArray(), "", "");
-        for (int i = 0; i < 50 && !LoginRegisterPanelControler.Instance.IsShow; i++) Wait(0.1f);
+        Until(() => LoginRegisterPanelControler.Instance.IsShow);
         File.Delete(Path.Combine(Replies, "LoginOutHandler.json"));
         EventSystem.Click(PublicMethodUtils.Instance.popupController.FindChild("MiddleBut"));
     }
@@ -124,7 +147,7 @@ static class GameSession
             Type(Login + "AccountLogin/IDInput", "tester");
             Type(Login + "AccountLogin/PWInput", "secret");
             Click(Login + "enterBtn");
-            Wait(2f);
+            Until(() => !LoginRegisterPanelControler.Instance.IsShow);
         }
         // Replies still on their way from the test before are handled before this one starts.
         Wait(1f);

@@ -137,8 +137,7 @@ public class LobbyTests : IDisposable
         Assert.False(day3.Find("signed").gameObject.activeSelf);
         Assert.True(grid.GetChild(1).Find("signed").gameObject.activeSelf);
         EventSystem.Click(day3.Find("sign").gameObject);
-        GameSession.Wait(1f);
-        Assert.Null(LoginRegisterPanelControler.SignPanel);
+        Assert.True(GameSession.Until(() => LoginRegisterPanelControler.SignPanel == null));
     }
 
     [Fact]

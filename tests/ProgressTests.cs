@@ -163,13 +163,13 @@ public class ProgressTests
             GameSession.Click(P + "UserHeadPanel_phone/Scroll View/Viewport/Content/headItem(Clone)/headItem(Clone)_0");
             int sent = GameSession.Sent("UpdateUserInfoHandler");
             GameSession.Click(P + "UserHeadPanel_phone/headBg/sureBtn");
-            Assert.Equal(1, GameSession.Sent("UpdateUserInfoHandler") - sent);
+            Assert.Equal(sent + 1, GameSession.Sent("UpdateUserInfoHandler", sent + 1));
 
             GameSession.Click(P + "personalPanel/leftmiddle/gameobjectBg/right/addoneBtn");
             GameSession.Wait(1f);
             sent = GameSession.Sent("SelectUserBadegeHandler");
             GameSession.Click(P + "UserBadgePanel_phone/BadgeBg/sureBtn");
-            Assert.Equal(1, GameSession.Sent("SelectUserBadegeHandler") - sent);
+            Assert.Equal(sent + 1, GameSession.Sent("SelectUserBadegeHandler", sent + 1));
         }
         finally
         {
@@ -263,7 +263,7 @@ public class ProgressTests
     {
         GameSession.Boot();
         string[] handlers = { "GetFightOrderTaskListHandler", "BuyFightOrderLevelHandler", "SubscribeHandler", "ChipUpgradeHandler" };
-        int[] before = handlers.Select(GameSession.Sent).ToArray();
+        int[] before = handlers.Select(h => GameSession.Sent(h)).ToArray();
         const string V = "click ValiantWritPanel(Clone)/ValiantBg/";
         string screen = PlayPc("type IDInput tester", "type PWInput secret", "click enterBtn", "wait 3",
             "click bottomPanel/HandRollImg/HandImg", "wait 2", "click UserInfoPanel(Clone)/top/valiant", "wait 2",
@@ -273,7 +273,7 @@ public class ProgressTests
             "click TaskOpenVWPopuPanel(Clone)/lockBg", V + "topbg/left/heroBtn", "wait 1", "screen", "click topPanel/backBtn", "wait 1",
             V + "topbg/middle/midbot/rdcard1/exchangeBtn", "wait 1", "click ExchangeViewPanel(Clone)/exchangeBg/middle/midbot/tyBtn",
             "click PopupWindowsPanel(Clone)/ReightBut", "wait 1", "screen");
-        Assert.Equal(before.Select(n => n + 1), handlers.Select(GameSession.Sent));
+        Assert.Equal(before.Select(n => n + 1), handlers.Select((h, i) => GameSession.Sent(h, before[i] + 1)));
         Assert.Contains("FreeCardPanel(Clone)/cardScroll/Viewport/Content/cardItem(Clone)/tran_CardData/tran_CardUI/tran_text_name \"Archer\"", screen);
         Assert.Contains("ValiantWritPanel(Clone)/ValiantBg/topbg/middle/midbot/rdcard1/numBg/numTxt \"7\"", screen);
         Assert.Contains("ValiantWritPanel(Clone)/ValiantBg/topbg/middle/midbot/rdcard2/numBg/numTxt \"1\"", screen);
@@ -331,6 +331,6 @@ public class ProgressTests
 
     static string EventSystemText(string path)
     {
-        return UnityEngine.EventSystems.EventSystem.TextOf(GameObject.Find(path));
+        return GameSession.Text(path);
     }
 }

@@ -20,7 +20,7 @@ public class SocialTests
     const string Relation = Friends + "OtherInfoBg/";
     const string Chat = Relation + "Image/ChatBoxImg/Image/";
 
-    static string Text(string path) => EventSystem.TextOf(GameObject.Find(path));
+    static string Text(string path) => GameSession.Text(path);
 
     static void OpenFriend()
     {
@@ -62,8 +62,10 @@ public class SocialTests
         GameSession.Click(Bottom + "friendBtn");
         EventSystem.Click(GameObject.Find(Lists + "Online/FriendLine/FriendItem(Clone)"), 1.5f);
         GameSession.Click(Friends + "FriendListImg/FirendScrollView/LongClickFriend/Popup/Favourite/Button");
-        Assert.Equal(new[] { "Alder", "Birch" }, GameObject.Find(Lists + "Favourite/FriendLine").transform.Cast<Transform>()
-            .Where(t => t.gameObject.activeSelf).Select(t => EventSystem.TextOf(t.Find("FriendLineItem/ItemNameLabel").gameObject)));
+        Func<string[]> favourites = () => GameObject.Find(Lists + "Favourite/FriendLine").transform.Cast<Transform>()
+            .Where(t => t.gameObject.activeSelf).Select(t => EventSystem.TextOf(t.Find("FriendLineItem/ItemNameLabel").gameObject)).ToArray();
+        GameSession.Until(() => favourites().Length == 2);
+        Assert.Equal(new[] { "Alder", "Birch" }, favourites());
         GameSession.Click(Friends + "CloseBack");
         // The friends list is asked for again, as the hall does after a change, so the next test starts on the shipped one.
         MainHallPanelController.Instance.SendFriendHandler();
@@ -78,8 +80,8 @@ public class SocialTests
         GameSession.Click(Friends + "FriendListImg/listGo/SeekPlayerbtn");
         GameSession.Type(Friends + "SeekFriend/findInput", "Cedar");
         GameSession.Click(Friends + "SeekFriend/findBtn");
-        GameObject result = GameObject.Find(Friends + "SeekFriend/resultBg");
         Assert.Equal("Cedar", Text(Friends + "SeekFriend/resultBg/nameTxt"));
+        GameObject result = GameObject.Find(Friends + "SeekFriend/resultBg");
         GameSession.Click(Friends + "SeekFriend/resultBg/addBtn");
         Assert.False(result.activeSelf);
         GameSession.Click(Friends + "SeekFriend/closeBtn");
@@ -122,11 +124,11 @@ public class SocialTests
         GameSession.Hall();
         GameSession.Click(Bottom + "FriendExamine/Button");
         const string Row = "FriendExamine(Clone)/View/BackGround/Viewport/Content/ExamineItem(Clone)/";
-        Assert.True(FriendExamineView.Instance.IsShow);
+        Assert.True(GameSession.Until(() => FriendExamineView.Instance?.IsShow == true));
         GameObject name = GameObject.Find(Row + "Name");
         Assert.Equal("Cedar", EventSystem.TextOf(name));
         GameSession.Click(Row + "Agree");
-        Assert.True(name == null);
+        Assert.True(GameSession.Until(() => name == null));
         GameSession.Click("FriendExamine(Clone)/View/CloseBtn");
         Assert.False(FriendExamineView.Instance.IsShow);
     }
@@ -154,7 +156,7 @@ public class SocialTests
         var request = new GetFriendInfo { Fuid = "10002" };
         MainNetController.Ins.SendMessage("GetFriendInfoHandler", request, request.ToByteArray(), UserInfoModel.Instance.uid, UserInfoModel.Instance.userName);
         GameSession.Wait(0.5f);
-        Assert.True(OtherInfoController.Instance.IsShow);
+        Assert.True(GameSession.Until(() => OtherInfoController.Instance?.IsShow == true));
         Assert.Equal("Alder", Text("OtherInfoPanel_phone(Clone)/personalPanel/leftmiddle/gameobjectBg/userName"));
         GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/backBtn");
         GameSession.Wait(0.5f);
@@ -193,7 +195,7 @@ public class SocialTests
     {
         OpenFriend();
         GameSession.Click(Relation + "btnbg/battleBtn");
-        Assert.True(FriendBattlePopuController.Instance.IsShow);
+        Assert.True(GameSession.Until(() => FriendBattlePopuController.Instance?.IsShow == true));
         Assert.Equal("friend1", Text("FriendBattlePopuPanel_phone(Clone)/popuBg/infoTxt"));
         GameSession.Click("FriendBattlePopuPanel_phone(Clone)/popuBg/refuseBtn");
         Assert.False(FriendBattlePopuController.Instance.IsShow);

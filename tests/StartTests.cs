@@ -43,8 +43,7 @@ public class StartTests
         // The server knows the first name already.
         GameSession.Reply("CheckExitNameHandler", "{ \"state\": \"0\" }");
         GameSession.Type(Account + "IDInput", "player1");
-        GameSession.Wait(0.5f);
-        Assert.True(Active(Account + "acerrimg"));
+        Assert.True(GameSession.Until(() => Active(Account + "acerrimg")));
         GameSession.Click(Popup + "MiddleBut");
         GameSession.Type(Account + "PWInput", "secret1");
         GameSession.Type(Account + "surePWInput", "secret1");
@@ -54,18 +53,18 @@ public class StartTests
 
         GameSession.Reply("CheckExitNameHandler", "{ \"state\": \"1\" }");
         GameSession.Type(Account + "IDInput", "newbie1");
-        GameSession.Wait(0.5f);
-        Assert.False(Active(Account + "acerrimg"));
+        Assert.True(GameSession.Until(() => !Active(Account + "acerrimg")));
         GameSession.Click(Account + "bindingBtn");
         GameSession.Type(Phone + "phoneInput", "13800000000");
         GameSession.Click(Phone + "obtainBtn");
+        GameSession.Until(() => Active(Phone + "obtainBtn/times"));
         GameSession.Type(Phone + "verifInput", "1234");
         int registers = GameSession.Sent("RegisterHandler"), logins = GameSession.Sent("LoginHandler");
         GameSession.Click(Phone + "registerBtn");
         GameSession.Wait(2f);
-        Assert.Equal(1, GameSession.Sent("RegisterHandler") - registers);
-        Assert.Equal(1, GameSession.Sent("LoginHandler") - logins);
-        Assert.False(LoginRegisterPanelControler.Instance.IsShow);
+        Assert.Equal(registers + 1, GameSession.Sent("RegisterHandler", registers + 1));
+        Assert.Equal(logins + 1, GameSession.Sent("LoginHandler", logins + 1));
+        Assert.True(GameSession.Until(() => !LoginRegisterPanelControler.Instance.IsShow));
         Assert.True(MainHallPanelController.Instance.IsShow);
     }
 
@@ -86,7 +85,7 @@ public class StartTests
         int sent = GameSession.Sent("ForgetPasswordHandler");
         GameSession.Click(Reset + "changeBtn");
         GameSession.Wait(0.5f);
-        Assert.Equal(1, GameSession.Sent("ForgetPasswordHandler") - sent);
+        Assert.Equal(sent + 1, GameSession.Sent("ForgetPasswordHandler", sent + 1));
         Assert.True(PopupWindowsController.Instance.IsShow);
         Assert.True(Active(Reset + "changeBtn"));
         GameSession.Click(Popup + "MiddleBut");
@@ -94,7 +93,7 @@ public class StartTests
         GameSession.Reply("ForgetPasswordHandler", "{ \"state\": \"1\" }");
         GameSession.Click(Reset + "changeBtn");
         GameSession.Wait(0.5f);
-        Assert.Equal(2, GameSession.Sent("ForgetPasswordHandler") - sent);
+        Assert.Equal(sent + 2, GameSession.Sent("ForgetPasswordHandler", sent + 2));
         Assert.True(PopupWindowsController.Instance.IsShow);
         GameSession.Click(Popup + "MiddleBut");
         Assert.False(Active(Reset + "changeBtn"));
@@ -108,9 +107,10 @@ public class StartTests
         // The next GetIsHaveEmailHandler poll (sent by the battle tab) brings the server's log-out.
         GameSession.Reply("GetIsHaveEmailHandler", "{ \"state\": \"0\", \"pushes\": [ { \"serviceName\": \"LoginOutHandler\", \"state\": \"9\" } ] }");
         GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/battleBtn");
-        GameSession.Wait(1f);
-        Assert.True(LoginRegisterPanelControler.Instance.IsShow);
+        Assert.True(GameSession.Until(() => LoginRegisterPanelControler.Instance.IsShow));
         Assert.True(Active(GameSession.Login + "enterBtn"));
+        // Later polls bring nothing.
+        GameSession.Reply("GetIsHaveEmailHandler", "{ \"state\": \"0\" }");
         GameSession.Click(Popup + "MiddleBut");
 
         GameSession.Type(GameSession.Login + "AccountLogin/IDInput", "tester");
@@ -118,8 +118,8 @@ public class StartTests
         int logins = GameSession.Sent("LoginHandler");
         GameSession.Click(GameSession.Login + "enterBtn");
         GameSession.Wait(2f);
-        Assert.Equal(1, GameSession.Sent("LoginHandler") - logins);
-        Assert.False(LoginRegisterPanelControler.Instance.IsShow);
+        Assert.Equal(logins + 1, GameSession.Sent("LoginHandler", logins + 1));
+        Assert.True(GameSession.Until(() => !LoginRegisterPanelControler.Instance.IsShow));
         Assert.True(MainHallPanelController.Instance.IsShow);
     }
 

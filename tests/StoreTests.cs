@@ -15,7 +15,7 @@ public class StoreTests
     const string Top = "MainHallPanel_New(Clone)/topPanel_phone/";
     const string Store = "MainHallPanel_New(Clone)/StorePanel_phone(Clone)/";
 
-    static string Text(string path) => EventSystem.TextOf(GameObject.Find(path));
+    static string Text(string path) => GameSession.Text(path);
 
     // The shop button opens the store on its pack page, with the pack the server lists.
     static void OpenStorePack()
@@ -200,7 +200,7 @@ public class StoreTests
             Transform results = GameObject.Find(Store + "ResultCardsPanel_phone/Scroll View/Viewport/Content").transform;
             Assert.Equal(new[] { "Archer x2", "Footman x4" }, results.Cast<Transform>().Where(t => t.gameObject.activeSelf)
                 .Select(t => EventSystem.TextOf(t.Find("nameTxt").gameObject) + " " + EventSystem.TextOf(t.Find("numTxt").gameObject)).OrderBy(r => r));
-            Assert.Equal(sent + 2, GameSession.Sent("UserOpenCardPackHandler"));
+            Assert.Equal(sent + 2, GameSession.Sent("UserOpenCardPackHandler", sent + 2));
             GameSession.Click(Store + "ResultCardsPanel_phone/closeBtn");
             LeaveStore();
         }

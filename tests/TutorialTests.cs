@@ -2,14 +2,13 @@ using System;
 using BrinoVex;
 using GalneDor;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using Xunit;
 
 // A new player: the server stand-in answers a login as "novice" with guide step 10001 (LoginHandler.novice.json).
 public class TutorialTests : IDisposable
 {
-    static string Text(string path) => EventSystem.TextOf(GameObject.Find(path));
+    static string Text(string path) => GameSession.Text(path);
 
     [Fact]
     public void ANewPlayerIsTaughtInTheLobbyThenPlaysTheTutorialBattleBackToTheHall()
@@ -38,7 +37,7 @@ public class TutorialTests : IDisposable
         GameSession.Click("NoviceWin(Clone)/btn_next");
         GameSession.Wait(1f);
         Assert.NotNull(Panle_GameOver.Self);
-        Assert.Equal(saved + 1, GameSession.Sent("UpdateUserStepHandler"));
+        Assert.Equal(saved + 1, GameSession.Sent("UpdateUserStepHandler", saved + 1));
 
         GameSession.Click("Panle_GameOver(Clone)/tran_img_back");
         GameSession.Wait(2f);
