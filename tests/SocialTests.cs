@@ -201,5 +201,9 @@ public class SocialTests
         Assert.False(FriendBattlePopuController.Instance.IsShow);
         GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
         CloseFriends();
+        // The refused invitation leaves the decks button to the deck list, not to a fight's deck choice.
+        GameSession.Click("MainHallPanel_New(Clone)/middlePanel/rightPanel/buttonGo/button02/button");
+        Assert.True(GameSession.Until(() => MainHallPanelController.Instance.groupManageController?.IsShow == true));
+        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/backBtn");
     }
 }

@@ -1216,10 +1216,8 @@ namespace GalneDor
                     ReplyFriendBattleResponse tempVo = ReplyFriendBattleResponse.Parser.ParseFrom(stream);
                     Debug.Log("处理好友对战请求返回：ReplyFriendBattleResponse:  " + tempVo.ToString());
 
-                    // chooseState 1 with isFightReqGroup routes the next card group reply to the
-                    // deck chooser for this fight.
-                    Instance.chooseState = 1;
-                    Instance.isFightReqGroup = true;
+                    // An accepted invitation's fight connection (CombatMessageInit) routes the next card group
+                    // reply to the deck chooser; a declined one leaves the next reply to the hall.
                     String str = "";
                     String btnYes = GameStaticData.GetWordValue(86);
                     Instance.replyFriendBattleResponse = tempVo;
