@@ -178,12 +178,6 @@ public class LobbyTests : IDisposable
         Assert.Null(LoginRegisterPanelControler.TaskPanel);
     }
 
-    // Frames run until the server stand-in has one more request of this handler (up to five seconds).
-    static void OneMore(string handler, int before)
-    {
-        for (int i = 0; i < 50 && GameSession.Sent(handler) == before; i++) GameSession.Wait(0.1f);
-    }
-
     // A first visit shows its function's guide page once (recorded as seen on the server); the task guide's end polls the mail.
     [Fact]
     public void AFirstVisitShowsItsGuideOnceAndTheTaskGuidesEndPollsTheMail()
@@ -192,15 +186,15 @@ public class LobbyTests : IDisposable
         const string Head = "MainHallPanel_New(Clone)/bottomPanel_phone/HandRollImg/HandImg", Page = "FunctionGuidePanel(Clone)/funcBg/funcone/";
         int seen = GameSession.Sent("UserCompleteGuideHandler");
         GameSession.Click(Head);
-        OneMore("UserCompleteGuideHandler", seen);
-        Assert.Equal("Profile", EventSystem.TextOf(GameObject.Find(Page + "title")));
+        GameSession.Sent("UserCompleteGuideHandler", seen + 1);
+        Assert.Equal("Profile", GameSession.Text(Page + "title"));
         GameSession.Click(Page + "closeBtn");
         GameSession.Wait(1f);
         Assert.False(MainHallPanelController.Instance.guideController.IsShow);
         GameSession.Click(Top + "backBtn");
         GameSession.Wait(1.5f);
         GameSession.Click(Head);
-        for (int i = 0; i < 50 && !MainHallPanelController.Instance.userInfoController_Phone.IsShow; i++) GameSession.Wait(0.1f);
+        GameSession.Until(() => MainHallPanelController.Instance.userInfoController_Phone.IsShow);
         GameSession.Wait(1.5f);
         Assert.False(MainHallPanelController.Instance.guideController.IsShow);
         GameSession.Click(Top + "backBtn");
@@ -209,11 +203,10 @@ public class LobbyTests : IDisposable
         GameSession.Click("MainHallPanel_New(Clone)/bottomPanel_phone/otherBtn");
         seen = GameSession.Sent("UserCompleteGuideHandler");
         GameSession.Click("NewTaskInventoryPanel_phone(Clone)/panelbg/rightpart/backBtn");
-        OneMore("UserCompleteGuideHandler", seen);
-        Assert.Equal("Tasks", EventSystem.TextOf(GameObject.Find(Page + "title")));
+        GameSession.Sent("UserCompleteGuideHandler", seen + 1);
+        Assert.Equal("Tasks", GameSession.Text(Page + "title"));
         int polls = GameSession.Sent("GetIsHaveEmailHandler");
         GameSession.Click(Page + "closeBtn");
-        OneMore("GetIsHaveEmailHandler", polls);
-        Assert.Equal(polls + 1, GameSession.Sent("GetIsHaveEmailHandler"));
+        Assert.Equal(polls + 1, GameSession.Sent("GetIsHaveEmailHandler", polls + 1));
     }
 }

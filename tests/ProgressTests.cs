@@ -242,12 +242,12 @@ public class ProgressTests
     const string Pass = "ValiantWritPanel(Clone)/ValiantBg/";
     const string Level = Pass + "bottombg/bg/Scroll View/Viewport/Content/rewardItemBg(Clone)/";
 
-    // Once the friends' reply shows (up to five seconds), the pass's task list and friends were each asked for once.
+    // Once the friends' reply shows, the pass's task list and friends were each asked for once.
     static void AssertThePassOpened(int tasks, int friends)
     {
-        for (int i = 0; i < 50 && GameObject.Find(Pass + "topbg/right/Image/Scroll View/Viewport/Content/friendItem(Clone)") == null; i++) GameSession.Wait(0.1f);
-        Assert.Equal(tasks + 1, GameSession.Sent("GetFightOrderTaskListHandler"));
-        Assert.Equal(friends + 1, GameSession.Sent("GetFightOrderFriendsHandler"));
+        GameSession.Until(() => GameObject.Find(Pass + "topbg/right/Image/Scroll View/Viewport/Content/friendItem(Clone)") != null);
+        Assert.Equal(tasks + 1, GameSession.Sent("GetFightOrderTaskListHandler", tasks + 1));
+        Assert.Equal(friends + 1, GameSession.Sent("GetFightOrderFriendsHandler", friends + 1));
         Assert.Equal("1级未完成", EventSystemText(Level + "noReceiveBtn/Text"));
     }
 
@@ -290,7 +290,7 @@ public class ProgressTests
         GameSession.Click(Profile + "top_phone/topbg/valiant");
         int sent = GameSession.Sent("ReceiveFightOrderLevelRewardHandler");
         GameSession.Click(Level + "receiveBtn");
-        Assert.Equal(1, GameSession.Sent("ReceiveFightOrderLevelRewardHandler") - sent);
+        Assert.Equal(sent + 1, GameSession.Sent("ReceiveFightOrderLevelRewardHandler", sent + 1));
         GameSession.Click(Back);
         GameSession.Wait(1.5f);
     }
