@@ -242,9 +242,11 @@ public class ProgressTests
     const string Pass = "ValiantWritPanel(Clone)/ValiantBg/";
     const string Level = Pass + "bottombg/bg/Scroll View/Viewport/Content/rewardItemBg(Clone)/";
 
-    // Once the friends' reply shows, the pass's task list and friends were each asked for once.
-    static void AssertThePassOpened(int tasks, int friends)
+    // A click on this button opens the pass: once the friends' reply shows, its task list and friends were each asked for once.
+    static void AssertOpensThePass(string button)
     {
+        int tasks = GameSession.Sent("GetFightOrderTaskListHandler"), friends = GameSession.Sent("GetFightOrderFriendsHandler");
+        GameSession.Click(button);
         GameSession.Until(() => GameObject.Find(Pass + "topbg/right/Image/Scroll View/Viewport/Content/friendItem(Clone)") != null);
         Assert.Equal(tasks + 1, GameSession.Sent("GetFightOrderTaskListHandler", tasks + 1));
         Assert.Equal(friends + 1, GameSession.Sent("GetFightOrderFriendsHandler", friends + 1));
@@ -256,9 +258,7 @@ public class ProgressTests
     public void TaskLinkToTheBattlePassOpensTheProfileOnItsValiantTab()
     {
         OpenTasks();
-        int tasks = GameSession.Sent("GetFightOrderTaskListHandler"), friends = GameSession.Sent("GetFightOrderFriendsHandler");
-        GameSession.Click(Task + "rightpart/valiantBtn/Button");
-        AssertThePassOpened(tasks, friends);
+        AssertOpensThePass(Task + "rightpart/valiantBtn/Button");
         UserInfoController_phone profile = MainHallPanelController.Instance.userInfoController_Phone;
         Assert.True(profile.IsShow);
         Assert.True(profile.valiantTog.isOn);
@@ -273,9 +273,7 @@ public class ProgressTests
     public void TheProfilesValiantTabOpensTheBattlePass()
     {
         OpenProfile();
-        int tasks = GameSession.Sent("GetFightOrderTaskListHandler"), friends = GameSession.Sent("GetFightOrderFriendsHandler");
-        GameSession.Click(Profile + "top_phone/topbg/valiant");
-        AssertThePassOpened(tasks, friends);
+        AssertOpensThePass(Profile + "top_phone/topbg/valiant");
         GameSession.Click(Back);
         GameSession.Wait(1.5f);
         Assert.False(ValiantWritPanelController.Instance.IsShow);
