@@ -17,9 +17,10 @@ public class VWFrientItem : AView
     public Text levelTxt;
 
     FriendVo friendVo;
-    protected override void OnEnable()
+    // Once: the pass's friend list hides and shows its items again on every refresh.
+    protected override void OnInit(object data)
     {
-        base.OnEnable();
+        base.OnInit(data);
         FindElement();
         ElementInit();
     }

@@ -295,54 +295,31 @@ public class ProgressTests
 
     // The PC layout (isPhoneShow false) runs as its own program, as the README starts it, on a copy of the shipped data
     // whose config says so, against this test's server stand-in, with typed commands. Purchases are answered unpaid.
+    // The pass shown again (its tab off and on: it asks for its tasks again) shows its friend items again: one click asks once.
     [Fact]
     public void OnThePcLayoutTheValiantTabOpensTheBattlePassAndWhatItLeadsTo()
     {
         GameSession.Boot();
-        string[] handlers = { "GetFightOrderTaskListHandler", "BuyFightOrderLevelHandler", "SubscribeHandler", "ChipUpgradeHandler" };
+        string[] handlers = { "GetFightOrderTaskListHandler", "BuyFightOrderLevelHandler", "SubscribeHandler", "ChipUpgradeHandler", "GetFriendInfoHandler" };
         int[] before = handlers.Select(h => GameSession.Sent(h)).ToArray();
+        int[] asked = { 2, 1, 1, 1, 1 };
         const string V = "click ValiantWritPanel(Clone)/ValiantBg/";
-        string screen = PlayPc("type IDInput tester", "type PWInput secret", "click enterBtn", "wait 3",
+        var run = GameSession.Typed(string.Join("\n", "type IDInput tester", "type PWInput secret", "click enterBtn", "wait 3",
             "click bottomPanel/HandRollImg/HandImg", "wait 2", "click UserInfoPanel(Clone)/top/valiant", "wait 2",
             V + "bottombg/bg/buyBtn", "wait 1", "click BuyLevelPackageController(Clone)/packageBg/Bg/Right/GoldPurchase", "wait 1",
             "click BuyLevelPackageController(Clone)/packageBg/Bg/Right/Close", "wait 1",
             V + "bottombg/bg/subBtn", "wait 1", "click TaskOpenVWPopuPanel(Clone)/lockBg/popubg/suboneBtn", "wait 1",
             "click TaskOpenVWPopuPanel(Clone)/lockBg", V + "topbg/left/heroBtn", "wait 1", "screen", "click topPanel/backBtn", "wait 1",
             V + "topbg/middle/midbot/rdcard1/exchangeBtn", "wait 1", "click ExchangeViewPanel(Clone)/exchangeBg/middle/midbot/tyBtn",
-            "click PopupWindowsPanel(Clone)/ReightBut", "wait 1", "screen");
-        Assert.Equal(before.Select(n => n + 1), handlers.Select((h, i) => GameSession.Sent(h, before[i] + 1)));
+            "click PopupWindowsPanel(Clone)/ReightBut", "wait 1", "screen",
+            "click UserInfoPanel(Clone)/top/valiant", "wait 1", "click UserInfoPanel(Clone)/top/valiant", "wait 2",
+            V + "topbg/right/Image/Scroll View/Viewport/Content/friendItem(Clone)/bg", "wait 2", "quit\n"), false);
+        string screen = run.output;
+        Assert.DoesNotContain("Exception", run.errors);
+        Assert.Equal(before.Select((n, i) => n + asked[i]), handlers.Select((h, i) => GameSession.Sent(h, before[i] + asked[i])));
         Assert.Contains("FreeCardPanel(Clone)/cardScroll/Viewport/Content/cardItem(Clone)/tran_CardData/tran_CardUI/tran_text_name \"Archer\"", screen);
         Assert.Contains("ValiantWritPanel(Clone)/ValiantBg/topbg/middle/midbot/rdcard1/numBg/numTxt \"7\"", screen);
         Assert.Contains("ValiantWritPanel(Clone)/ValiantBg/topbg/middle/midbot/rdcard2/numBg/numTxt \"1\"", screen);
-    }
-
-    static string PlayPc(params string[] commands)
-    {
-        string data = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pc-" + System.Guid.NewGuid());
-        string assets = System.IO.Path.Combine(System.AppContext.BaseDirectory, "StreamingAssets");
-        foreach (string file in System.IO.Directory.GetFiles(assets, "*", System.IO.SearchOption.AllDirectories))
-        {
-            string copy = System.IO.Path.Combine(data, System.IO.Path.GetRelativePath(assets, file));
-            System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(copy));
-            System.IO.File.Copy(file, copy);
-        }
-        string config = System.IO.Path.Combine(data, "GameConfig", "GameConfig.json");
-        System.IO.File.WriteAllText(config, System.IO.File.ReadAllText(config).Replace("\"isPhoneShow\": true", "\"isPhoneShow\": false"));
-        var start = new System.Diagnostics.ProcessStartInfo("dotnet", System.IO.Path.Combine(System.AppContext.BaseDirectory, "Game.dll"))
-        {
-            RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true,
-        };
-        start.Environment["GAME_STREAMING_ASSETS_PATH"] = data;
-        start.Environment["GAME_PERSISTENT_DATA_PATH"] = data;
-        using (var program = System.Diagnostics.Process.Start(start))
-        {
-            var output = program.StandardOutput.ReadToEndAsync();
-            program.StandardError.ReadToEndAsync();
-            program.StandardInput.Write(string.Join("\n", commands) + "\nquit\n");
-            program.StandardInput.Close();
-            program.WaitForExit(120000);
-            return output.Result;
-        }
     }
 
     // The replay file is not on this machine, so its download button first asks to fetch it.
