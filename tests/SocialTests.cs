@@ -167,27 +167,45 @@ public class SocialTests
     public void AnAgreedTradeInvitationOpensTheTradeScreenWithBothOffers()
     {
         GameSession.Hall();
-        // The next GetIsHaveEmailHandler poll (sent by the battle tab) brings Alder's invitation.
-        string file = Path.Combine(AppContext.BaseDirectory, "replies", "GetIsHaveEmailHandler.json");
-        File.WriteAllText(file, JsonSerializer.Serialize(new { state = "0", pushes = new[] { new { serviceName = "AskForFriendTradeHandler", state = "1", type = "AskForFriendTradeRes", body = new { friendUserName = "friend1", friendName = "Alder", friendHeadPicture = "100081" } } } }));
-        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/battleBtn");
-        GameSession.Wait(1f);
-        File.Delete(file);
-        Assert.Equal("Alder", Text("TradeFriendPopuBg_phone(Clone)/popuBg/infoTxt"));
-        // The friends panel opened while the invitation waits.
-        GameSession.Click(Bottom + "friendBtn");
-        GameSession.Click("TradeFriendPopuBg_phone(Clone)/popuBg/agreeBtn");
-        GameSession.Wait(0.5f);
         const string Trade = Friends + "friendTradeBg/";
-        Assert.Equal("Alder", Text(Trade + "tradebg/otherName"));
+        void Agree()
+        {
+            // The next GetIsHaveEmailHandler poll (sent by the battle tab) brings Alder's invitation.
+            string file = Path.Combine(AppContext.BaseDirectory, "replies", "GetIsHaveEmailHandler.json");
+            File.WriteAllText(file, JsonSerializer.Serialize(new { state = "0", pushes = new[] { new { serviceName = "AskForFriendTradeHandler", state = "1", type = "AskForFriendTradeRes", body = new { friendUserName = "friend1", friendName = "Alder", friendHeadPicture = "100081" } } } }));
+            GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/battleBtn");
+            GameSession.Wait(1f);
+            File.Delete(file);
+            Assert.Equal("Alder", Text("TradeFriendPopuBg_phone(Clone)/popuBg/infoTxt"));
+            // The friends panel opened while the invitation waits.
+            GameSession.Click(Bottom + "friendBtn");
+            GameSession.Click("TradeFriendPopuBg_phone(Clone)/popuBg/agreeBtn");
+            GameSession.Wait(0.5f);
+            Assert.Equal("Alder", Text(Trade + "tradebg/otherName"));
+        }
+        void Close()
+        {
+            GameSession.Click(Trade + "tradebg/closeBtn");
+            Assert.False(FriendView.Instance.tradeController.IsShow);
+            Assert.False(MainHallPanelController.Instance.isFriendTrade);
+            GameSession.Click(Friends + "CloseBack");
+            Assert.False(FriendView.Instance.IsShow);
+        }
+        Agree();
         Assert.Equal("Footman", Text(Trade + "collectCardBg/cardpanel/Scroll View/Viewport/Content/FriendTradeCard(Clone)/NewCardItem/tran_CardData/tran_CardUI/tran_text_name"));
         GameSession.Click(Trade + "tradebg/lockBtn");
         Assert.Equal("Archer", Text(Trade + "tradebg/otherCardsScroll/Viewport/otherViewContent/cardItem(Clone)/cardbg/nameTxt"));
-        GameSession.Click(Trade + "tradebg/closeBtn");
-        Assert.False(FriendView.Instance.tradeController.IsShow);
-        Assert.False(MainHallPanelController.Instance.isFriendTrade);
-        GameSession.Click(Friends + "CloseBack");
-        Assert.False(FriendView.Instance.IsShow);
+        Close();
+        // A second trade: the card picker, shown again, has one version row each and a filter that one click turns on.
+        Agree();
+        CanBuyCardsView cards = FriendView.Instance.tradeController.cardView;
+        GameSession.Click(Trade + "collectCardBg/toppanel/editionBtn");
+        Assert.Equal(GameStaticData.GetCardVersion().Count, cards.editionBg.transform.childCount);
+        GameSession.Click(Trade + "collectCardBg/toppanel/orderBtn");
+        Assert.True(cards.orderBtn.transform.GetChild(0).gameObject.activeSelf);
+        GameSession.Click(Trade + "collectCardBg/toppanel/orderBtn");
+        Assert.False(cards.orderBtn.transform.GetChild(0).gameObject.activeSelf);
+        Close();
     }
 
     [Fact]

@@ -72,6 +72,8 @@ namespace GalneDor
 			// The static Instance is repointed on every enable. Lookups elsewhere reach the most
 			// recently enabled panel.
 			Instance = this;
+			// Set up on the first enable only: the panel is shown again with the friends panel and for every trade.
+			if (editionBtn != null) return;
 			FindElement ();
 			ElementInit ();
 		}
@@ -113,7 +115,7 @@ namespace GalneDor
 
         public void ElementInit()
         {
-            // The card item prefab is loaded once per enable and cloned for every pooled item.
+            // The card item prefab is loaded once and cloned for every pooled item.
             cardGo = Zero.ResMgr.Ins.Load<GameObject>("ui_prefab/friendchat.ab", "FriendTradeCard.prefab");
             searchBtn.onClick.AddListener(() => {
                 SelectCardsOfNeed();
