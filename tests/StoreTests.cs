@@ -124,6 +124,7 @@ public class StoreTests
     [Fact]
     public void TradingTabListsTheCardsOnSale()
     {
+        GameSession.Reply("GetGroundingHandler", "{ \"state\": \"1\", \"type\": \"GetGroundingRes\", \"body\": { \"list\": [ { \"cid\": 10101, \"price\": \"50\", \"type\": 1, \"count\": 1 }, { \"cid\": 10201, \"price\": \"60\", \"type\": 1, \"count\": 1 } ] } }");
         GameSession.Hall();
         GameSession.Click(Top + "communBtn");
         GameSession.Wait(1f);
@@ -131,6 +132,14 @@ public class StoreTests
         Assert.Equal("拍卖行", Text(Top + "titleName"));
         Assert.Equal("Footman", Text(Cell + "NewCardItem/tran_CardData/tran_CardUI/tran_text_name"));
         Assert.Equal("50", Text(Cell + "Text"));
+        // The purchase tab shows its panel again (hidden when made): each click of the name sort turns the order once.
+        const string Buy = "TransactionPanelNew(Clone)/goumaiCards/bg/";
+        Func<string> names = () => string.Join(" ", GameObject.Find(Buy + "Scroll View/Viewport/Content").GetComponentsInChildren<UnityEngine.UI.Text>().Where(t => t.name == "nameTxt").Select(t => t.text));
+        GameSession.Click("TransactionPanelNew(Clone)/middleTpBg/purchaseBtn");
+        GameSession.Click(Buy + "Image1");
+        Assert.Equal("Footman Archer", names());
+        GameSession.Click(Buy + "Image1");
+        Assert.Equal("Archer Footman", names());
         GameSession.Click(Top + "battleBtn");
         GameSession.Wait(1f);
         Assert.False(MainHallPanelController.Instance.tradeController.IsShow);

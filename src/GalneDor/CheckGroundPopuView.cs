@@ -25,9 +25,10 @@ namespace GalneDor
         public Action middleButFun;
         public Action leftButFun;
         public Action rightButFun;
-        protected override void OnEnable()
+        // Once: the popup is made with the market and hidden and shown again for each check.
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             FindElement();
             ElementInit();
         }

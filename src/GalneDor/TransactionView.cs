@@ -46,9 +46,10 @@ namespace GalneDor
         public Action closeDetailAc;
 
         #region 基础功能 获取组件系列 控制状态系列
-        protected override void OnEnable()
+        // Once: the panel is made with the market and hidden and shown again by each tab.
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             FindElement();
             ElementInit();
         }
