@@ -82,15 +82,21 @@ public class recordPanelController : AView
 
 
 
-    protected override void OnEnable()
+    // Once: the panel is hidden and shown again each time the record tab is chosen.
+    protected override void OnInit(object data)
     {
-        base.OnEnable();
-        Instance = this;
+        base.OnInit(data);
         // FindElement must run before OnInitData, which reads the found components and adds their
         // listeners.
         this.FindElement();
         this.OnInitData();
         this.ReceiveMessage();
+    }
+
+    protected override void OnEnable()
+    {
+        base.OnEnable();
+        Instance = this;
     }
 
     #region 界面初始化 相关

@@ -121,6 +121,13 @@ public class ProgressTests
         GameSession.Wait(1f);
         Assert.Equal("100081", MainHallPanelController.Instance.userInfoController_Phone.headPic);
         Assert.Contains("#c8c693", EventSystemText(Heads + "3"));
+        // The card book slides in to where its panel stood.
+        UserCardBack_phone cardBack = MainHallPanelController.Instance.userInfoController_Phone.cardBackPanel;
+        Vector2 place = cardBack.backBgRect.anchoredPosition;
+        GameSession.Click(Profile + "personalPanel/leftmiddle/clickbg/cardBookTog");
+        GameSession.Wait(1f);
+        Assert.True(cardBack.IsShow);
+        Assert.Equal(place, cardBack.backBgRect.anchoredPosition);
         GameSession.Click(Back);
         GameSession.Wait(1.5f);
     }
@@ -349,6 +356,9 @@ public class ProgressTests
     [Fact]
     public void ProfileRecordTabListsTheServersGamesAndAReplayAsksToDownload()
     {
+        // Five favourites are allowed, and the server agrees to one.
+        GameSession.Reply("GetUserFavouriteCountHandler", "{ \"state\": \"1\", \"type\": \"GetUserFavouriteCountResponse\", \"body\": { \"maxCnt\": 5 } }");
+        GameSession.Reply("UserFavouriteVideoHandler", "{ \"state\": \"1\", \"type\": \"UserFavouriteVideoResponse\", \"body\": { \"roomId\": \"room1\", \"type\": \"1\" } }");
         GameSession.Hall();
         GameSession.Click(Hall + "bottomPanel_phone/HandRollImg/HandImg");
         GameSession.Wait(1.5f);
@@ -364,6 +374,18 @@ public class ProgressTests
         GameSession.Click(Back);
         GameSession.Wait(1.5f);
         Assert.False(MainHallPanelController.Instance.userInfoController_Phone.IsShow);
+
+        // The tab opened again: the record shown takes the star that the server's answer gives.
+        GameSession.Click(Hall + "bottomPanel_phone/HandRollImg/HandImg");
+        GameSession.Wait(1.5f);
+        GameSession.Click(Hall + "UserInfoPanel_phone(Clone)/top_phone/topbg/etchistory");
+        GameSession.Wait(1.5f);
+        item = MainHallPanelController.Instance.userInfoController_Phone.recordPanel.Grid.GetChild(0);
+        UnityEngine.EventSystems.EventSystem.Click(item.Find("btn/star_no").gameObject);
+        GameSession.Wait(0.5f);
+        Assert.True(item.Find("btn/star_yes").gameObject.activeSelf);
+        GameSession.Click(Back);
+        GameSession.Wait(1.5f);
     }
 
     static string EventSystemText(string path)

@@ -146,6 +146,14 @@ public class SocialTests
         Assert.Equal(2, GameObject.Find(Chat + "ChatMainScrollView/Viewport/ChatViewContent").transform
             .Cast<Transform>().Count(t => t.name == "otherChat" && t.gameObject.activeSelf));
         CloseFriends();
+        // The chat opened again: its more menu's shield sends one request.
+        OpenFriend();
+        GameSession.Click(Relation + "btnbg/talkBtn");
+        GameSession.Click(Chat + "moreBtn");
+        int sent = GameSession.Sent("AddBlackGroupHandler");
+        GameSession.Click(Chat + "moreBg/shieldBtn");
+        Assert.Equal(sent + 1, GameSession.Sent("AddBlackGroupHandler", sent + 1));
+        CloseFriends();
     }
 
     [Fact]

@@ -42,15 +42,12 @@ namespace GalneDor
 		HAPool ownPool;
 		public bool isClickMore=false;
 		public bool isClickAsk=false;
-		/// <summary>
-		/// Each enable looks up children again and calls ElementInit, which adds listeners with
-		/// AddListener, so enabling the same object twice leaves each button with duplicate
-		/// handlers.
-		/// </summary>
 		protected override void OnEnable()
 		{
 			base.OnEnable();
 			Instance = this;
+			// Set up on the first enable only: the chat box is hidden and shown again for every chat.
+			if (sendBtn != null) return;
 			FindElement();
 			ElementInit();
 		}

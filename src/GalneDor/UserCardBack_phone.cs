@@ -46,9 +46,10 @@ namespace GalneDor
         private Sequence quenceShowAni = null;    //展示页面动画
         private Sequence quenceHideAni = null;    //隐藏页面动画
 
-        protected override void OnEnable()
+        // Once: the panel is hidden and shown again for every pick, and its show moves it off its place first.
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             FindElement();
             ElementInit();
         }
