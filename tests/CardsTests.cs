@@ -256,8 +256,8 @@ public class CardsTests : IDisposable
     public void FlashingACardSendsItsRequestAndShowsTheAnswer()
     {
         GameSession.Hall();
-        // The server counts two copies of the card, none flashed yet, and flashes one.
-        Reply("GetUserCardNumHandler", "{ \"state\": \"1\", \"type\": \"GetUserCardNumRes\", \"body\": { \"cid\": 10101, \"notBindNum\": 2 } }");
+        // The server counts three copies of the card, none flashed yet, and flashes one.
+        Reply("GetUserCardNumHandler", "{ \"state\": \"1\", \"type\": \"GetUserCardNumRes\", \"body\": { \"cid\": 10101, \"notBindNum\": 3 } }");
         Reply("UserFlashingCardHandler", "{ \"state\": \"1\", \"type\": \"UserFlashingCardResponse\", \"body\": { \"num\": 1 } }");
         const string Details = "CardDetailsPanel(Clone)/";
         GameSession.Click(Middle + "rightPanel/buttonGo/button01/button");
@@ -266,6 +266,11 @@ public class CardsTests : IDisposable
         GameSession.Wait(0.5f);
         GameSession.Click(Details + "leftbtnBg/flashBtn");
         Assert.Equal("10", Text(Details + "FlashViewPanel/bg/expbg/yuanshibg/xiaohao"));
+        // Shown again, the panel adds one copy a click (of the three it may flash).
+        GameSession.Click(Details + "FlashViewPanel/bg/cancelBtn");
+        GameSession.Click(Details + "leftbtnBg/flashBtn");
+        GameSession.Click(Details + "FlashViewPanel/bg/flashItemBg/havebg/addBtn");
+        Assert.Equal(" 2", Text(Details + "FlashViewPanel/bg/flashItemBg/havebg/Text"));
         int sent = GameSession.Sent("UserFlashingCardHandler");
         GameSession.Click(Details + "FlashViewPanel/bg/sureBtn");
         GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");

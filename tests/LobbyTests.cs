@@ -202,10 +202,17 @@ public class LobbyTests : IDisposable
 
         GameSession.Click("MainHallPanel_New(Clone)/bottomPanel_phone/otherBtn");
         seen = GameSession.Sent("UserCompleteGuideHandler");
+        // The task guide, given a second page (read as it opens), on the guide page shown again: a click turns one page.
+        GameStaticData.db.BeginTransaction();
+        GameStaticData.db.Execute("UPDATE guide_item SET picture1 = '0|0', picture2 = '0|0', round = 2, title = 'Tasks|Rewards', text = text || '|Claim them here.' WHERE id = 17");
         GameSession.Click("NewTaskInventoryPanel_phone(Clone)/panelbg/rightpart/backBtn");
         GameSession.Sent("UserCompleteGuideHandler", seen + 1);
+        GameStaticData.db.Rollback();
         Assert.Equal("Tasks", GameSession.Text(Page + "title"));
         int polls = GameSession.Sent("GetIsHaveEmailHandler");
+        GameSession.Click(Page + "closeBtn");
+        GameSession.Wait(1f);
+        Assert.Equal("Rewards", GameSession.Text(Page + "title"));
         GameSession.Click(Page + "closeBtn");
         Assert.Equal(polls + 1, GameSession.Sent("GetIsHaveEmailHandler", polls + 1));
     }

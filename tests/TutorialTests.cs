@@ -45,6 +45,13 @@ public class TutorialTests : IDisposable
         Assert.False(SceneManager.GetSceneByName("combat").isLoaded);
         Assert.True(MainHallPanelController.Instance.IsShow);
         Assert.Equal(0, FightStaticData.fightType);
+
+        // The teaching starts again on the assistant shown again: a click runs its step once, the last one closes it.
+        Assert.Equal("Welcome to the game.", Text(teach + "info_bg/info"));
+        GameSession.Click(teach + "next_btn");
+        GameSession.Click(teach + "next_btn");
+        Assert.False(NewPlayerTeachPanel.Instance.IsShow);
+        Assert.Equal(0, NewPlayerTeachPanel.Instance.curStepIndex);
     }
 
     // The hall asks for the teaching again on every return while the login's step stands. The novice logs out:

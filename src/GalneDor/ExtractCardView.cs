@@ -59,15 +59,6 @@ namespace GalneDor
         /// </summary>
         private string tiStr = GameStaticData.GetWordValue(776);
 
-        protected override void OnEnable()
-        {
-            base.OnEnable();
-            // The lookups run on every enable, and ElementInit adds its listeners again each time
-            // too.
-            FindElement();
-            ElementInit();
-        }
-
         public void FindElement()
         {
             extractBgGoCanvas = gameObject.GetComponent<CanvasGroup>();
@@ -421,9 +412,12 @@ namespace GalneDor
             quenceHideAni.Play();
         }
 
+        // Once: the panel is shown again for every extract.
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            FindElement();
+            ElementInit();
         }
 
         protected override void OnDisable()

@@ -90,16 +90,6 @@ namespace GalneDor
         Sequence quenceHideAni;
 
         #region UIKit
-        /// <summary>
-        /// Lookups and listeners run on each enable. A second enable adds the button listeners
-        /// again, so one click would run every handler once for each enable.
-        /// </summary>
-        protected override void OnEnable()
-        {
-            base.OnEnable();
-            FindElement();
-            ElementInit();
-        }
         public void FindElement()
         {
             //获得组件
@@ -593,9 +583,12 @@ namespace GalneDor
             }));
             quenceHideAni.Play();
         }
+        // Once: the panel is shown again for every flash.
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            FindElement();
+            ElementInit();
         }
         protected override void OnDisable()
         {

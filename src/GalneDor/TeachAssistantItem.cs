@@ -34,13 +34,10 @@ namespace GalneDor
         public Image assistant_behind;
 
         bool canUse;
-        /// <summary>
-        /// Init runs on every enable, so each re-enable adds one more click listener to the button.
-        /// A single press would then run TeachAct once per listener.
-        /// </summary>
-        protected override void OnEnable()
+        // Once: the teaching panel hides the assistant at its end and shows it again when it restarts.
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             Init();
         }
         private Sequence quenceShowAni;
