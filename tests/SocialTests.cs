@@ -191,8 +191,22 @@ public class SocialTests
             GameSession.Click(Friends + "CloseBack");
             Assert.False(FriendView.Instance.IsShow);
         }
+        GameSession.Reply("GetUserCanSellPackDetailHandler", "{ \"state\": \"1\", \"type\": \"GetUserCanSellPackDetailRes\", \"body\": { \"list\": [ { \"cid\": \"10101\", \"num\": 3 } ] } }");
         Agree();
         Assert.Equal("Footman", Text(Trade + "collectCardBg/cardpanel/Scroll View/Viewport/Content/FriendTradeCard(Clone)/NewCardItem/tran_CardData/tran_CardUI/tran_text_name"));
+        // An own card (three owned) offered, removed and offered again (its item reused): one up click offers one more, once.
+        const string Card = Trade + "collectCardBg/cardpanel/Scroll View/Viewport/Content/FriendTradeCard(Clone)/NewCardItem/tran_CardData/tran_img_coin";
+        GameSession.Click(Card);
+        ChangeCardItem mine = FriendView.Instance.tradeController.tradeView.meCardList[0];
+        mine.ShowOrHideBtn(true);
+        EventSystem.Click(mine.removeBtn.gameObject);
+        GameSession.Click(Card);
+        int sent = GameSession.Sent("FriendTradeLockHandler");
+        mine.ShowOrHideBtn(true);
+        EventSystem.Click(mine.upBtn.gameObject);
+        GameSession.Wait(0.5f);
+        Assert.Equal(2, mine.changeNum);
+        Assert.Equal(sent + 1, GameSession.Sent("FriendTradeLockHandler", sent + 1));
         GameSession.Click(Trade + "tradebg/lockBtn");
         Assert.Equal("Archer", Text(Trade + "tradebg/otherCardsScroll/Viewport/otherViewContent/cardItem(Clone)/cardbg/nameTxt"));
         Close();

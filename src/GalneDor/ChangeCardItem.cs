@@ -32,16 +32,6 @@ namespace GalneDor
         public int haveCardNum;
         public int changeNum;
         public EventTrigger eventTrigger;
-        /// <summary>
-        /// OnEnable runs on every re-enable, so the listeners in ElementInit are added again each
-        /// time the item is shown after being hidden.
-        /// </summary>
-        protected override void OnEnable()
-        {
-            base.OnEnable();
-            FindElement();
-            ElementInit();
-        }
         public void FindElement()
         {
             cardBg = FindChild("cardbg");
@@ -279,9 +269,12 @@ namespace GalneDor
         {
             base.OnDestroyGO();
         }
+        // Once: a removed item is hidden and shown again when it is reused for another card.
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            FindElement();
+            ElementInit();
         }
         protected override void OnDisable()
         {
