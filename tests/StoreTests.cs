@@ -176,6 +176,9 @@ public class StoreTests
         const string Panel = "ExchangeCardPanel_phone(Clone)/exCardBg/";
         int cards = int.Parse(UserInfoModel.Instance.copperChip);
         Assert.Equal("拥有" + cards + "张任意卡", Text(Panel + "leftbg/rdcard/Text"));
+        // One click steps a filter one value, here and after the panel is opened again.
+        GameSession.Click(Panel + "toppanel_phone/detailbtn");
+        Assert.Equal("普通", Text(Panel + "toppanel_phone/detailbtn/Text"));
         // What a card tile of the panel calls when it is clicked.
         ExchangeCardController.Instance.ClickExchangeCards(GameStaticData.GetCardProperty(101), "card_101");
         GameSession.Click(Panel + "right/buyBtn");
@@ -183,6 +186,20 @@ public class StoreTests
         Assert.Equal("You have successfully purchased <color=green>1</color> Copper cards", Text("PopupWindowsPanel(Clone)/ContentTxt"));
         Assert.Equal("拥有" + (cards - 1) + "张任意卡", Text(Panel + "leftbg/rdcard/Text"));
         GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+        GameSession.Click(Top + "backBtn");
+        GameSession.Wait(1f);
+        GameSession.Click("ExchangeViewPanel(Clone)/exchangeBg/middle/midbot/rdcard1/exchangeBtn");
+        GameSession.Click(Panel + "toppanel_phone/detailbtn");
+        Assert.Equal("普通", Text(Panel + "toppanel_phone/detailbtn/Text"));
+        // The filter page's skill button too, on its second showing.
+        for (int showing = 1; showing <= 2; showing++)
+        {
+            GameSession.Click(Panel + "toppanel_phone/otherbtn");
+            GameSession.Click(Panel + "topshow_phone/otherbtn/orderBtn");
+            GameSession.Click(Panel + "topshow_phone/selectbtn");
+            Assert.Equal("秩序", Text(Panel + "toppanel_phone/techbtn/Text"));
+            GameSession.Click(Panel + "toppanel_phone/resetbtn");
+        }
         GameSession.Click(Top + "backBtn");
         GameSession.Click(Top + "backBtn");
         GameSession.Wait(1f);

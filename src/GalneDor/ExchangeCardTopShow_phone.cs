@@ -131,13 +131,10 @@ namespace GalneDor
         public Action SelectCardsAc;
         public Action<int, int, int, int> initTopShowAc;
 
-        /// <summary>
-        /// FindElement and ElementInit run on every enable. Each run adds another set of listeners
-        /// to the same buttons and clones another set of edition labels.
-        /// </summary>
-        protected override void OnEnable()
+        // Once: the panel is shown again for each filter choice.
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
 
             FindElement();
             ElementInit();

@@ -49,9 +49,10 @@ namespace GalneDor
 
         public Action<int, int, int, int, string> initTopShowAc;
 
-        protected override void OnEnable()
+        // Once: the panel is enabled again each time the exchange opens.
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             FindElement();
             ElementInit();
         }
@@ -70,8 +71,6 @@ namespace GalneDor
 
         public void ElementInit()
         {
-            // OnEnable runs this every time the view is enabled. Only editionList is cleared here,
-            // so the other lists and the click listeners are added again on each enable.
             editionList.Clear();
             //添加按钮事件
             otherbtn.onClick.AddListener(() =>
