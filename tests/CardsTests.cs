@@ -140,6 +140,14 @@ public class CardsTests : IDisposable
             GameSession.Wait(1.5f);
             Assert.Equal(asked + 1, GameSession.Sent("GetUserPackDetailHandler", asked + 1));
             Assert.Equal("2", Text(Editor + "btnsImgGo/rightBg/cardgo/allImg/allnumTxt"));
+            // A long press on a card shows the details of the pressed card, each time; the release hides them.
+            foreach (var (cell, name) in new[] { ("1_102", "Archer"), ("2_101", "Footman") })
+            {
+                UnityEngine.EventSystems.EventSystem.Click(GameObject.Find(Editor + "topColCards/cardContent/Viewport/Content/" + cell + "/NewCardItem/tran_CardData/tran_img_coin"), 1f);
+                Assert.Equal(name, Text(Editor + "cardDetailGo/NewCardItem/tran_CardData/tran_CardUI/tran_text_name"));
+                GameSession.Wait(0.5f);
+                Assert.False(MainHallPanelController.Instance.makeCardController_Phone.showDetailView.IsShow);
+            }
 
             Reply("AddNewCardGroupHandler", "{ \"state\": \"1\", \"type\": \"AddNewCardGroupRes\", \"body\": { \"cardGroupId\": \"2\", \"cardGroupName\": \"Shared\", \"tech\": \"1\" } }");
             int saves = GameSession.Sent("AddNewCardGroupHandler");

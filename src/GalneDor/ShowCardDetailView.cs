@@ -32,8 +32,6 @@ namespace GalneDor
         protected override void OnEnable()
         {
             base.OnEnable();
-            FindElement();
-            ElementInit();
         }
 
         public override void LoadResources()
@@ -392,6 +390,9 @@ namespace GalneDor
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            // Once: each show enables the panel, and an enable's set-up hid it again at once.
+            FindElement();
+            ElementInit();
         }
 
         protected override void OnDisable()
