@@ -128,6 +128,12 @@ public class ProgressTests
         GameSession.Wait(1f);
         Assert.True(cardBack.IsShow);
         Assert.Equal(place, cardBack.backBgRect.anchoredPosition);
+        // The card-back tab opens in the other panel on the login's standard card back.
+        UserCardBack_phone cardBackTwe = MainHallPanelController.Instance.userInfoController_Phone.cardBackPanelTwe;
+        GameSession.Click(Profile + "personalPanel/leftmiddle/clickbg/cardBgTog");
+        GameSession.Wait(1f);
+        Assert.True(cardBackTwe.IsShow);
+        Assert.Equal("Standard card back", cardBackTwe.titleTxt.text);
         GameSession.Click(Back);
         GameSession.Wait(1.5f);
     }
