@@ -221,6 +221,11 @@ public class SocialTests
         // A second trade: the card picker, shown again, has one version row each and a filter that one click turns on.
         Agree();
         CanBuyCardsView cards = FriendView.Instance.tradeController.cardView;
+        // The picker's card, shown again: one click offers one copy, once.
+        sent = GameSession.Sent("FriendTradeLockHandler");
+        GameSession.Click(Card);
+        Assert.Equal(1, FriendView.Instance.tradeController.tradeView.meCardList[0].changeNum);
+        Assert.Equal(sent + 1, GameSession.Sent("FriendTradeLockHandler", sent + 1));
         GameSession.Click(Trade + "collectCardBg/toppanel/editionBtn");
         Assert.Equal(GameStaticData.GetCardVersion().Count, cards.editionBg.transform.childCount);
         GameSession.Click(Trade + "collectCardBg/toppanel/orderBtn");

@@ -40,6 +40,8 @@ namespace GalneDor
         protected override void OnEnable()
         {
             base.OnEnable();
+            // Set up on the first enable only: the picker hides its pooled items and shows them again.
+            if (cardItem != null) return;
             FindElement();
             ElementInit();
         }
