@@ -49,7 +49,7 @@ namespace GalneDor
                 // The battle uses the deck chosen in the deck list (its first deck by default).
                 if (string.IsNullOrEmpty(chouseCarGroup.chouseID))
                 {
-                    chouseCarGroup.InitShow();
+                    chouseCarGroup.chouseID = MainHallPanelController.Instance.userCardGroups.List[0].Id;
                 }
                 AdventureBattleController.GetAdventureBattleControllerIns().SendMessage_AdventureBattleRequest((int)battleInfo.Id);
             });
