@@ -49,9 +49,10 @@ public class FunctionGuideFourView : AView
 
     Coroutine C;
 
-    protected override void OnEnable()
+    // Once: the controller hides the page on making it and shows it again for each guide.
+    protected override void OnInit(object data)
     {
-        base.OnEnable();
+        base.OnInit(data);
 
         LoadResources();
         FindElement();

@@ -30,9 +30,10 @@ public class FunctionGuideThreeView : BrinoVex.AView
 
     private List<int> havelist = new List<int>{ 0, 0, 0 };//图片1 标题 内容
 
-    protected override void OnEnable()
+    // Once: the controller hides the page on making it and shows it again for each guide.
+    protected override void OnInit(object data)
     {
-        base.OnEnable();
+        base.OnInit(data);
         LoadResources();
         FindElement();
         ElementInit();

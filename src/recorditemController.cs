@@ -38,9 +38,10 @@ public class recorditemController : AView
     // 玩家头像字典
     public Dictionary<string, Sprite> UserHeadPictureDic = new Dictionary<string, Sprite>();
 
-    protected override void OnEnable()
+    // Once: a record kept in the grid is shown again when its tab is chosen again.
+    protected override void OnInit(object data)
     {
-        base.OnEnable();
+        base.OnInit(data);
         this.FindElement();
         this.OnInitData(null);
     }

@@ -185,10 +185,24 @@ public class LobbyTests : IDisposable
         GameSession.Hall();
         const string Head = "MainHallPanel_New(Clone)/bottomPanel_phone/HandRollImg/HandImg", Page = "FunctionGuidePanel(Clone)/funcBg/funcone/";
         int seen = GameSession.Sent("UserCompleteGuideHandler");
+        // The profile's guide, given a page of each other kind after its own, each of two rounds (read as they open): a click turns one round.
+        GameStaticData.db.BeginTransaction();
+        GameStaticData.db.Execute("UPDATE function_item SET idlist = '7|8|10|12' WHERE id = 7");
+        GameStaticData.db.Execute("UPDATE guide_item SET type = CASE id WHEN 8 THEN 2 WHEN 10 THEN 3 ELSE 4 END, round = 2, picture1 = '0|0', video = '0|0', title = 'One|Two', text = 'First.|Second.' WHERE id IN (8, 10, 12)");
         GameSession.Click(Head);
         GameSession.Sent("UserCompleteGuideHandler", seen + 1);
         Assert.Equal("Profile", GameSession.Text(Page + "title"));
         GameSession.Click(Page + "closeBtn");
+        foreach (string kind in new[] { "functwe", "functhree", "funcfour" })
+        {
+            string page = "FunctionGuidePanel(Clone)/funcBg/" + kind + "/";
+            Assert.Equal("One", GameSession.Text(page + "title"));
+            GameSession.Click(page + "closeBtn");
+            GameSession.Wait(1f);
+            Assert.Equal("Two", GameSession.Text(page + "title"));
+            GameSession.Click(page + "closeBtn");
+        }
+        GameStaticData.db.Rollback();
         GameSession.Wait(1f);
         Assert.False(MainHallPanelController.Instance.guideController.IsShow);
         GameSession.Click(Top + "backBtn");

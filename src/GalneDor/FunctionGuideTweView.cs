@@ -70,9 +70,10 @@ namespace GalneDor
         private Sequence quenceShowAni;
         private Sequence quenceHideAni;
 
-        protected override void OnEnable()
+        // Once: the controller hides the page on making it and shows it again for each guide.
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             // FindElement must run before ElementInit, which reads nextBtn.
             LoadResources();
             FindElement();
@@ -96,8 +97,6 @@ namespace GalneDor
         /// </summary>
         public void ElementInit()
         {
-            // Adds a listener on every enable without removing the old one, so a panel enabled
-            // twice advances two rounds per click.
             nextBtn.onClick.AddListener(() =>
             {
                 if (isClose)

@@ -35,9 +35,10 @@ namespace GalneDor
         Sequence quenceShowAni;
         Sequence quenceHideAni;
 
-        protected override void OnEnable()
+        // Once: each showing first moves the panel off-screen, where its resting place would be read again.
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             FindElement();
             ElementInit();
         }

@@ -27,9 +27,10 @@ namespace GalneDor
         private Sequence quenceShowAni=null;    //展示页面动画
         private Sequence quenceHideAni=null;    //隐藏页面动画
 
-        protected override void OnEnable()
+        // Once: each showing first moves the panel off-screen, where its resting place would be read again.
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             FindElement();
             ElementInit();
         }
