@@ -103,11 +103,11 @@ namespace GalneDor
   
         private Sequence quenceHideAni;
   
-        protected override void OnEnable()
+        // Once: the deck editor hides the panel after making it and shows it again for each craft.
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             FindElement();
-            // Runs on every enable, so each enable adds another set of button listeners.
             ElementInit();
         }
 
@@ -466,11 +466,6 @@ namespace GalneDor
             }));
 
             quenceHideAni.Play();
-        }
-
-        protected override void OnInit(object data)
-        {
-            base.OnInit(data);
         }
 
         protected override void OnDisable()

@@ -52,14 +52,10 @@ namespace GalneDor
 
         }
 
+        // Once: the deck editor hides the chooser after making it and shows it again for each card.
         protected override void OnInit(object data)
         {
             base.OnInit(data);
-        }
-
-        protected override void OnEnable()
-        {
-            base.OnEnable();
             FindElement();
             ElementInit();
         }

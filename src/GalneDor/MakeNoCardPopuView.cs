@@ -34,9 +34,10 @@ namespace GalneDor
         public Action<Card, int, bool> ClickAc;
         private Sequence quenceShowAni;
         private Sequence quenceHideAni;
-        protected override void OnEnable()
+        // Once: the deck editor hides the prompt after making it and shows it again for each card.
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             FindElement();
             ElementInit();
         }
@@ -53,7 +54,7 @@ namespace GalneDor
             leftTxt = this.FindChild<TextMeshProUGUI>("LeftBut/leftTxt");
 
             headTxt = this.FindChild<TextMeshProUGUI>("HeadTxt");
-            // Header text is set on every enable from word table entry 592.
+            // Header text is word table entry 592.
             headTxt.text = GameStaticData.GetWordValue(592);
         }
 

@@ -59,9 +59,10 @@ namespace GalneDor
 
         private Sequence quenceShowAni;
         private Sequence quenceHideAni;
-        protected override void OnEnable()
+        // Once: the deck editor hides the overview after making it and shows it again at each opening.
+        protected override void OnInit(object data)
         {
-            base.OnEnable();
+            base.OnInit(data);
             FindElement();
             ElementInit();
         }
@@ -97,7 +98,7 @@ namespace GalneDor
 
         public void ElementInit()
         {
-            // The chart arrows stay hidden on every enable.
+            // The chart arrows stay hidden.
             leftBtn.gameObject.SetActive(false);
             rightBtn.gameObject.SetActive(false);
             Sprite EsSprite = ResMgr.Ins.Load<Sprite>("ui_art/makecardgroup.ab", "btn_techcardA.png");
@@ -114,8 +115,6 @@ namespace GalneDor
             Sprite MssSprite = ResMgr.Ins.Load<Sprite>("ui_art/makecardgroup.ab", "img_deckimgB.png");
             Sprite roadssSprite = ResMgr.Ins.Load<Sprite>("ui_art/makecardgroup.ab", "img_deckimgM.png");
 
-            // Dictionary.Add throws on a duplicate key, so running ElementInit a second time on
-            // the same instance, as in a second OnEnable, throws here.
             techDic.Add("O", EsSprite);
             techDic.Add("F", RsSprite);
             techDic.Add("E", NsSprite);
@@ -131,7 +130,6 @@ namespace GalneDor
             groupTechList.Add("M", roadssSprite);
 
 
-            // Like the other panels, this listener is added again on every enable.
             closeBtn.onClick.AddListener(delegate
             {
                 AudioDeviceData.PalyAudioEffect("1", "3");
