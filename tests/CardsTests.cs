@@ -58,6 +58,18 @@ public class CardsTests : IDisposable
         Assert.False(NewCardDetailsPanelController.Instance.IsShow);
     }
 
+    // The collection's deck button asks for the decks and opens an empty deck editor over it, in a program
+    // where the editor was never made before.
+    [Fact]
+    public void TheCollectionsDeckButtonOpensAnEmptyDeckEditor()
+    {
+        var run = GameSession.Typed(string.Join("\n", "type IDInput tester", "type PWInput secret", "click enterBtn", "wait 3",
+            "click rightPanel/buttonGo/button01/button", "wait 2", "click makeGroupBtn", "wait 3", "screen", "quit\n"));
+        Assert.Contains("topPanel_phone/titleName \"卡组编辑\"", run.output);
+        Assert.Contains("MakeCardGroupPanelNew_phone(Clone)/btnsImgGo/rightBg/cardgo/allImg/allnumTxt \"0\"", run.output);
+        Assert.DoesNotContain("Exception", run.errors);
+    }
+
     [Fact]
     public void WorldLoreShowsItsEntriesAndTheKeywordGlossary()
     {
@@ -127,7 +139,7 @@ public class CardsTests : IDisposable
         GameSession.Click(Middle + "rightPanel/buttonGo/button02/button");
         GameSession.Wait(1f);
         const string List = "CardGroupManagePanel(Clone)/", Editor = "MakeCardGroupPanelNew_phone(Clone)/";
-        GetShareCardGroupRes shared = new GetShareCardGroupRes { Tech = "1", CardGroupName = "Shared", CardGroupBackpacks = { new CardGroupBackpack { Cid = 10101, Num = 2 } } };
+        GetShareCardGroupRes shared = new GetShareCardGroupRes { Tech = "O", CardGroupName = "Shared", CardGroupBackpacks = { new CardGroupBackpack { Cid = 10101, Num = 2 } } };
         GameSession.Click(List + "rightPanel/noclickBg/inputBtn");
         GameSession.Type(List + "popuview/InputGroup", PublicGizpUtils.Instance.GZipCompressString(JsonFormatter.Default.Format(shared)));
         int asked = GameSession.Sent("GetUserPackDetailHandler");
@@ -147,6 +159,15 @@ public class CardsTests : IDisposable
                 Assert.Equal(name, Text(Editor + "cardDetailGo/NewCardItem/tran_CardData/tran_CardUI/tran_text_name"));
                 GameSession.Wait(0.5f);
                 Assert.False(MainHallPanelController.Instance.makeCardController_Phone.showDetailView.IsShow);
+            }
+            // The overview shows the deck's two cards at each opening; its cancel hides it.
+            for (int i = 0; i < 2; i++)
+            {
+                GameSession.Click(Editor + "btnsImgGo/rightBg/overviewBtn");
+                Assert.True(MainHallPanelController.Instance.makeCardController_Phone.showAllGroupCardView.IsShow);
+                Assert.Equal("2", Text(Editor + "AllGroupCardView/bg/leftbg/numbg/allnum"));
+                GameSession.Click(Editor + "AllGroupCardView/bg/Cancel");
+                Assert.False(MainHallPanelController.Instance.makeCardController_Phone.showAllGroupCardView.IsShow);
             }
 
             Reply("AddNewCardGroupHandler", "{ \"state\": \"1\", \"type\": \"AddNewCardGroupRes\", \"body\": { \"cardGroupId\": \"2\", \"cardGroupName\": \"Shared\", \"tech\": \"1\" } }");

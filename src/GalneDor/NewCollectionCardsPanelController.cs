@@ -62,7 +62,7 @@ namespace GalneDor
             makeGroupBtn.onClick.AddListener(() =>
             {
                 AudioDeviceData.PalyAudioEffect("1", "3");
-                MainHallPanelController.Instance.OpenMakeCardGroupViewOfColl();
+                MainHallPanelController.Instance.SendGetUserCardGroup(3);
             });
         }
 
