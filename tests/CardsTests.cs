@@ -290,4 +290,36 @@ public class CardsTests : IDisposable
         GameSession.Click(Details + "closeBtn");
         GameSession.Click(Back);
     }
+
+    [Fact]
+    public void CraftingAGreyCardShowsItsPanelAddsOneCopyAClickAndSendsOneRequest()
+    {
+        // Only the Archer is free this week, so the third Footman of an imported deck is grey.
+        GameSession.Reply("GetWeekFreeInfoHandler", "{ \"state\": \"1\", \"type\": \"GetWeekFreeInfo\", \"body\": { \"weekFreeCards\": [ { \"cid\": 10201 } ] } }");
+        // The server counts no Footman: the shipped answer, which the flash test's Reply deletes when it ends.
+        GameSession.Reply("GetUserCardNumHandler", "{ \"state\": \"1\", \"type\": \"GetUserCardNumRes\", \"body\": {} }");
+        GameSession.Hall();
+        GameSession.Click(Middle + "rightPanel/buttonGo/button02/button");
+        GameSession.Wait(1f);
+        const string List = "CardGroupManagePanel(Clone)/", Editor = "MakeCardGroupPanelNew_phone(Clone)/", Panel = Editor + "ComposeViewPanel/bg/";
+        GetShareCardGroupRes shared = new GetShareCardGroupRes { Tech = "1", CardGroupName = "Shared", CardGroupBackpacks = { new CardGroupBackpack { Cid = 10101, Num = 3 } } };
+        GameSession.Click(List + "rightPanel/noclickBg/inputBtn");
+        GameSession.Type(List + "popuview/InputGroup", PublicGizpUtils.Instance.GZipCompressString(JsonFormatter.Default.Format(shared)));
+        GameSession.Click(List + "popuview/ReightBut");
+        GameSession.Wait(1.5f);
+        // The second tap on the grey item opens the no-card prompt: obtain, then craft.
+        GameObject grey = MainHallPanelController.Instance.makeCardController_Phone.groupCardItemList[1].FindChild("NewCardItem/tran_CardData/tran_img_coin");
+        UnityEngine.EventSystems.EventSystem.Click(grey);
+        UnityEngine.EventSystems.EventSystem.Click(grey);
+        GameSession.Click(Editor + "popuview/ReightBut");
+        GameSession.Click(Editor + "popuview/LeftBut");
+        Assert.Equal("1", Text(Panel + "makeBg/clickbg/num"));
+        GameSession.Click(Panel + "makeBg/clickbg/addBtn");
+        Assert.Equal("2", Text(Panel + "makeBg/clickbg/num"));
+        int sent = GameSession.Sent("UserSynthesisCardHandler");
+        GameSession.Click(Panel + "sureBtn");
+        Assert.Equal(sent + 1, GameSession.Sent("UserSynthesisCardHandler", sent + 1));
+        Assert.True(GameSession.Until(() => !MainHallPanelController.Instance.makeCardController_Phone.composeView.IsShow));
+        GameSession.Click(Back);
+    }
 }
