@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using BrinoVex;
 using GalneDor;
@@ -9,18 +8,10 @@ using UnityEngine;
 using Xunit;
 
 // Cards and decks from the hall's middle buttons, on the shipped replies and static data (two cards, one deck).
-public class CardsTests : IDisposable
+public class CardsTests
 {
-    readonly List<string> replies = new List<string>();
+    static void Reply(string handler, string json) => GameSession.Reply(handler, json);
 
-    void Reply(string handler, string json)
-    {
-        string file = Path.Combine(AppContext.BaseDirectory, "replies", handler + ".json");
-        File.WriteAllText(file, json);
-        replies.Add(file);
-    }
-
-    public void Dispose() => replies.ForEach(File.Delete);
     const string Middle = "MainHallPanel_New(Clone)/middlePanel/";
     const string Back = "MainHallPanel_New(Clone)/topPanel_phone/backBtn";
     const string Tile = "NewCollectionCardsPanel_phone(Clone)/cardScroll/Viewport/Content/NewColCardParent(Clone)/";
@@ -317,8 +308,6 @@ public class CardsTests : IDisposable
     {
         // Only the Archer is free this week, so the third Footman of an imported deck is grey.
         GameSession.Reply("GetWeekFreeInfoHandler", "{ \"state\": \"1\", \"type\": \"GetWeekFreeInfo\", \"body\": { \"weekFreeCards\": [ { \"cid\": 10201 } ] } }");
-        // The server counts no Footman: the shipped answer, which the flash test's Reply deletes when it ends.
-        GameSession.Reply("GetUserCardNumHandler", "{ \"state\": \"1\", \"type\": \"GetUserCardNumRes\", \"body\": {} }");
         GameSession.Hall();
         GameSession.Click(Middle + "rightPanel/buttonGo/button02/button");
         GameSession.Wait(1f);
