@@ -132,7 +132,7 @@ public class StoreTests
         Assert.Equal("拍卖行", Text(Top + "titleName"));
         Assert.Equal("Footman", Text(Cell + "NewCardItem/tran_CardData/tran_CardUI/tran_text_name"));
         Assert.Equal("50", Text(Cell + "Text"));
-        // The purchase tab shows its panel again (hidden when made): each click of the name sort turns the order once.
+        // The purchase tab shows its panel again (hidden when made): each click of the name or quality sort turns the order once.
         const string Buy = "TransactionPanelNew(Clone)/goumaiCards/bg/";
         Func<string> names = () => string.Join(" ", GameObject.Find(Buy + "Scroll View/Viewport/Content").GetComponentsInChildren<UnityEngine.UI.Text>().Where(t => t.name == "nameTxt").Select(t => t.text));
         GameSession.Click("TransactionPanelNew(Clone)/middleTpBg/purchaseBtn");
@@ -140,6 +140,11 @@ public class StoreTests
         Assert.Equal("Footman Archer", names());
         GameSession.Click(Buy + "Image1");
         Assert.Equal("Archer Footman", names());
+        // Quality: Archer is 黄铜, Footman 原石.
+        GameSession.Click(Buy + "Image2");
+        Assert.Equal("Archer Footman", names());
+        GameSession.Click(Buy + "Image2");
+        Assert.Equal("Footman Archer", names());
         GameSession.Click(Top + "battleBtn");
         GameSession.Wait(1f);
         Assert.False(MainHallPanelController.Instance.tradeController.IsShow);
