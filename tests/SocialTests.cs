@@ -199,7 +199,7 @@ public class SocialTests
             GameSession.Click(Friends + "CloseBack");
             Assert.False(FriendView.Instance.IsShow);
         }
-        GameSession.Reply("GetUserCanSellPackDetailHandler", "{ \"state\": \"1\", \"type\": \"GetUserCanSellPackDetailRes\", \"body\": { \"list\": [ { \"cid\": \"10101\", \"num\": 3 } ] } }");
+        GameSession.Reply("GetUserCanSellPackDetailHandler", "{ \"state\": \"1\", \"type\": \"GetUserCanSellPackDetailRes\", \"body\": { \"list\": [ { \"cid\": \"10101\", \"num\": 3 }, { \"cid\": \"10201\", \"num\": 1 } ] } }");
         Agree();
         Assert.Equal("Footman", Text(Trade + "collectCardBg/cardpanel/Scroll View/Viewport/Content/FriendTradeCard(Clone)/NewCardItem/tran_CardData/tran_CardUI/tran_text_name"));
         // An own card (three owned) offered, removed and offered again (its item reused): one up click offers one more, once.
@@ -230,6 +230,12 @@ public class SocialTests
         Assert.Equal(GameStaticData.GetCardVersion().Count, cards.editionBg.transform.childCount);
         GameSession.Click(Trade + "collectCardBg/toppanel/orderBtn");
         Assert.True(cards.orderBtn.transform.GetChild(0).gameObject.activeSelf);
+        // Faction O lists both cards, and rarity 原石 then the Footman alone, as card_property's tech and reradegree give them.
+        string[] Listed() => cards.cardItemList.Where(c => c.IsShow).Select(c => c.cardData.Name).ToArray();
+        Assert.Equal(new[] { "Footman", "Archer" }, Listed());
+        GameSession.Click(Trade + "collectCardBg/toppanel/shiBtn");
+        Assert.Equal(new[] { "Footman" }, Listed());
+        GameSession.Click(Trade + "collectCardBg/toppanel/shiBtn");
         GameSession.Click(Trade + "collectCardBg/toppanel/orderBtn");
         Assert.False(cards.orderBtn.transform.GetChild(0).gameObject.activeSelf);
         Close();
