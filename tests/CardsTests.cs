@@ -308,28 +308,58 @@ public class CardsTests
     {
         // Only the Archer is free this week, so the third Footman of an imported deck is grey.
         GameSession.Reply("GetWeekFreeInfoHandler", "{ \"state\": \"1\", \"type\": \"GetWeekFreeInfo\", \"body\": { \"weekFreeCards\": [ { \"cid\": 10201 } ] } }");
-        GameSession.Hall();
-        GameSession.Click(Middle + "rightPanel/buttonGo/button02/button");
-        GameSession.Wait(1f);
         const string List = "CardGroupManagePanel(Clone)/", Editor = "MakeCardGroupPanelNew_phone(Clone)/", Panel = Editor + "ComposeViewPanel/bg/";
-        GetShareCardGroupRes shared = new GetShareCardGroupRes { Tech = "1", CardGroupName = "Shared", CardGroupBackpacks = { new CardGroupBackpack { Cid = 10101, Num = 3 } } };
-        GameSession.Click(List + "rightPanel/noclickBg/inputBtn");
-        GameSession.Type(List + "popuview/InputGroup", PublicGizpUtils.Instance.GZipCompressString(JsonFormatter.Default.Format(shared)));
-        GameSession.Click(List + "popuview/ReightBut");
-        GameSession.Wait(1.5f);
-        // The second tap on the grey item opens the no-card prompt: obtain, then craft.
-        GameObject grey = MainHallPanelController.Instance.makeCardController_Phone.groupCardItemList[1].FindChild("NewCardItem/tran_CardData/tran_img_coin");
-        UnityEngine.EventSystems.EventSystem.Click(grey);
-        UnityEngine.EventSystems.EventSystem.Click(grey);
-        GameSession.Click(Editor + "popuview/ReightBut");
-        GameSession.Click(Editor + "popuview/LeftBut");
+        void OpenCraftPanel()
+        {
+            GameSession.Click(Middle + "rightPanel/buttonGo/button02/button");
+            GameSession.Wait(1f);
+            GetShareCardGroupRes shared = new GetShareCardGroupRes { Tech = "O", CardGroupName = "Shared", CardGroupBackpacks = { new CardGroupBackpack { Cid = 10101, Num = 3 } } };
+            GameSession.Click(List + "rightPanel/noclickBg/inputBtn");
+            GameSession.Type(List + "popuview/InputGroup", PublicGizpUtils.Instance.GZipCompressString(JsonFormatter.Default.Format(shared)));
+            GameSession.Click(List + "popuview/ReightBut");
+            GameSession.Wait(1.5f);
+            // The second tap on the grey item opens the no-card prompt: obtain, then craft.
+            GameObject grey = MainHallPanelController.Instance.makeCardController_Phone.groupCardItemList[1].FindChild("NewCardItem/tran_CardData/tran_img_coin");
+            UnityEngine.EventSystems.EventSystem.Click(grey);
+            UnityEngine.EventSystems.EventSystem.Click(grey);
+            GameSession.Click(Editor + "popuview/ReightBut");
+            GameSession.Click(Editor + "popuview/LeftBut");
+            // A Footman (原石) costs 50 dust a copy.
+            Assert.Equal("1", Text(Panel + "makeBg/clickbg/num"));
+            Assert.Equal(GameStaticData.GetWordValue(452) + "：50", Text(Panel + "num"));
+        }
+
+        // A player whose 60 dust pays for one Footman: the + shows the not-enough-dust popup and the count stays.
+        Reply("LoginHandler.poor", "{ \"state\": \"1\", \"type\": \"LoginResponse\", \"body\": { \"uid\": \"10002\", \"userName\": \"poor\", \"chipMoney\": \"60\", \"level\": \"1\", \"step\": \"10086\", \"flag\": \"1\" } }");
+        Reply("GetUserInfoHandler.poor", "{ \"state\": \"1\", \"type\": \"GetUserInfo\", \"body\": { \"userVo\": { \"dust\": \"60\", \"level\": 1 } } }");
+        GameSession.LoginScreen();
+        GameSession.Type(GameSession.Login + "AccountLogin/IDInput", "poor");
+        GameSession.Type(GameSession.Login + "AccountLogin/PWInput", "secret");
+        GameSession.Click(GameSession.Login + "enterBtn");
+        GameSession.Wait(2f);
+        OpenCraftPanel();
+        GameSession.Click(Panel + "makeBg/clickbg/addBtn");
+        Assert.Equal(GameStaticData.GetWordValue(383), Text("PopupWindowsPanel(Clone)/ContentTxt"));
+        Assert.True(PopupWindowsController.Instance.IsShow);
         Assert.Equal("1", Text(Panel + "makeBg/clickbg/num"));
+        GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+        GameSession.Click(Panel + "cancelBtn");
+        GameSession.Click(Back);
+        GameSession.Click(Back);
+
+        // The shipped player's 500 dust pays for two: the cost doubles.
+        GameSession.Hall();
+        OpenCraftPanel();
         GameSession.Click(Panel + "makeBg/clickbg/addBtn");
         Assert.Equal("2", Text(Panel + "makeBg/clickbg/num"));
+        Assert.Equal(GameStaticData.GetWordValue(452) + "：100", Text(Panel + "num"));
         int sent = GameSession.Sent("UserSynthesisCardHandler");
         GameSession.Click(Panel + "sureBtn");
         Assert.Equal(sent + 1, GameSession.Sent("UserSynthesisCardHandler", sent + 1));
         Assert.True(GameSession.Until(() => !MainHallPanelController.Instance.makeCardController_Phone.composeView.IsShow));
         GameSession.Click(Back);
+        GameSession.Click(Back);
+        GameSession.Wait(0.5f);
+        Assert.False(MainHallPanelController.Instance.groupManageController.IsShow);
     }
 }
