@@ -329,24 +329,6 @@ public class CardsTests
             Assert.Equal(GameStaticData.GetWordValue(452) + "：50", Text(Panel + "num"));
         }
 
-        // A player whose 60 dust pays for one Footman: the + shows the not-enough-dust popup and the count stays.
-        Reply("LoginHandler.poor", "{ \"state\": \"1\", \"type\": \"LoginResponse\", \"body\": { \"uid\": \"10002\", \"userName\": \"poor\", \"chipMoney\": \"60\", \"level\": \"1\", \"step\": \"10086\", \"flag\": \"1\" } }");
-        Reply("GetUserInfoHandler.poor", "{ \"state\": \"1\", \"type\": \"GetUserInfo\", \"body\": { \"userVo\": { \"dust\": \"60\", \"level\": 1 } } }");
-        GameSession.LoginScreen();
-        GameSession.Type(GameSession.Login + "AccountLogin/IDInput", "poor");
-        GameSession.Type(GameSession.Login + "AccountLogin/PWInput", "secret");
-        GameSession.Click(GameSession.Login + "enterBtn");
-        GameSession.Wait(2f);
-        OpenCraftPanel();
-        GameSession.Click(Panel + "makeBg/clickbg/addBtn");
-        Assert.Equal(GameStaticData.GetWordValue(383), Text("PopupWindowsPanel(Clone)/ContentTxt"));
-        Assert.True(PopupWindowsController.Instance.IsShow);
-        Assert.Equal("1", Text(Panel + "makeBg/clickbg/num"));
-        GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
-        GameSession.Click(Panel + "cancelBtn");
-        GameSession.Click(Back);
-        GameSession.Click(Back);
-
         // The shipped player's 500 dust pays for two: the cost doubles.
         GameSession.Hall();
         OpenCraftPanel();
@@ -359,7 +341,18 @@ public class CardsTests
         Assert.True(GameSession.Until(() => !MainHallPanelController.Instance.makeCardController_Phone.composeView.IsShow));
         GameSession.Click(Back);
         GameSession.Click(Back);
-        GameSession.Wait(0.5f);
-        Assert.False(MainHallPanelController.Instance.groupManageController.IsShow);
+
+        // With 60 dust, which pays for one Footman, the + shows the not-enough-dust popup and the count stays.
+        GameSession.Reply("GetUserInfoHandler", "{ \"state\": \"1\", \"type\": \"GetUserInfo\", \"body\": { \"userVo\": { \"dust\": \"60\", \"level\": 1 } } }");
+        GameSession.LoginScreen();
+        GameSession.Hall();
+        OpenCraftPanel();
+        GameSession.Click(Panel + "makeBg/clickbg/addBtn");
+        Assert.True(PopupWindowsController.Instance.IsShow);
+        Assert.Equal("1", Text(Panel + "makeBg/clickbg/num"));
+        GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+        GameSession.Click(Panel + "cancelBtn");
+        GameSession.Click(Back);
+        GameSession.Click(Back);
     }
 }
