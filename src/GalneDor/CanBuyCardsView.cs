@@ -72,10 +72,6 @@ namespace GalneDor
 			// The static Instance is repointed on every enable. Lookups elsewhere reach the most
 			// recently enabled panel.
 			Instance = this;
-			// Set up on the first enable only: the panel is shown again with the friends panel and for every trade.
-			if (editionBtn != null) return;
-			FindElement ();
-			ElementInit ();
 		}
 
         public void FindElement()
@@ -912,9 +908,12 @@ namespace GalneDor
             base.OnDestroyGO();
         }
 
+        // Once: the panel is shown again with the friends panel and for every trade.
         protected override void OnInit (object data)
 		{
 			base.OnInit (data);
+			FindElement ();
+			ElementInit ();
 		}
 
 		protected override void OnDisable ()

@@ -46,8 +46,12 @@ namespace GalneDor
 		{
 			base.OnEnable();
 			Instance = this;
-			// Set up on the first enable only: the chat box is hidden and shown again for every chat.
-			if (sendBtn != null) return;
+		}
+
+		// Once: the chat box is hidden and shown again for every chat.
+		protected override void OnInit(object data)
+		{
+			base.OnInit(data);
 			FindElement();
 			ElementInit();
 		}

@@ -37,14 +37,6 @@ namespace GalneDor
         public int haveCard;//可装配卡牌数
         public int listIndex;
         public Action<int,int> tradeAc;
-        protected override void OnEnable()
-        {
-            base.OnEnable();
-            // Set up on the first enable only: the picker hides its pooled items and shows them again.
-            if (cardItem != null) return;
-            FindElement();
-            ElementInit();
-        }
         public void FindElement()
         {
             canGroup = gameObject.GetComponent<CanvasGroup>();
@@ -217,9 +209,12 @@ namespace GalneDor
         {
             base.OnDestroyGO();
         }
+        // Once: the picker hides its pooled items and shows them again.
         protected override void OnInit(object data)
         {
             base.OnInit(data);
+            FindElement();
+            ElementInit();
         }
         protected override void OnDisable()
         {
