@@ -17,6 +17,20 @@ public class AudioDeviceData
     public static float soundMul = 0.3f;
     public static float backgroundVolume = 0.3f;
 
+    // Unscaled level of each effect channel, taken from the table or from its first volume.
+    private static readonly Dictionary<string, float> EffectBaseVolume = new Dictionary<string, float>();
+
+    private static float EffectBase(string channel)
+    {
+        float level;
+        if (!EffectBaseVolume.TryGetValue(channel, out level))
+        {
+            level = AudioDevice.Get(channel).Volume;
+            EffectBaseVolume[channel] = level;
+        }
+        return level;
+    }
+
     // 当前播放背景音乐
     public static string curentPalyBGM = "";
 
@@ -150,14 +164,14 @@ public class AudioDeviceData
         }
 
 
-        // Scales the channel's present volume rather than a base level, so every call multiplies
-        // on top of the last result. The next PalyAudioEffect with a listed name sets it afresh
+        // Scales the channel's base level, so repeated calls do not multiply on top of the last
+        // result. The next PalyAudioEffect with a listed name sets it afresh
         // from the table.
-        AudioDevice.Get("Effect_1").Volume = AudioDevice.Get("Effect_1").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_2").Volume = AudioDevice.Get("Effect_2").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_3").Volume = AudioDevice.Get("Effect_3").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_4").Volume = AudioDevice.Get("Effect_4").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_5").Volume = AudioDevice.Get("Effect_5").Volume * MainValume * soundMul;
+        AudioDevice.Get("Effect_1").Volume = EffectBase("Effect_1") * MainValume * soundMul;
+        AudioDevice.Get("Effect_2").Volume = EffectBase("Effect_2") * MainValume * soundMul;
+        AudioDevice.Get("Effect_3").Volume = EffectBase("Effect_3") * MainValume * soundMul;
+        AudioDevice.Get("Effect_4").Volume = EffectBase("Effect_4") * MainValume * soundMul;
+        AudioDevice.Get("Effect_5").Volume = EffectBase("Effect_5") * MainValume * soundMul;
     }
 
     /// <summary>
@@ -165,6 +179,7 @@ public class AudioDeviceData
     /// </summary>
     public static void SetVolumeSize_MainValume(float MainValume)
     {
+        AudioDeviceData.MainValume = MainValume;
         // The bare catch also covers a null systemSetRes, so any failure to read a setting gives a
         // factor of 1.
         try
@@ -189,11 +204,11 @@ public class AudioDeviceData
             AudioDevice.Get("BGM1").Volume = float.Parse(AudioName_VolumeDIC[curentPalyBGM].ToString()) / 10f * MainValume * backgroundVolume;
             AudioDevice.Get("BGM2").Volume = float.Parse(AudioName_VolumeDIC[curentPalyBGM].ToString()) / 10f * MainValume * backgroundVolume;
         }
-        AudioDevice.Get("Effect_1").Volume = AudioDevice.Get("Effect_1").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_2").Volume = AudioDevice.Get("Effect_2").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_3").Volume = AudioDevice.Get("Effect_3").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_4").Volume = AudioDevice.Get("Effect_4").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_5").Volume = AudioDevice.Get("Effect_5").Volume * MainValume * soundMul;
+        AudioDevice.Get("Effect_1").Volume = EffectBase("Effect_1") * MainValume * soundMul;
+        AudioDevice.Get("Effect_2").Volume = EffectBase("Effect_2") * MainValume * soundMul;
+        AudioDevice.Get("Effect_3").Volume = EffectBase("Effect_3") * MainValume * soundMul;
+        AudioDevice.Get("Effect_4").Volume = EffectBase("Effect_4") * MainValume * soundMul;
+        AudioDevice.Get("Effect_5").Volume = EffectBase("Effect_5") * MainValume * soundMul;
     }
 
     /// <summary>
@@ -201,6 +216,7 @@ public class AudioDeviceData
     /// </summary>
     public static void SetVolumeSize_soundMul(float soundMul)
     {
+        AudioDeviceData.soundMul = soundMul;
         try
         {
             MainValume = float.Parse(BrinoVex.UserInfoModel.Instance.systemSetRes.MainValume);
@@ -223,11 +239,11 @@ public class AudioDeviceData
             AudioDevice.Get("BGM1").Volume = float.Parse(AudioName_VolumeDIC[curentPalyBGM].ToString()) / 10f * MainValume * backgroundVolume;
             AudioDevice.Get("BGM2").Volume = float.Parse(AudioName_VolumeDIC[curentPalyBGM].ToString()) / 10f * MainValume * backgroundVolume;
         }
-        AudioDevice.Get("Effect_1").Volume = AudioDevice.Get("Effect_1").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_2").Volume = AudioDevice.Get("Effect_2").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_3").Volume = AudioDevice.Get("Effect_3").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_4").Volume = AudioDevice.Get("Effect_4").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_5").Volume = AudioDevice.Get("Effect_5").Volume * MainValume * soundMul;
+        AudioDevice.Get("Effect_1").Volume = EffectBase("Effect_1") * MainValume * soundMul;
+        AudioDevice.Get("Effect_2").Volume = EffectBase("Effect_2") * MainValume * soundMul;
+        AudioDevice.Get("Effect_3").Volume = EffectBase("Effect_3") * MainValume * soundMul;
+        AudioDevice.Get("Effect_4").Volume = EffectBase("Effect_4") * MainValume * soundMul;
+        AudioDevice.Get("Effect_5").Volume = EffectBase("Effect_5") * MainValume * soundMul;
     }
 
     /// <summary>
@@ -235,6 +251,7 @@ public class AudioDeviceData
     /// </summary>
     public static void SetVolumeSize_backgroundVolume(float backgroundVolume)
     {
+        AudioDeviceData.backgroundVolume = backgroundVolume;
         try
         {
             MainValume = float.Parse(BrinoVex.UserInfoModel.Instance.systemSetRes.MainValume);
@@ -257,11 +274,11 @@ public class AudioDeviceData
             AudioDevice.Get("BGM1").Volume = float.Parse(AudioName_VolumeDIC[curentPalyBGM].ToString()) / 10f * MainValume * backgroundVolume;
             AudioDevice.Get("BGM2").Volume = float.Parse(AudioName_VolumeDIC[curentPalyBGM].ToString()) / 10f * MainValume * backgroundVolume;
         }
-        AudioDevice.Get("Effect_1").Volume = AudioDevice.Get("Effect_1").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_2").Volume = AudioDevice.Get("Effect_2").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_3").Volume = AudioDevice.Get("Effect_3").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_4").Volume = AudioDevice.Get("Effect_4").Volume * MainValume * soundMul;
-        AudioDevice.Get("Effect_5").Volume = AudioDevice.Get("Effect_5").Volume * MainValume * soundMul;
+        AudioDevice.Get("Effect_1").Volume = EffectBase("Effect_1") * MainValume * soundMul;
+        AudioDevice.Get("Effect_2").Volume = EffectBase("Effect_2") * MainValume * soundMul;
+        AudioDevice.Get("Effect_3").Volume = EffectBase("Effect_3") * MainValume * soundMul;
+        AudioDevice.Get("Effect_4").Volume = EffectBase("Effect_4") * MainValume * soundMul;
+        AudioDevice.Get("Effect_5").Volume = EffectBase("Effect_5") * MainValume * soundMul;
     }
 
     #region 背景音乐
@@ -376,6 +393,7 @@ public class AudioDeviceData
             // plays at the channel's previous volume.
             if (AudioName_VolumeDIC.ContainsKey(AudioEffectName))
             {
+                EffectBaseVolume["Effect_" + Hierarchy] = AudioName_VolumeDIC[AudioEffectName] / 10f;
                 AudioDevice.Get("Effect_" + Hierarchy).Volume = float.Parse(AudioName_VolumeDIC[AudioEffectName].ToString()) / 10f * MainValume * soundMul;
             }
         }
