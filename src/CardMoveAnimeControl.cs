@@ -40,6 +40,8 @@ public class CardMoveAnimeControl : MonoBehaviour
     public Shader DiedMtr;
     public string lasttrig;
     AnimatorStateInfo stateinfo;
+    CardAnimeState laststate;
+    int starthash;
     Material[] Mat;
     public Texture DissolveTex;
     void OnEnable()
@@ -64,10 +66,14 @@ public class CardMoveAnimeControl : MonoBehaviour
     /// </summary>
     void endtrigto(float time, string trig, CardAnimeState ca)
     {
-        if (stateinfo.normalizedTime >= time)
+        if (stateinfo.normalizedTime >= time && stateinfo.fullPathHash != starthash)
         {
             cardAnimeState = ca;
             puttrigto(trig);
+            // The next state waits for the Animator to leave this one; taken now, as the Animator
+            // may take the transition before the next Update.
+            starthash = stateinfo.fullPathHash;
+            laststate = ca;
         }
     }
     void Update()
@@ -131,6 +137,11 @@ public class CardMoveAnimeControl : MonoBehaviour
              dieframe = 0.01f;
         }
         #endregion
+        if (cardAnimeState != laststate)
+        {
+            starthash = stateinfo.fullPathHash;
+            laststate = cardAnimeState;
+        }
         switch (cardAnimeState)
         {
             case CardAnimeState.idle:
@@ -205,8 +216,8 @@ public class CardMoveAnimeControl : MonoBehaviour
                         {
                             GameObject eff1 = GameObject.Instantiate(effectObject[0]);
                             GameObject eff2 = GameObject.Instantiate(effectObject[1]);
-                            Quaternion rot1 = Quaternion.LookRotation(transform.position, CardMoveAimSite);
-                            Quaternion rot2 = Quaternion.LookRotation(new Vector3(transform.position.x, 0, transform.position.z), new Vector3(CardMoveAimSite.x, 0, CardMoveAimSite.z));
+                            Quaternion rot1 = Quaternion.LookRotation(CardMoveAimSite - transform.position);
+                            Quaternion rot2 = Quaternion.LookRotation(new Vector3(CardMoveAimSite.x - transform.position.x, 0, CardMoveAimSite.z - transform.position.z));
                             eff1.transform.position = parent.transform.position;
                             eff1.transform.localRotation = rot1;
                             eff2.transform.localRotation = rot2;

@@ -1378,6 +1378,7 @@ namespace UnityEngine
         public float normalizedTime { get { return len <= 0f ? 1f : (Time.time - start) * speed / len; } }
         public float length { get { return len; } }
         public int shortNameHash { get { return state == null ? 0 : state.GetHashCode(); } }
+        public int fullPathHash { get { return shortNameHash; } }
     }
 
     public class Animator : Behaviour
