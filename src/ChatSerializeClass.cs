@@ -110,11 +110,12 @@ public class ChatSerializeClass : SerializeClassBase<ChatSerializeData, ChatSeri
 		{
 			Queue<string> queue = new Queue<string>();
 			string[] files = Directory.GetFiles(text);
+			Array.Sort(files, StringComparer.Ordinal);
 			for (int i = 0; i < files.Length; i++)
 			{
 				queue.Enqueue(files[i]);
 			}
-			// Deletes entries from the front, in GetFiles order, until MaximumFileCount remain.
+			// Deletes entries from the front, in name order, until MaximumFileCount remain.
 			// For example, 503 files leads to 3 deletions.
 			if (queue.Count > MaximumFileCount)
 			{
@@ -126,7 +127,7 @@ public class ChatSerializeClass : SerializeClassBase<ChatSerializeData, ChatSeri
 					num++;
 				}
 			}
-			// Reversed so that Peek yields the last entry in GetFiles order.
+			// Reversed so that Peek yields the last entry in name order.
 			queue = new Queue<string>(queue.Reverse());
 			m_localFileNameList.Add(id, queue);
 		}
