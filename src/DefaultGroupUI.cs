@@ -542,7 +542,7 @@ public class DefaultGroupUI : AView
     private void ShowCover(GameObject obj)
     {
         List<Image> images = new List<Image>();
-        images.AddRange(obj.GetComponentsInChildren<Image>());
+        images.AddRange(obj.GetComponentsInChildren<Image>(true));
         foreach (var Cover in images)
         {
             Cover.DOComplete();
