@@ -92,6 +92,9 @@ public class FunctionGuideFourView : AView
             if (runIndex == guideItem.Round)
             {
                 isClose = true;
+                quenceHideImgOneAni?.Kill();
+                quenceHideImgTweAni?.Kill();
+                quenceHideImgThreeAni?.Kill();
                 StartHideAni();
                 return;
             }
@@ -130,6 +133,11 @@ public class FunctionGuideFourView : AView
         InitObjState();
 
         SetGuideData();
+        if (!IsStart)
+        {
+            isFirstShow = false;
+            StartShowAni();
+        }
     }
 
     public void InitObjState()
