@@ -68,6 +68,10 @@ public class FunctionGuideOneView : BrinoVex.AView
             if(runIndex==guideItem.Round)
             {
                 isClose = true;
+                quenceHideImgOneAni?.Kill(false);
+                quenceHideImgTweAni?.Kill(false);
+                quenceHideImgThreeAni?.Kill(false);
+                quenceHideImgFourAni?.Kill(false);
                 StartHideAni();
             }
             else
@@ -104,9 +108,16 @@ public class FunctionGuideOneView : BrinoVex.AView
     public void InitObjState()
     {
         // Resets alpha to 1 so the first page shows fully even if an earlier run left the images
-        // faded out.
+        // or texts faded out, and hides every slot, so that only what the new guide's first page
+        // holds shows.
         imageOne.color = new Color(1f,1f,1f,1f);
         imageTwe.color = new Color(1f,1f,1f,1f);
+        titleTxt.alpha = 1f;
+        contentTxt.alpha = 1f;
+        imageOne.gameObject.SetActive(false);
+        imageTwe.gameObject.SetActive(false);
+        titleTxt.gameObject.SetActive(false);
+        contentTxt.gameObject.SetActive(false);
     }
 
     public void FindWhichChange()
@@ -232,7 +243,8 @@ public class FunctionGuideOneView : BrinoVex.AView
     public void SetGuideData()
     {
         // A blank entry or the literal "0" means "nothing here". The element is only ever
-        // activated here, never deactivated, so it keeps its previous sprite or text.
+        // activated here, never deactivated, so within one guide it keeps its previous sprite or
+        // text.
         if (!string.IsNullOrEmpty(pic1list[runIndex].Trim()) && !pic1list[runIndex].Trim().Equals("0"))
         {
             imageOne.gameObject.SetActive(true);
