@@ -62,6 +62,9 @@ public class FunctionGuideThreeView : BrinoVex.AView
             if(runIndex==guideItem.Round)
             {
                 isClose = true;
+                quenceHideImgOneAni?.Kill(false);
+                quenceHideImgTweAni?.Kill(false);
+                quenceHideImgThreeAni?.Kill(false);
                 StartHideAni();
             }
             else
@@ -93,8 +96,10 @@ public class FunctionGuideThreeView : BrinoVex.AView
     
     public void InitObjState()
     {
-        // Restores full alpha so a reused view does not start with a faded image.
+        // Restores full alpha so a reused view does not start with a faded image or text.
         imageOne.color = new Color(1f,1f,1f,1f);
+        titleTxt.alpha = 1f;
+        contentTxt.alpha = 1f;
     }
 
     public void FindWhichChange()

@@ -18,6 +18,12 @@ namespace TMPro
 
         public float fontSize { get; set; } = 36f;
 
+        public float alpha
+        {
+            get { return color.a; }
+            set { Color c = color; c.a = value; color = c; }
+        }
+
         // An estimate: half the font size a character, as the stand-in lays no glyphs out.
         public float preferredWidth => m_Text.Length * fontSize * 0.5f;
 
