@@ -79,7 +79,10 @@ public class FxStaticSelecting : MonoBehaviour
         AimFx.SetActive(false);
         AimFx.SetActive(true);
         Attacker.GetComponent<Animator>().Play(StateNameAttack, 0);
-        Attacker.GetComponent<Animator>().Play(StateNameRotator[AimFXtype], 2);
+        if (AimFXtype < StateNameRotator.Length)
+        {
+            Attacker.GetComponent<Animator>().Play(StateNameRotator[AimFXtype], 2);
+        }
         Attacker.GetComponent<Animator>().SetBool("isAirforce", isAirforce);
 
         if (isAirforce)
