@@ -22,6 +22,7 @@ namespace GalneDor
         Action<string> action;      //卡组预制体点击后返回卡组的id
         public UserCardGroup cardGroup;   //本地卡组
         bool isChooseView;
+        UnityEngine.Events.UnityAction clickHandler;   //按钮点击回调，复用同一实例
         protected override void OnEnable()
         {
             base.OnEnable();
@@ -32,16 +33,20 @@ namespace GalneDor
         void ElementInit()
         {
             imgLight.gameObject.SetActive(false);
-            // OnEnable runs on every enable, so each re-enable adds another listener and one click
-            // can then invoke the callback more than once.
-            groupBtn.onClick.AddListener(() =>
+            // OnEnable runs on every enable, so the same handler is removed before it is added again.
+            if (clickHandler == null)
+            {
+                clickHandler = () =>
             {
                 // A click before SetGroupData does nothing, because action is still null.
                 if (action != null)
                 {
                     action(cardGroup.Id);
                 }
-            });
+            };
+            }
+            groupBtn.onClick.RemoveListener(clickHandler);
+            groupBtn.onClick.AddListener(clickHandler);
         }
         //组件的查找
         public void FindElement()
