@@ -457,8 +457,9 @@ namespace GalneDor
 					ChouseNull(nod);
 				});
 			}
-			// The handler is added on every InitElement call, so OnLevelNodChange is registered
-			// once per opening of the panel.
+			// The listener is recreated on every InitElement call, so OnLevelNodChange is
+			// registered exactly once however often the panel opens.
+			selectLevel = new BasicListenerUtils<LevelNod>();
 			selectLevel.AddAction(OnLevelNodChange);
 			for (int l = 0; l < nodList.Count; l++)
 			{
@@ -581,6 +582,7 @@ namespace GalneDor
 			{
 				detailList[i].Destroy();
 			}
+			detailList.Clear();
 			// Content is split on '&': the first part is the level description and each later part
 			// is a "title|value" pair for one detail row, e.g. "Intro&HP|300&Cost|5" gives one
 			// text and two rows. A later part with no '|' leaves list2 with one entry and list2[1]
