@@ -564,7 +564,7 @@ namespace GalneDor
             }
             // One decision step per pass. The configured chance for the current step is rolled,
             // the step runs on success, and actionEnum moves to the next step. The method then
-            // calls itself and only stops at one of the returns.
+            // calls itself until one of the returns, at the latest past the last step.
             if (AiConfigData.ai_3Phase2ChancesAction.TryGetValue(level,out var phaseList))
             {
                 ai_3Phase2Chance _3Phase2Chance = Get3Phase2ChanceFromList(phaseList, actionEnum);
@@ -598,6 +598,16 @@ namespace GalneDor
                    }
                    actionEnum= MoveNext(actionEnum);
                 }
+                else
+                {
+                    actionEnum = MoveNext(actionEnum);
+                }
+            }
+            if (phaseList == null || actionEnum == ActionEnum.Cmd_lineNull)
+            {
+                AddAiMessage(new Message(),ServiceEnum.ExchangeActionHandler.ToString());
+                actionEnum = ActionEnum.Cmd_lineNull;
+                return;
             }
             GetMoveMent1();
         }
@@ -2449,7 +2459,7 @@ namespace GalneDor
                     }
                 }
 
-                if(temp2!=null)
+                if(temp2!=null && MHc.Count > 0)
                 {
                     var temp1 = new string(MHc[0].Name.ToCharArray());
                     FightDebug.AiLog("换牌ID"+ MHc[0].ID+"        换牌名称"+cname);
