@@ -113,7 +113,14 @@ namespace GalneDor
                 beginCallback += () =>
                 {
                     Debug.Log(" ***************  链接成功  发送消息 ");
-                    mSocket.SendMessage(messageType.ToString(), Uid, Username, msg, msg.ToByteArray());
+                    if (msg == null)
+                    {
+                        mSocket.SendMessage<Message>(messageType.ToString(), Uid, Username, null, null);
+                    }
+                    else
+                    {
+                        mSocket.SendMessage(messageType.ToString(), Uid, Username, msg, msg.ToByteArray());
+                    }
                 };
                 OnInit(ip, port, Uid, Username, MyCgid);
                 Debug.Log(" ----      AiFightNetController  ---- mSocket = null ");
