@@ -18,13 +18,16 @@ namespace GalneDor
         {
             // Resets the position each time the count is set.
             transform.localPosition = Vector3.zero;
-            // The counter is shown only for two or more copies, and haveCardNum is only updated in
-            // that case.
+            // The counter is shown only for two or more copies, and is hidden otherwise.
+            haveCardNum = num;
             if (num > 1)
             {
-                haveCardNum = num;
                 cardNumGo.SetActive(true);
                 cardNumTxt.text = "×" + haveCardNum.ToString();
+            }
+            else
+            {
+                cardNumGo.SetActive(false);
             }
         }
 
