@@ -510,8 +510,6 @@ namespace GalneDor {
                 handCardItem.CardAnim_Show(_animData, () => {
                     _event?.Invoke();
                 });
-
-                _event?.Invoke();
             } else {
 
                 // Zones not listed below, and field cards with no child, start far off-screen at
