@@ -203,6 +203,12 @@ namespace GalneDor
         /// </summary>
         public void ElementInit()
         {
+            leftoneBtn.onClick.RemoveAllListeners();
+            leftTweBtn.onClick.RemoveAllListeners();
+            leftThreeBtn.onClick.RemoveAllListeners();
+            rightoneBtn.onClick.RemoveAllListeners();
+            rightTweBtn.onClick.RemoveAllListeners();
+            rightThreeBtn.onClick.RemoveAllListeners();
             // Each button click plays the same sound effect and closes the friends list if it is
             // showing, so it does not stay over the next view.
             leftoneBtn.onClick.AddListener(() =>
