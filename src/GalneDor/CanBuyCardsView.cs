@@ -645,6 +645,10 @@ namespace GalneDor
         public void SelectCardsOfNeed(string version = "")
         {
 
+            if (version == "" && editionBtnTxt.text != "全部版本")
+            {
+                version = GameStaticData.GetCardCN_Version(editionBtnTxt.text);
+            }
             // The query yields card properties, not owned cards. Each owned card is kept when its
             // base card's Cpid equals a matched property Id. This costs properties times owned
             // cards GetCardBase lookups.
