@@ -252,9 +252,8 @@ namespace GalneDor
             //特性 trait                
             if (!string.IsNullOrEmpty(cardProperty.Trait))
             {
-                // This is a substring test on the whole trait string, so any trait id containing
-                // the digit 6 (for example "16") also marks the card as big.
-                isBig = cardProperty.Trait.Contains("6");
+                // Matches whole trait ids only, so "16" does not mark the card as big.
+                isBig = Array.IndexOf(traitList, "6") >= 0;
             }
 
             // 效果数据
@@ -616,6 +615,7 @@ namespace GalneDor
             // decides which status keeps each ID slot in stateDataList_ID.
             stateDataList.Clear();
             stateDataList_ID.Clear();
+            traitList_temp.Clear();
             for (int i = 0; i < _stateList.Count; i++)
             {
                 AddEffState(_stateList[i]);
@@ -2891,8 +2891,8 @@ namespace GalneDor
         }
 
         /// <summary>
-        /// Same shape as TestEffEctAtkAdd but keyed on get_hurt. It reuses isAktAddEffect, so the
-        /// matches follow the attack state id, not bearAddStateID.
+        /// Same shape as TestEffEctAtkAdd but keyed on get_hurt. It uses isBearAddEffect, so the
+        /// matches follow bearAddStateID.
         /// </summary>
         public bool TestEffEctBearAdd(ref int _effID) //判断卡牌 特征 持有增加防御
         {
@@ -2923,7 +2923,7 @@ namespace GalneDor
                             }
                             {
                                 int _num = 0; //没有使用
-                                if (isAktAddEffect(_cardEff[j].TargetActivationId, ref _num))
+                                if (isBearAddEffect(_cardEff[j].TargetActivationId, ref _num))
                                 {
                                     _isIActivate = true;
                                 }
