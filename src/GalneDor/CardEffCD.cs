@@ -21,6 +21,8 @@ namespace GalneDor
         private TextMeshProUGUI text_num;
 
         private int currNum = -1;
+        private Tween fxCall;
+        private Tween hideCall;
 
         protected override void OnInit(object data)
         {
@@ -45,6 +47,8 @@ namespace GalneDor
                 fx.gameObject.SetActive(false);
                 fx_red.gameObject.SetActive(false);
                 gameObject.SetActive(false);
+                fxCall?.Kill();
+                hideCall?.Kill();
                 currNum = _num;
                 return;
             }
@@ -52,6 +56,8 @@ namespace GalneDor
             // A repeat 0 is skipped so the ready flash and the delayed hide do not restart every
             // update.
             if (currNum == 0 && _num == 0) return;
+            fxCall?.Kill();
+            hideCall?.Kill();
             if (_effType == 1)
             {
                 blue.gameObject.SetActive(true);
@@ -75,7 +81,7 @@ namespace GalneDor
             {
                 // The ready flash appears 0.6 s after reaching 0 and the ring hides at 2.6 s; both
                 // delays ignore time scale.
-                DOVirtual.DelayedCall(0.6f, delegate
+                fxCall = DOVirtual.DelayedCall(0.6f, delegate
                 {
                     if (_effType == 1)
                     {
@@ -85,16 +91,16 @@ namespace GalneDor
                     {
                         fx_red.gameObject.SetActive(true);
                     }
-                }, true);
+                }, true).SetLink(gameObject);
 
-                DOVirtual.DelayedCall(2.6f, delegate
+                hideCall = DOVirtual.DelayedCall(2.6f, delegate
                 {
                     red.gameObject.SetActive(false);
                     blue.gameObject.SetActive(false);
                     fx.gameObject.SetActive(false);
                     fx_red.gameObject.SetActive(false);
                     gameObject.SetActive(false);
-                }, true);
+                }, true).SetLink(gameObject);
             }
             // Stored last so the repeat check above compares against the previously shown value.
             currNum = _num;

@@ -79,6 +79,7 @@ namespace DG.Tweening
         public TweenCallback onComplete, onUpdate;
         internal TweenCallback onStepComplete;
         internal object target;
+        internal GameObject link;
         internal float duration, delay, delayElapsed, fullPosition;
         internal int bornFrame;
         internal int loops = 1, completedLoops;
@@ -355,6 +356,7 @@ namespace DG.Tweening
             {
                 if (!t.active || t.isSequenced) continue;
                 if (t.bornFrame == now) continue;
+                if (!ReferenceEquals(t.link, null) && t.link == null) { KillTween(t, false); continue; }
                 t.Tick(t.unscaled ? unscaledDeltaTime : deltaTime);
             }
         }
@@ -494,6 +496,7 @@ namespace DG.Tweening
             t.loopType = loopType;
             return t;
         }
+        public static T SetLink<T>(this T t, GameObject gameObject) where T : Tween { if (t != null && t.active) t.link = gameObject; return t; }
         public static T SetAutoKill<T>(this T t, bool autoKillOnCompletion) where T : Tween { if (t != null && t.active) t.autoKill = autoKillOnCompletion; return t; }
         public static T SetRelative<T>(this T t, bool isRelative = true) where T : Tween { if (t != null && t.active && !t.startupDone) t.isRelative = isRelative; return t; }
         public static T From<T>(this T t, bool isRelative = false) where T : Tweener { if (t != null && t.active && !t.startupDone) t.MakeFrom(isRelative); return t; }
