@@ -205,6 +205,7 @@ namespace GalneDor
             MainNetController.Ins.SendMessage<DeleteCardGroup>("DeleteCardGroupHandler", temp, temp.ToByteArray());
 
             ClickGroupIndex = -1;
+            ClickGroupButton(ClickGroupIndex);
         }
         
         public void SendShareCardGroup()
@@ -490,6 +491,10 @@ namespace GalneDor
                     tempGroupCell.transform.SetAsFirstSibling();
                     allCardGroup.RemoveAt(i);
                     allCardGroup.Insert(0, tempUserGroup);
+                    for (int j = 0; j < groupCellList.Count; j++)
+                    {
+                        groupCellList[j].SetGroupIndex(j);
+                    }
                     return;
                 }
             }
