@@ -123,9 +123,13 @@ namespace GalneDor
         public void AddEventTriggerOfWindow()
         {
             // The trigger is put on the icon image, so its raycast area is the area that can be
-            // clicked. Every OnEnable adds one more EventTrigger, so each event raises its
-            // callbacks once for each enable.
-            eventTrigger = img_icon.gameObject.AddComponent<EventTrigger>();
+            // clicked. The trigger is added once and its entries are rebuilt on every OnEnable,
+            // so each event raises its callbacks once.
+            if (eventTrigger == null)
+            {
+                eventTrigger = img_icon.gameObject.AddComponent<EventTrigger>();
+            }
+            eventTrigger.triggers.Clear();
             EventTrigger.Entry entry_onPointerDown = new EventTrigger.Entry();
             entry_onPointerDown.eventID = EventTriggerType.PointerDown;
             entry_onPointerDown.callback.AddListener((BaseEventData data) =>
