@@ -32,9 +32,11 @@ namespace GalneDor
 
         System.Action<int,bool> clickAc;
 
+        UnityEngine.Events.UnityAction iconClick;
+
         /// <summary>
-        /// ElementInit runs on every enable and adds another click listener each time, so the
-        /// callback can fire more than once per click after re-enabling.
+        /// ElementInit runs on every enable and replaces its own click listener, so the
+        /// callback fires once per click after re-enabling.
         /// </summary>
         protected override void OnEnable()
         {
@@ -60,12 +62,14 @@ namespace GalneDor
 
         public void ElementInit()
         {
-            cardView.iconBtn.onClick.AddListener(delegate
+            if (iconClick == null) iconClick = delegate
             {
                 // Reads thisCard and isFlash at click time, so it reports the latest data set on
                 // this slot.
                 clickAc?.Invoke(thisCard.Id, isFlash);
-            });
+            };
+            cardView.iconBtn.onClick.RemoveListener(iconClick);
+            cardView.iconBtn.onClick.AddListener(iconClick);
         }
 
         public void SetCardData(int Nums,Card car, System.Action<int,bool> ac, bool isFlash = false,bool isClick=false)
