@@ -1135,6 +1135,7 @@ namespace GalneDor
             choicelevel = 0;
             rewardPanelRect.gameObject.SetActive(false);
             rankPanel.gameObject.SetActive(false);
+            ClearRankPanel();
             closeRankBtn.gameObject.SetActive(false);
             // Children are destroyed from the last index to the first, so each index is still
             // valid when it is read.
