@@ -91,6 +91,7 @@ namespace GalneDor
         //=========左右放回原始位置 
         private Vector2 leftRectVec;
         private Vector2 rightRectVec;
+        private bool isElementInited;
 
 
         public bool isleftPlay;
@@ -206,7 +207,17 @@ namespace GalneDor
           
 
 
-            ElementInit();
+            if (!isElementInited)
+            {
+                isElementInited = true;
+                ElementInit();
+            }
+            else
+            {
+                ClearDotween();
+                LeftCircleInitPos();
+                RightCircleInitPos();
+            }
             // InitData writes leftRectVec and rightRectVec back to the panels. Those are only
             // captured at the end of ElementInit, so InitData has to run after it.
             InitData();
@@ -381,9 +392,8 @@ namespace GalneDor
             RightCircleInitPos();
 
 
-            // The home positions are whatever the two panels hold when the view is enabled. Kill
-            // leaves a tween's target where it stopped, so a panel enabled mid-slide takes that
-            // spot as its home.
+            // The home positions are whatever the two panels hold when the view is first enabled.
+            // Kill leaves a tween's target where it stopped, so later enables keep these values.
             leftRectVec = new Vector2(leftrectTrans.anchoredPosition.x, leftrectTrans.anchoredPosition.y);
             rightRectVec = new Vector2(rightTrans.anchoredPosition.x, rightTrans.anchoredPosition.y);
         }
