@@ -505,7 +505,11 @@ namespace GalneDor
                 }
 
                 // list_state was created above, so the else branch is never reached.
-                if (!containsState) mAddState(_fightEff, _state_Params);
+                if (!containsState)
+                {
+                    mAddState(_fightEff, _state_Params);
+                    cardStatusShow = list_state[list_state.Count - 1].cardStatusShow;
+                }
             }
             else
             {
@@ -547,7 +551,7 @@ namespace GalneDor
             else if (_state_Params[0] == "1011")
             {
                 // cardStatusShow holds the entry the search loop matched. When nothing matched, it
-                // holds the last entry inspected, or null if the list was empty.
+                // holds the entry that was just added.
                 if (cardStatusShow != null)
                 {
                     int num1 = 0;
@@ -681,12 +685,11 @@ namespace GalneDor
             {
                 if (list_StateShow[i].Cid != "999")
                 {
-                    // Icons are reused by position. i counts skipped "999" entries too, while
-                    // curNum counts only the shown ones, so the two can diverge once a "999" entry
-                    // appears.
-                    if (i < list_state.Count)
+                    // Icons are reused by position. curNum counts only the shown entries, so
+                    // skipped "999" entries do not shift the icon index.
+                    if (curNum < list_state.Count)
                     {
-                        list_state[i].SetData(this, list_StateShow[i]);
+                        list_state[curNum].SetData(this, list_StateShow[i]);
                     }
                     else
                     {
@@ -3281,7 +3284,7 @@ namespace GalneDor
         /// <returns></returns>
         public int GetPromotionCost(CardData _handCardData)
         {
-            return Mathf.Min(_handCardData.Cost - cardData.Cost, 0);
+            return Mathf.Max(_handCardData.Cost - cardData.Cost, 0);
         }
 
         #endregion
@@ -3966,12 +3969,16 @@ namespace GalneDor
             }
             else
             {
-                // The delayed destroy reads eff_attackIcon when it fires, so it removes whatever
-                // icon is current then.
+                // The delayed destroy only removes the icon it was scheduled for, and only if that
+                // icon is still the current one when it fires.
+                var _icon = eff_attackIcon;
                 DOVirtual.DelayedCall(_time, () =>
                 {
-                    eff_attackIcon.Destroy();
-                    eff_attackIcon = null;
+                    if (eff_attackIcon != null && eff_attackIcon == _icon)
+                    {
+                        eff_attackIcon.Destroy();
+                        eff_attackIcon = null;
+                    }
                 });
             }
         }
