@@ -190,8 +190,7 @@ namespace GalneDor
         {
             FightDebug.Log(" ++++++++++++++++ 作战卡牌  效果按钮类 +++++++ ");
 
-            // The hint is shown but execution continues; only the select-window check below stops
-            // the click from reaching clickEvent.
+            // The hint is shown and the click stops there without reaching clickEvent.
             if (!canClickUse)
             {
                 if (isStart)
@@ -202,6 +201,7 @@ namespace GalneDor
                 {
                     CombatManage.Self.OpenHint(GameStaticData.GetWordValue(698));
                 }
+                return;
             }
             //处于英雄选择窗口状态～～以下操作直接禁止
             if (FightStaticData.isOpenSelectWin) return;
