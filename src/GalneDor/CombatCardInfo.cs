@@ -1396,7 +1396,7 @@ namespace GalneDor
                 //玩家
                 text_gameStage_tipInfo.text = "我方玩家 行动阶段" + num;
 
-                if (tran_gameStage_self.childCount >= num)
+                if (num >= 1 && tran_gameStage_self.childCount >= num)
                 {
                     tran_gameStage_self.GetChild(num - 1).GetChild(0).gameObject.SetActive(true);
                 }
@@ -1405,7 +1405,7 @@ namespace GalneDor
             {
                 //敌人
                 text_gameStage_tipInfo.text = "对方玩家 行动阶段" + num;
-                if (tran_gameStage_other.childCount >= num)
+                if (num >= 1 && tran_gameStage_other.childCount >= num)
                 {
                     tran_gameStage_other.GetChild(num - 1).GetChild(0).gameObject.SetActive(true);
                 }
