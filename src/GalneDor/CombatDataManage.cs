@@ -940,9 +940,9 @@ namespace GalneDor
             }
             else
             {
-                // Self attacks check the opponent's regular map, but the other side checks self's
-                // big-unit map, so the two directions do not use the same blocker set.
-                _dic = cardList_big_self;
+                // Self attacks check the opponent's regular map, and the other side checks self's
+                // regular map, so both directions use the same blocker set.
+                _dic = cardList_self;
             }
             // Sites 6 to 10 are the second row of lanes 1 to 5, so subtracting 5 gives the lane
             // shared by both rows.
@@ -1075,7 +1075,7 @@ namespace GalneDor
             }
             else
             {
-                _dic = cardList_big_other;
+                _dic = cardList_other;
             }
             if (_dic == null)
             {
@@ -1220,7 +1220,7 @@ namespace GalneDor
                         {
                             attackCardChild.InsEff_AttackPlayer(AttackEffType.SHIELD, _playerSite);
                         }
-                        InsPlayerHit(playerType, _playerSite, attackCardChild.cardData.attType, posHit_time);
+                        InsPlayerHit(playerType, _playerSite, attackCardChild != null ? attackCardChild.cardData.attType : null, posHit_time);
                     }
                     else
                     {
@@ -1235,7 +1235,7 @@ namespace GalneDor
                         {
                             attackCardChild.InsEff_AttackPlayer(AttackEffType.SHIELD, target);
                         }
-                        InsPlayerHit(playerType, _playerSite, attackCardChild.cardData.attType, posHit_time);
+                        InsPlayerHit(playerType, _playerSite, attackCardChild != null ? attackCardChild.cardData.attType : null, posHit_time);
                     }
                     combatManage.SetPlyerHurt(playerType, _hurtList[i]);
                 }
@@ -2465,7 +2465,7 @@ namespace GalneDor
                         }
                         if (type_1 == 0)
                         {
-                            mSetBoxEff(_cardData, _posItem[i + 4], i + 5, true);
+                            mSetBoxEff(_cardData, _posItem[i + 5], i + 5, true);
                         }
                         else
                         {
