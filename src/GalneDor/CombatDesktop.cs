@@ -1214,6 +1214,8 @@ namespace GalneDor
 
             setBout(_playerType, 999);
             text_bout.text = GameStaticData.GetWordValue(654);
+            img_turnbgdbattle_eff_self.gameObject.SetActive(_effShow && _playerType == CombatEum.PlayerType.self);
+            img_turnbgdbattle_eff_other.gameObject.SetActive(_effShow && _playerType == CombatEum.PlayerType.other);
         }
 
 
