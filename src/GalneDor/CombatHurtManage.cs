@@ -244,10 +244,10 @@ namespace GalneDor
                 List<EffectTargetData> effectTargetDataList = null;
                 // Both checks must pass before the target list is read. TestEffEctAtkAdd fills
                 // _effectTags, and TestFightActivate_Start reads it.
-                isEff = temp.combatCardChild.cardData.TestEffEctAtkAdd(ref _effectTags);
+                isEff = combatCard_Atk.combatCardChild.cardData.TestEffEctAtkAdd(ref _effectTags);
                 if (isEff)
                 {
-                    isEff = temp.combatCardChild.cardData.TestFightActivate_Start(_effectTags, out effectTargetDataList);
+                    isEff = combatCard_Atk.combatCardChild.cardData.TestFightActivate_Start(_effectTags, out effectTargetDataList);
                 }
 
                 if (isEff && effectTargetDataList != null)
@@ -353,7 +353,7 @@ namespace GalneDor
                 {
                     //玩家自己
                     CombatCard_Player temp = new CombatCard_Player();
-                    temp.playerType = combatCard_Defend.combatCardChild.playerType;
+                    temp.playerType = CombatEum.PlayerType.other;
                     temp.pos = playerPos;
                     temp.hurt = combatCard_Atk.combatCardChild.mAttack;
                     DefendCardListAdd_Player(temp);
@@ -440,7 +440,7 @@ namespace GalneDor
                 List<string> tempList = new List<string>(combatCard_Atk.combatCardChild.cardData.fightCard.ArmyCids);
                 for (int i = 0; i < tempList.Count; i++)
                 {
-                    CombatCardChild _combatCard_soldier = dataManage.GetCardChild(CombatEum.PlayerType.other, tempList[i]);
+                    CombatCardChild _combatCard_soldier = dataManage.GetCardChild(combatCard_Atk.combatCardChild.playerType, tempList[i]);
                     if (_combatCard_soldier != null)
                     {
                         CombatCard_Temp temp_soldier = new CombatCard_Temp();
