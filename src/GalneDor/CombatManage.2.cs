@@ -639,10 +639,13 @@ namespace GalneDor
                                 string[] _confArr = effectConfig.Split(new char[] { ';' });
                                 for (int j = 0; j < _confArr.Length; j++)
                                 {
-                                    // Each ';'-separated item must hold a ':' or the [1] index
-                                    // throws; an empty trailing item from a final ';' fails the
-                                    // same way. The part after ':' is read as "kind-value-flag".
-                                    string[] _confDetail = _confArr[j].Split(new char[] { ':' })[1].Split(new char[] { '-' });
+                                    // Items without a ':' part, such as an empty trailing item
+                                    // from a final ';', are skipped. The part after ':' is read
+                                    // as "kind-value-flag".
+                                    string[] _confPair = _confArr[j].Split(new char[] { ':' });
+                                    if (_confPair.Length < 2)
+                                        continue;
+                                    string[] _confDetail = _confPair[1].Split(new char[] { '-' });
 
                                     // Only an item shaped like "cost-<orien>-before_effect_target"
                                     // turns on the cost filter; <orien> is parsed as an OrienType
@@ -685,7 +688,8 @@ namespace GalneDor
                                     }
                                     // When the previous entry chose nothing the list ends up
                                     // empty, so this entry has no candidates left.
-                                    effectTargetDatas[i].cardList.Clear();
+                                    if (effectTargetDatas[i].cardList != null)
+                                        effectTargetDatas[i].cardList.Clear();
                                     effectTargetDatas[i].cardList = newTargetList;
                                 }
 
@@ -844,7 +848,10 @@ namespace GalneDor
                                             string[] _confArr = effectConfig.Split(new char[] { ';' });
                                             for (int j = 0; j < _confArr.Length; j++)
                                             {
-                                                string[] _confDetail = _confArr[j].Split(new char[] { ':' })[1].Split(new char[] { '-' });
+                                                string[] _confPair = _confArr[j].Split(new char[] { ':' });
+                                                if (_confPair.Length < 2)
+                                                    continue;
+                                                string[] _confDetail = _confPair[1].Split(new char[] { '-' });
 
                                                 // An item such as "before_effect_target-around..."
                                                 // makes the targets the cards around the first card
