@@ -157,10 +157,8 @@ namespace GalneDor
                     _effectTargetData.type = -1;
                     _effectTargetData.isCancel = 1;
 
-                    // _index++ passes the current value, not the next one, because the
-                    // post-increment takes effect after the argument is read. The selection
-                    // callback therefore gets the same index.
-                    SelectTarget(_cid, effectTargetDatas, _index++);
+                    // Selection continues with the next entry.
+                    SelectTarget(_cid, effectTargetDatas, _index + 1);
 
                     Debug.Log(" ----------------------  str = " + str);
                 });
@@ -439,10 +437,13 @@ namespace GalneDor
                         string[] _strs = effectTargetDatas[i].cardEffect.TargetDefault.Split(';');
                         foreach(var str_ in _strs)
                         {
-                            // Each ';'-separated entry of TargetDefault must contain a ':'; an
-                            // entry without one makes index [1] throw. The part after ':' is split
-                            // on '-', and the first piece is compared with before_effect_target.
-                            string[] strs = str_.Split(':')[1].Split('-');
+                            // Entries without a ':' part, such as an empty trailing entry from a
+                            // final ';', are skipped. The part after ':' is split on '-', and the
+                            // first piece is compared with before_effect_target.
+                            string[] _pair = str_.Split(':');
+                            if (_pair.Length < 2)
+                                continue;
+                            string[] strs = _pair[1].Split('-');
                             
                             // An "around" entry sets isContinue and stops the scan before any
                             // front entry is checked, so the around card list is not added as
@@ -779,10 +780,8 @@ namespace GalneDor
             FightNetController.Ins.AddMessage(ServiceEnum.AdventureSpecialEventHandler, Call_AdventureSpecialEventHandler);
 
 
-            // The completion message is routed to the event handler, not to
-            // Call_AdventureSpecialEventCompleteHandler, so a completion reply is parsed as an
-            // event response and opens the plot panel again.
-            FightNetController.Ins.AddMessage(ServiceEnum.AdventureSpecialEventCompleteHandler, Call_AdventureSpecialEventHandler);
+            // The completion message is routed to Call_AdventureSpecialEventCompleteHandler.
+            FightNetController.Ins.AddMessage(ServiceEnum.AdventureSpecialEventCompleteHandler, Call_AdventureSpecialEventCompleteHandler);
         }
 
 
