@@ -276,7 +276,7 @@ namespace GalneDor
 
             // With no effect actions, the action-completed message is sent at once. Otherwise the
             // effect list runs with no completion callback attached.
-            if (_beanMain.FightEffectActions == null)
+            if (_beanMain.FightEffectActions.Count == 0)
             {
                 Send_ActionCompletedHandler();
             }
