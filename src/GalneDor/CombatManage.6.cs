@@ -60,6 +60,7 @@ public void Call_MoveCardHandler(Lorlania.MessageResponse obj)
         {
             _child.SetOldPos();
         }
+        FightStaticData.CanOperation = true;
         return;
     }
 
@@ -135,8 +136,8 @@ public void Call_MoveCardHandler(Lorlania.MessageResponse obj)
 }
 
 /// <summary>
-/// The local player's promotion is applied from the whole response, with no failure check, while
-/// the opponent's path stops on state "2" before anything is parsed.
+/// The local player's promotion is handed whole to SetPromoteHandler_Self, which handles a failure
+/// itself, while the opponent's path stops on state "2" before anything is parsed.
 /// </summary>
 public void Call_PromoteHandler(Lorlania.MessageResponse obj)
 {
@@ -410,6 +411,12 @@ public void Call_JoinArmyHandler(Lorlania.MessageResponse obj)
 
     if (GameStaticData.PlayerID == obj.Operuid)
     {
+        // On a failure the data manager puts the card back where it came from and unlocks input.
+        if (obj.State == "2")
+        {
+            combatDataManage.Call_JoinArmyHandler(obj, _beanMainReq.TargetSite);
+            return;
+        }
         // A card joining from the hand is placed through the data manager and removed from the
         // hand. A card from the board plays a fly-in animation into the target troop's slot.
         if (_beanMainReq.StartSite == 0)
@@ -445,8 +452,7 @@ public void Call_JoinArmyHandler(Lorlania.MessageResponse obj)
     }
     else
     {
-        // Only the opponent's branch checks for failure. The local branch above runs whatever the
-        // state.
+        // The opponent's failure is checked here; the local branch above checks its own.
         if (obj.State == "2")
         {
             FightDebug.Log(" ---------------- 手牌加入 加入部队 回调失败 msg = " + obj.Msg);
