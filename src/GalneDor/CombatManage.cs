@@ -929,7 +929,7 @@ namespace GalneDor
                         showWinType = CombatEum.ShowWinType.Tech;
 
                         // In spectator mode the panel is never created here, so it stays null and
-                        // the WinAnim call below needs it to have been set somewhere else.
+                        // the WinAnim call below is skipped.
                         if (!GameStaticData.IsWatchCombat)
                         {
                             panle_SelectTech = Panle_SelectTech.Init(canvas_UI);
@@ -941,7 +941,10 @@ namespace GalneDor
                         {
                             NextNovice(noviceIndex);
                         }
-                        panle_SelectTech.WinAnim(1);
+                        if (panle_SelectTech != null)
+                        {
+                            panle_SelectTech.WinAnim(1);
+                        }
                     }
                 }
             }
@@ -956,7 +959,10 @@ namespace GalneDor
                     {
                         panle_SelectTech = Panle_SelectTech.Init(canvas_UI);
                     }
-                    panle_SelectTech.WinAnim(1);
+                    if (panle_SelectTech != null)
+                    {
+                        panle_SelectTech.WinAnim(1);
+                    }
                 }
             }
         }
