@@ -910,7 +910,7 @@ namespace GalneDor
 
                                     if (_playerType == CombatEum.PlayerType.self)
                                     {
-                                        SetPosTip(true, currNoviceData.EventParame.Split('_')[1], true);
+                                        SetPosTip(true, _strs01[1], true);
                                     }
                                     else
                                     {
@@ -1156,13 +1156,13 @@ namespace GalneDor
                                         // For a target of 0, the hint string becomes
                                         // "0:attackerSite". SetPosTip then picks finger arrows
                                         // from the attacker's column.
-                                        if (currNoviceData.EventParame.Split('_')[1] == "0")
+                                        if (_strs00_0[1] == "0")
                                         {
-                                            SetPosTip(false, currNoviceData.EventParame.Split('_')[1] + ":" + currNoviceData.EventParame.Split('_')[0], true);
+                                            SetPosTip(false, _strs00_0[1] + ":" + _strs00_0[0], true);
                                         }
                                         else
                                         {
-                                            SetPosTip(false, currNoviceData.EventParame.Split('_')[1], true);
+                                            SetPosTip(false, _strs00_0[1], true);
                                         }
                                         if (obg_tishi_FightSite != null)
                                         {
@@ -3077,7 +3077,7 @@ namespace GalneDor
             if (_isAnim)
             {
                 // With animation, the card appears on the board only after the 1 s call effect.
-                // The return value is false either way.
+                // The return value is then true.
                 CallCardEffect(_data, () =>
                 {
                     InitFightCard_0(_playerType, _fightcard, _data, _site, _isAnim);
@@ -3085,10 +3085,10 @@ namespace GalneDor
             }
             else
             {
-                InitFightCard_0(_playerType, _fightcard, _data, _site, _isAnim);
+                return InitFightCard_0(_playerType, _fightcard, _data, _site, _isAnim);
             }
 
-            return false;
+            return true;
         }
         public bool InitFightCard_0(CombatEum.PlayerType _playerType, Lorlania.FightCard _fightcard, CardData _data, int _site, bool _isAnim = false)
         {
@@ -4053,8 +4053,8 @@ namespace GalneDor
             int _value = _cost;
 
             RemovePlayerHandList(CombatEum.PlayerType.self, _handItem.cardData.fightCard);
-            // The hand list entry is removed before the summon is tried. InitFightCard returns
-            // false, so the success branch is not reached.
+            // The hand list entry is removed before the summon is tried. If InitFightCard
+            // returns false, the hand item is put back.
             if (InitFightCard(CombatEum.PlayerType.self, _handItem.cardData.ID, _handItem.cardData.cID, _toSite, true))
             {
                 SetBoutCallNum();
