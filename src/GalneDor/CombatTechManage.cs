@@ -99,7 +99,7 @@ namespace GalneDor
                 {
                     SetTech_D(arr_p[len]);
                 }
-                else if (len < List_item.Count)
+                else if (len <= List_item.Count)
                 {
                     // Entries past the slot count are not shown in any slot, but the effect below
                     // still plays for them.
