@@ -696,7 +696,7 @@ namespace GalneDor
 
             //白色费用
             for (int j = imglights.childCount, i = 0; i < j; i++) {
-                imglights.GetChild(_pos).gameObject.SetActive(false);
+                imglights.GetChild(i).gameObject.SetActive(false);
             }
         }
 
