@@ -886,9 +886,9 @@ namespace GalneDor
                 for (int i = 0; i < _effect.ActionTargets.Count; i++)
                 {
                     FightCard _targetCard = GetEffectFightCard(_fightEff.ActionTargets[i], _fightEff);
-                    CardData _targetCardData = FightStaticData.GetAllFightCard(_targetCard.Id);
+                    CardData _targetCardData = _targetCard != null ? FightStaticData.GetAllFightCard(_targetCard.Id) : null;
                     CombatCardChild _item = null;
-                    UnityEngine.Debug.Log(" ---------- 特殊召唤 +++++  自己  --- cardData.posType = " + _targetCardData.posType);
+                    UnityEngine.Debug.Log(" ---------- 特殊召唤 +++++  自己  --- cardData.posType = " + _targetCardData?.posType);
                     UnityEngine.Debug.Log(" ---------- 特殊召唤 +++++  自己  --- _targetCard = " + _targetCard);
                     if (_targetCard != null)
                     {
@@ -941,7 +941,7 @@ namespace GalneDor
                 for (int i = 0; i < _effect.ActionTargets.Count; i++)
                 {
                     FightCard _targetCard = GetEffectFightCard(_fightEff.ActionTargets[i], _fightEff);
-                    CardData _targetCardData = FightStaticData.GetAllFightCard(_targetCard.Id);
+                    CardData _targetCardData = _targetCard != null ? FightStaticData.GetAllFightCard(_targetCard.Id) : null;
                     FightDebug.Log(" ---------- 特殊召唤 +++++   对手  --- _targetCard = " + _targetCard);
                     if (_targetCard != null)
                     {
@@ -1034,13 +1034,15 @@ namespace GalneDor
             if (GameStaticData.IsWatchCombat)
             {
                 _carditem = combatManage.combatDataManage.SetCardToBattle(CombatEum.PlayerType.self, _targetCard.FieldSite, cardData);
-                combatManage.combatDataManage.InsCardSummonEff(_carditem.tran_cardData, _carditem.transform.parent, 0.3f);
+                if (_carditem != null)
+                    combatManage.combatDataManage.InsCardSummonEff(_carditem.tran_cardData, _carditem.transform.parent, 0.3f);
                 combatManage.combatDataManage.SetPosCardChild(CombatEum.PlayerType.other, _targetCard.FieldSite, _carditem);
             }
             else
             {
                 _carditem = combatManage.combatDataManage.SetCardToBattle(CombatEum.PlayerType.other, _targetCard.FieldSite, cardData);
-                combatManage.combatDataManage.InsCardSummonEff(_carditem.tran_cardData, _carditem.transform.parent, 0.3f);
+                if (_carditem != null)
+                    combatManage.combatDataManage.InsCardSummonEff(_carditem.tran_cardData, _carditem.transform.parent, 0.3f);
             }
 
             if (_carditem != null)
@@ -1057,7 +1059,7 @@ namespace GalneDor
             // Units listed in ArmyCids are attached to the new unit as its troops. Any listed id
             // without a board child has only its data destroyed, and the full id list is still
             // stored with SetTroopsData.
-            if (_targetCard.ArmyCids != null && _targetCard.ArmyCids.Count > 0)
+            if (_carditem != null && _targetCard.ArmyCids != null && _targetCard.ArmyCids.Count > 0)
             {
                 for (int l = 0; l < _targetCard.ArmyCids.Count; l++)
                 {
@@ -1636,7 +1638,7 @@ namespace GalneDor
             }
             else if (orienType == OrienType.wide.ToString())
             {
-                if (itemRoad == 1 && itemRoad == 3)
+                if (itemRoad == 1 || itemRoad == 3)
                 {
                     return true;
                 }
@@ -1850,7 +1852,7 @@ namespace GalneDor
             else if (orienType == OrienType.wide.ToString())       //目标位置为中间
             {
                 int _newPos = itemPos % 5;
-                if (_newPos == 1 || _newPos == 5)
+                if (_newPos == 1 || _newPos == 0)
                 {
                     return true;
                 }
