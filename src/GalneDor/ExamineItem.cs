@@ -42,6 +42,8 @@ namespace GalneDor
             agreeBtnTxt.text = GameStaticData.GetWordValue(78);
             refuseBtnTxt.text = GameStaticData.GetWordValue(79);
             // The button handlers read user when clicked, so SetData must run before any click.
+            agreeBtn.onClick.RemoveAllListeners();
+            refuseBtn.onClick.RemoveAllListeners();
             agreeBtn.onClick.AddListener((() =>
             {
                 UpdateAddFriendRequest req = new UpdateAddFriendRequest();
