@@ -19,13 +19,17 @@ namespace GalneDor
         public string cardIden;
         public bool isClick;
         public Action<bool, string> ClickAc;
+        private bool listenerAdded;
         protected override void OnEnable()
         {
             base.OnEnable();
-            // Listeners are added on every enable, so each re-enable adds one more handler per
-            // click.
+            // Listeners are added only on the first enable, so each click has one handler.
             FindElement();
-            ElementInit();
+            if (!listenerAdded)
+            {
+                ElementInit();
+                listenerAdded = true;
+            }
         }
 
         public void FindElement()
