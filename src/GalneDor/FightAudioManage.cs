@@ -128,6 +128,7 @@ namespace GalneDor
         {
             audio_move.DOFade(0f, 2f);
             audio_fight.DOFade(0f, 2f);
+            audioType = 0;
         }
 
         public void PlayFight()
