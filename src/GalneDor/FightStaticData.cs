@@ -451,9 +451,10 @@ namespace GalneDor {
             GameStaticData.IsWatchVideo = false;
             GameStaticData.IsAICombat = false;
             GameStaticData.PlayerID = UserInfoModel.Instance.uid;
-            // Uses the login panel without the null check applied above, so it throws if no panel
-            // instance exists.
-            LoginRegisterPanelControler.Instance.isAICombat = false;
+            // Clears the login panel's AI flag only when a panel instance exists, as above.
+            if (LoginRegisterPanelControler.Instance != null) {
+                LoginRegisterPanelControler.Instance.isAICombat = false;
+            }
             if (SceneManager.GetSceneByName("combat").isLoaded) {
                 SceneManager.UnloadSceneAsync("combat");//卸载战斗场景
             }
