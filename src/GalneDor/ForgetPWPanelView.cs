@@ -204,6 +204,9 @@ namespace GalneDor
             authInput.text = "";
             psdInput.text = "";
             surePsdInput.text = "";
+            isPhoneNumber = false;
+            isPsdNumber = false;
+            isSurePsdNumber = false;
 
             // Stops a countdown left running from the last time the panel was open. Without this,
             // it could later re-enable the button under a fresh form.
