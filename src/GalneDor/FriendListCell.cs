@@ -64,6 +64,10 @@ namespace GalneDor
 
         public void ElementInit()
         {
+            fdgroupBtn.onClick.RemoveAllListeners();
+            groupNameInput.onEndEdit.RemoveAllListeners();
+            admendBtn.onClick.RemoveAllListeners();
+            deleBtn.onClick.RemoveAllListeners();
             fdgroupBtn.onClick.AddListener(() =>
             {
                 Debug.Log("++++++++++++++fdgroupBtn.onClick.AddListener++++++++++++");
@@ -155,6 +159,10 @@ namespace GalneDor
         public void AddEvenTrigger()
         {
             //获取组物体Image   事件绑定
+            if (eventTrigger != null)
+            {
+                return;
+            }
             eventTrigger = GroupGo.AddComponent<EventTrigger>();
 
             //进入PointerEnter组Group 或组内Frined
@@ -176,6 +184,10 @@ namespace GalneDor
         public void AddEventListener()
         {
             //获取组物体Image   事件绑定
+            if (eventListener != null)
+            {
+                return;
+            }
             eventListener = GroupGo.AddComponent<UIEventListener>();
 
             //进入
