@@ -95,6 +95,14 @@ namespace GalneDor
             listGo.SetActive(true);
             setGo.SetActive(false);
 
+            findFrd.onEndEdit.RemoveAllListeners();
+            listAdminBtn.onClick.RemoveAllListeners();
+            succBtn.onClick.RemoveAllListeners();
+            seekPlayBtn.onClick.RemoveAllListeners();
+            infoico.onClick.RemoveAllListeners();
+            refreshBtn.onClick.RemoveAllListeners();
+            addlistBtn.onClick.RemoveAllListeners();
+
             //寻找玩家
             findFrd.onEndEdit.AddListener(name =>
             {
@@ -212,8 +220,9 @@ namespace GalneDor
 
                 FriendVo friendVo = new FriendVo();
                 CreateFriendListItem(friendVo, i);
+                friendList[friendList.Count - 1].SetGroupName(groupRes.List[i], friendList.Count - 1);
                 //组物体列表中添加组
-                friendlistRes.List.Insert(i, friendVo);
+                friendlistRes.List.Add(friendVo);
             }
         }
 
