@@ -174,7 +174,7 @@ namespace GalneDor
 			        else
 			        {
 				        AddFriendRequest rmdFriend =new AddFriendRequest();
-				        rmdFriend.UserName = UserInfoModel.Instance.userName;
+				        rmdFriend.UserName = otherMess.Username;
 				        MainNetController.Ins.SendMessage("AddFriendHandler", rmdFriend, rmdFriend.ToByteArray());
 			        }
 		        }
@@ -201,9 +201,13 @@ namespace GalneDor
 		        StartSetSysMess();
 	        });
 	        // Refuse has no isClick guard, so each tap advances clickIndex and sends another
-	        // reply.
+	        // reply while a request is left.
 	        refuseBtn.onClick.AddListener(() =>
 	        {
+		        if (clickIndex >= messVoList.Count)
+		        {
+			        return;
+		        }
 				clickIndex+=1;
 		        IsAgreeAddFriendSendMessage(false);
 		        StartSetSysMess();
@@ -239,7 +243,7 @@ namespace GalneDor
 	        {
 		        friendRe.Type = 0;
 	        }
-	        friendRe.UserName = UserInfoModel.Instance.userName;
+	        friendRe.UserName = messVo.UserName;
 	        Debug.Log("messVo.UserName:"+messVo.UserName);
 	        Debug.Log("updataAdd:"+friendRe.ToString());
 	        MainNetController.Ins.SendMessage("UpdateAddFriendRequestHandler", friendRe, friendRe.ToByteArray());
@@ -357,8 +361,8 @@ namespace GalneDor
         }
         /// <summary>
         /// index 1 opens search. Any other index shows incoming requests from messagevo, with the
-        /// close button disabled. Click state and clickIndex are reset after StartSetSysMess has
-        /// already run, and the trade panel is forced off.
+        /// close button disabled. clickIndex is reset before StartSetSysMess runs, click state is
+        /// reset after it, and the trade panel is forced off.
         /// </summary>
         public void Init(int index,List<SysMessageVo> messagevo=null)
         {
@@ -376,6 +380,7 @@ namespace GalneDor
 		        addPopuGo.SetActive(true);
 		        closeBtn.enabled = false;
 		        messVoList = messagevo;
+		        clickIndex = 0;
 				StartSetSysMess();
 	        }
 
