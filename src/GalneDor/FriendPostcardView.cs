@@ -40,10 +40,11 @@ namespace GalneDor
         public Coroutine SendWatchCombatCheckCoroutine;
 
         private Sequence quenceShowAni, quenceHideAni;
+        private bool listenersAdded;
 
         /// <summary>
-        /// Runs on every enable. The listeners added in ElementInit therefore pile up if the object
-        /// is enabled more than once.
+        /// Runs on every enable. ElementInit adds the button listeners only on the first call, so
+        /// they do not pile up if the object is enabled more than once.
         /// </summary>
         protected override void OnEnable()
         {
@@ -67,6 +68,9 @@ namespace GalneDor
 
         public void ElementInit()
         {
+            if (listenersAdded)
+                return;
+            listenersAdded = true;
             infoBtn.onClick.AddListener(() =>
             {
                 if (infoObj.activeSelf == true)
