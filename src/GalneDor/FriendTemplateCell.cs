@@ -37,6 +37,7 @@ namespace GalneDor
         private bool isPointerDown;
         private bool longPressTriggered;
         private float timePressStarted;
+        private bool listenersAdded;
         public float durationThreshold = 1.0f;
         protected override void OnEnable()
         {
@@ -71,6 +72,7 @@ namespace GalneDor
         }
 
         public void ElementInit() {
+            if (!listenersAdded) {
             WatchBtn.onClick.AddListener(delegate
             {
                 FriendsListPanelController.Instance.UpDataFriendList();
@@ -121,6 +123,7 @@ namespace GalneDor
                 }
                 nameInput.enabled = false;
             });
+            }
             oldTrans = this.transform.parent;
             // A new Material instance is created on every enable, from the shared gray material
             // asset.
@@ -134,17 +137,18 @@ namespace GalneDor
 
             // On phones, press and release are tracked for the long-press check. Elsewhere, hover
             // shows the delete button and drag runs through an EventTrigger. Both paths add
-            // components in this method, which runs on every OnEnable.
+            // components only on the first OnEnable.
             if (GameStaticData.configvo.isPhoneShow)
             {
                 isPointerDown = false;
                 longPressTriggered = false;
                 IsNeedUpdate = false;
-                AddeventListener();
+                if (!listenersAdded) AddeventListener();
             }
             else {
-                AddEventTrigger();
+                if (!listenersAdded) AddEventTrigger();
             }
+            listenersAdded = true;
 
         }
 
@@ -227,21 +231,21 @@ namespace GalneDor
             pointerEnd.onEvent+=DragUpCallback;
         }
         /// <summary>
-        /// Phone counterpart of touchUpCallback. It does the same drop handling but does not
-        /// forward the end of the drag to the scroll view.
+        /// Phone counterpart of touchUpCallback. It does the same drop handling and also
+        /// forwards the end of the drag to the scroll view.
         /// </summary>
         public void DragUpCallback(PointerEventData data)
         {
             if (FriendListView.Instance.isClickManage)
             {
                 Debug.Log("run  OnEndDragCallback(PointerEventData data)");
-                Debug.Log("++++ pointerCurrentRaycast.name: " + data.pointerCurrentRaycast.gameObject.name);
-                Debug.Log("++++ pointerCurrentRaycast.tag: " + data.pointerCurrentRaycast.gameObject.tag);
+                Debug.Log("++++ pointerCurrentRaycast.name: " + (data.pointerCurrentRaycast.gameObject != null ? data.pointerCurrentRaycast.gameObject.name : "null"));
+                Debug.Log("++++ pointerCurrentRaycast.tag: " + (data.pointerCurrentRaycast.gameObject != null ? data.pointerCurrentRaycast.gameObject.tag : "null"));
                 FriendListView.Instance.isDragFriend = false;
                 SetTargetShow();
 
 
-                if (data.pointerCurrentRaycast.gameObject.tag == "Tag")
+                if (data.pointerCurrentRaycast.gameObject != null && data.pointerCurrentRaycast.gameObject.tag == "Tag")
                 {
                     int groupIndex = FriendListView.Instance.dragGroupId;
                     Debug.Log("The groupindex is： " + groupIndex);
@@ -259,6 +263,7 @@ namespace GalneDor
 
                 FriendListView.Instance.SetContentGroupState(true);
             }
+            FriendsListPanelController.Instance.listView.rect.OnEndDrag(data);
         }
 
         public void phonePointDown(PointerEventData eventData)
@@ -377,14 +382,14 @@ namespace GalneDor
             if (FriendListView.Instance.isClickManage)
             {
                 Debug.Log("run  OnEndDragCallback(PointerEventData data)");
-                Debug.Log("++++ pointerEnter.name: " + data.pointerEnter.name + "   pointerPress.name :  " + data.pointerPress.name);
-                Debug.Log("++++ pointerCurrentRaycast.name: " + data.pointerCurrentRaycast.gameObject.name);
-                Debug.Log("++++ pointerCurrentRaycast.tag: " + data.pointerCurrentRaycast.gameObject.tag);
+                Debug.Log("++++ pointerEnter.name: " + (data.pointerEnter != null ? data.pointerEnter.name : "null") + "   pointerPress.name :  " + (data.pointerPress != null ? data.pointerPress.name : "null"));
+                Debug.Log("++++ pointerCurrentRaycast.name: " + (data.pointerCurrentRaycast.gameObject != null ? data.pointerCurrentRaycast.gameObject.name : "null"));
+                Debug.Log("++++ pointerCurrentRaycast.tag: " + (data.pointerCurrentRaycast.gameObject != null ? data.pointerCurrentRaycast.gameObject.tag : "null"));
                 FriendListView.Instance.isDragFriend = false;
                 SetTargetShow();
 
 
-                if (data.pointerCurrentRaycast.gameObject.tag == "Tag") {
+                if (data.pointerCurrentRaycast.gameObject != null && data.pointerCurrentRaycast.gameObject.tag == "Tag") {
                     int groupIndex = FriendListView.Instance.dragGroupId;
                     Debug.Log("The groupindex is： " + groupIndex);
                     FriendListView.Instance.friendList[groupIndex].SetSpriteNor();
@@ -496,6 +501,7 @@ namespace GalneDor
             // different case, takes the offline branch. A BattleStates value not listed below
             // leaves the image, text and colour from the previous SetData call.
             if (friendMess.Online.Equals("online")) {
+                handImg.material = null;
                 if (friendMess.BattleStates.Equals("1")) {
                     stateImg.sprite = Zero.ResMgr.Ins.Load<Sprite>("ui_art/friend.ab", "state_waitingType.png");
                     stateImg.material = null;
@@ -561,9 +567,8 @@ namespace GalneDor
             }
             else {
                 stateImg.sprite = Zero.ResMgr.Ins.Load<Sprite>("ui_art/friend.ab", "state_LeaveType.png");
-                // The gray material is applied to the avatar only when offline, and no branch
-                // above resets handImg.material. A cell that was offline and is reused for an
-                // online friend keeps the gray avatar.
+                // The gray material is applied to the avatar only when offline; the online
+                // branch above resets handImg.material.
                 handImg.material = material;
                 stateTxt.text = "离线";
                 stateTxt.color = Color.gray;
