@@ -124,7 +124,7 @@ namespace GalneDor
 
         public void phonePointClick(PointerEventData eventData)
         {
-            if (haveCard > 0)
+            if (haveCard > 0 && !longPressTriggered)
             {
                 tradeAc?.Invoke(listIndex, 1);
             }
