@@ -238,19 +238,19 @@ namespace GalneDor {
                     else if (tradeController.IsShow)
                         tradeController.chatView.SetCahtContentPostion();
                     // Only when the chat is visible and the newest message was sent to this player
-                    // are the unread messages marked as read on the server.
+                    // by the open chat friend are the unread messages marked as read on the server.
                     if (relationView.chatView.IsShow && chatRes.List.Count > 0)
                     {
-                        if (chatRes.List[chatRes.List.Count - 1].Toid == UserInfoModel.Instance.userName && chatRes.NotReadMsgCnt>0)
+                        if (chatRes.List[chatRes.List.Count - 1].Toid == UserInfoModel.Instance.userName && chatRes.NotReadMsgCnt>0 && relationView.IsChatFriend(chatRes.List[chatRes.List.Count - 1].Username))
                         {
                             ReadFriendMsg throwMessageData = new ReadFriendMsg();
                             throwMessageData.FUserName = chatRes.List[chatRes.List.Count - 1].Username;
                             MainNetController.Ins.SendMessage("ReadFriendMsgHandler", throwMessageData, throwMessageData.ToByteArray(), UserInfoModel.Instance.uid, UserInfoModel.Instance.userName);
                         }
                     }
-                    // An open chat shows zero unread. Otherwise the server's unread count is
+                    // An open chat with that friend shows zero unread. Otherwise the server's unread count is
                     // stored on the matching friend.
-                    var count = relationView.chatView.IsShow == true ? 0 : chatRes.NotReadMsgCnt;
+                    var count = relationView.chatView.IsShow == true && relationView.IsChatFriend(chatRes.FUserName) ? 0 : chatRes.NotReadMsgCnt;
                     foreach (var item in friendVoList)
                     {
                         if (item.UserName == chatRes.FUserName)
