@@ -200,6 +200,8 @@ namespace GalneDor
 			quenceHideAni.AppendCallback(() =>
 			{
 				IsShow = false;
+				if (ac != null)
+					ac();
 			});
 			quenceHideAni.Play();
 		}
