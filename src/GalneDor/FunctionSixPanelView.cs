@@ -176,12 +176,18 @@ namespace GalneDor
                 this.cover.gameObject.SetActive(true);
             }
 
-            if (!String.IsNullOrEmpty(functionSix.Pic))
+            if (!String.IsNullOrEmpty(functionSix.AddonPic))
+            {
                 AddonPic.overrideSprite = ResMgr.Ins.Load<Sprite>("ui_art/funcguideart/guidesix/addonimage.ab", functionSix.AddonPic + ".png");
+                AddonPic.gameObject.SetActive(true);
+            }
             else
                 AddonPic.gameObject.SetActive(false);
             if (!String.IsNullOrEmpty(functionSix.AddonPic))
+            {
                 turnPic.overrideSprite = ResMgr.Ins.Load<Sprite>("ui_art/funcguideart/guidesix/addonimage.ab", functionSix.AddonPic + ".png");
+                turnPic.gameObject.SetActive(true);
+            }
             else
                 turnPic.gameObject.SetActive(false);
 
