@@ -63,14 +63,16 @@ namespace GalneDor
         /// </summary>
         public static void DestroyALL()
         {
-            // Entries are not removed after destruction, so the dictionary and each
-            // SingletonController still hold the destroyed views.
+            // Entries are removed after destruction, and each SingletonController is reset,
+            // so the next request creates a new view.
             foreach (var kv in SingletonController<GameUIMgr>.Instance.controllerDic)
             {
                 kv.Value.SetActive(false);
                 kv.Value.OnDestroyGO();
                 kv.Value.DestoryGameObject();
+                typeof(SingletonController<>).MakeGenericType(kv.Value.GetType()).GetProperty("Instance").SetValue(null, null);
             }
+            SingletonController<GameUIMgr>.Instance.controllerDic.Clear();
 
         }
 
