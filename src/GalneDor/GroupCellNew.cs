@@ -51,8 +51,9 @@ namespace GalneDor
         public void ElementInit()
         {
             imgLight.gameObject.SetActive(false);
-            // ElementInit runs on every OnEnable and adds a new listener each time. A cell that is
-            // disabled and enabled again runs this handler once per enable.
+            // ElementInit runs on every OnEnable, so earlier listeners are cleared first and the
+            // handler runs once per tap.
+            groupBtn.onClick.RemoveAllListeners();
             groupBtn.onClick.AddListener(delegate ()
             {
                 AudioDeviceData.PalyAudioEffect("1", "3");
