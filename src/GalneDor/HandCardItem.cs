@@ -1415,6 +1415,17 @@ namespace GalneDor
                                 AudioDeviceData.PalyAudioEffect("45", "3");
                             }
                         }
+                        else
+                        {
+                            //回到手牌
+                            SetOldPos(true, true);
+                            isBeginDrag = false;
+                            isBeginDrag_0 = false;
+                            if (!isHuaDong)
+                            {
+                                Destroy();
+                            }
+                        }
 
                     }
                 }
@@ -1787,13 +1798,13 @@ namespace GalneDor
             RaycastHit hit;
             if (Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit))//从摄像机向鼠标发射一条射线  
             {
-                FightDebug.Log(" ------- end -------- hitInfo.transform.parent.name = " + hit.transform.parent.name);
+                FightDebug.Log(" ------- end -------- hitInfo.transform.parent.name = " + hit.transform.parent?.name);
 
                 Debug.DrawLine(Camera.main.transform.position, hit.point, Color.red);
 
                  if (hit.transform.tag.Contains("CardPos"))
                 {
-                    FightDebug.Log(" ------- end -------- hitInfo.transform.parent.name = " + hit.transform.parent.name);
+                    FightDebug.Log(" ------- end -------- hitInfo.transform.parent.name = " + hit.transform.parent?.name);
                     //没在自己的战场
                     if (hit.transform.parent == null ||
                         !hit.transform.parent.name.Contains("Self"))
