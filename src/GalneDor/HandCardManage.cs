@@ -1606,8 +1606,7 @@ public class HandCardManage : SectorShow_Base
 		/// <summary>
 		/// Sort comparison for the phone hand list: fewer tech entries first, then lower cost, then
 		/// lower cardProperty Id. Every branch is clamped to -1..1. Two cards with the same Name
-		/// always compare as 1 in both directions, so the ordering of same-named cards is not
-		/// consistent and List.Sort may place them in any order.
+		/// compare as equal, so List.Sort may place same-named cards in any order.
 		/// </summary>
 		protected int assistItemComparison_hand(CardData x, CardData y)
 	{
@@ -1622,7 +1621,7 @@ public class HandCardManage : SectorShow_Base
 		{
 			if (x.Name == y.Name)
 			{
-				return 1;
+				return 0;
 			}
 			int num2 = x.cost - y.cost;
 			if (num2 == 0)
