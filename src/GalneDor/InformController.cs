@@ -175,11 +175,13 @@ namespace GalneDor
                 // This scan advances curIndex at most once, at the first item that is not yet due.
                 if (curIndex < standbyList.Count) {
                     for (int i = curIndex; i < standbyList.Count; i++) {
-                        if (standbyList[curIndex].endTime < intTime || standbyList[curIndex].showCount <= 0) {
+                        if (standbyList[i].endTime < intTime || standbyList[i].showCount <= 0) {
                             // 结束时间比当前小则不展示
-                            removeList.Add(standbyList[curIndex]);
-                        } else if (standbyList[curIndex].nextTime > intTime) {
+                            removeList.Add(standbyList[i]);
+                        } else if (standbyList[i].nextTime > intTime) {
                             curIndex++;
+                            break;
+                        } else {
                             break;
                         }
                     }
