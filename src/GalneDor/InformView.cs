@@ -54,7 +54,9 @@ namespace GalneDor
             {
                 IsShow = false;
                 rollWords.Kill();
-                endAc();
+                Action ac = endAc;
+                endAc = null;
+                ac();
             });
             rollWords.Play();  
         }
@@ -64,7 +66,10 @@ namespace GalneDor
             base.OnDestroy();
             // The callback also fires on destroy, so a caller waiting on the banner is still
             // notified when the view is torn down mid-scroll.
-            endAc?.Invoke();
+            if (rollWords != null) rollWords.Kill();
+            Action ac = endAc;
+            endAc = null;
+            ac?.Invoke();
         }
     }
 }
