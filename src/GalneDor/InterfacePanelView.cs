@@ -110,6 +110,7 @@ namespace GalneDor
             // Saves the panel's resting position. StartMoveAni slides the panel back to it after
             // SetLeftPanelPos moves it aside.
             thisRectVec = new Vector2(thisTrans.anchoredPosition.x, thisTrans.anchoredPosition.y);
+            battleBtn.onClick.RemoveAllListeners();
             battleBtn.onClick.AddListener(() =>
             {
                 AudioDeviceData.PalyAudioEffect("1", "3");
@@ -129,6 +130,7 @@ namespace GalneDor
 
             });
 
+            collectBtn.onClick.RemoveAllListeners();
             collectBtn.onClick.AddListener(() =>
             {
                 AudioDeviceData.PalyAudioEffect("1", "3");
@@ -141,6 +143,7 @@ namespace GalneDor
                 }
             });
 
+            communityBtn.onClick.RemoveAllListeners();
             communityBtn.onClick.AddListener(() =>
             {
                 AudioDeviceData.PalyAudioEffect("1", "3");
@@ -152,6 +155,7 @@ namespace GalneDor
                 }
             });
 
+            shopBtn.onClick.RemoveAllListeners();
             shopBtn.onClick.AddListener(() =>
             {
                 AudioDeviceData.PalyAudioEffect("1", "3");
@@ -164,6 +168,7 @@ namespace GalneDor
 
             });
 
+            personalBtn.onClick.RemoveAllListeners();
             personalBtn.onClick.AddListener(() =>
             {
                 AudioDeviceData.PalyAudioEffect("1", "3");
