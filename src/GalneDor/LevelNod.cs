@@ -112,9 +112,9 @@ namespace GalneDor
             lockMask.SetActive(isLock);
             
             
-            // The pass markers show only when the level is both finished and locked; the
+            // The pass markers show only when the level is both finished and unlocked; the
             // non-short-circuit & still calls CheckLevelIsFinish every time.
-            if (AdventureData.CheckLevelIsFinish(data.ChapterId,data.Id) & isLock)
+            if (AdventureData.CheckLevelIsFinish(data.ChapterId,data.Id) & !isLock)
             {
                isPassed.SetActive(true);
                passed.SetActive(true);
