@@ -433,6 +433,8 @@ namespace GalneDor
             {
                 StopCoroutine(getAuthCD);
             }
+            canSendAuth = false;
+            isPhoneNumber = false;
             phoneErring.SetActive(false);
             getAuthTime.transform.gameObject.SetActive(false);
             getAuthTip.SetActive(true);
