@@ -35,6 +35,8 @@ namespace GalneDor
 
         private Sequence moveAni;
 
+        private bool restCaptured;
+
         protected override void OnEnable()
         {
             base.OnEnable();
@@ -44,9 +46,13 @@ namespace GalneDor
 
             FindElement();
 
-            // Rest positions are re-read on every enable, so they must be captured while the
+            // Rest positions are read only on the first enable, so they must be captured while the
             // layers sit at page 0, or every offset drifts.
-            ElementInit();
+            if (!restCaptured)
+            {
+                ElementInit();
+                restCaptured = true;
+            }
         }
 
         public void FindElement() 
