@@ -167,7 +167,7 @@ namespace GalneDor
     }).
     InsertCallback(0.0f, () =>
     {
-        BottomHand.gameObject.SetActive(false);
+        BottomHand.gameObject.SetActive(true);
     });
             DOTween.Sequence().Play();
 
