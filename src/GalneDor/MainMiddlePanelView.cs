@@ -631,6 +631,10 @@ namespace GalneDor
             leftoneRect.anchoredPosition = new Vector2(467.1f, 186);
             leftTweRect.anchoredPosition = new Vector2(543.06f, 0);
             leftThreeRect.anchoredPosition = new Vector2(436.26f, -186);
+            leftoneRect.gameObject.SetActive(true);
+            leftTweRect.gameObject.SetActive(true);
+            leftThreeRect.gameObject.SetActive(true);
+            leftrectTrans.anchoredPosition = leftRectVec;
             // Vector4.one converts to opaque white, so the icons show their sprites untinted.
             leftoneBtnIcon.color = Vector4.one;
             leftTweBtnIcon.color = Vector4.one;
@@ -654,6 +658,10 @@ namespace GalneDor
             rightoneRect.anchoredPosition = new Vector2(-464.7f, 186);
             rightTweRect.anchoredPosition = new Vector2(-550.8f, 0);
             rightThreeRect.anchoredPosition = new Vector2(-449.8f, -186);
+            rightoneRect.gameObject.SetActive(true);
+            rightTweRect.gameObject.SetActive(true);
+            rightThreeRect.gameObject.SetActive(true);
+            rightrectTrans.anchoredPosition = rightRectVec;
 
             rightoneBtnIcon.color = Vector4.one;
             rightTweBtnIcon.color = Vector4.one;
