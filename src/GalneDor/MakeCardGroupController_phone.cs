@@ -493,9 +493,10 @@ public class MakeCardGroupController_phone : AView
 
                 string[] techs = card.Tech.Split('|');
 
-                // techs.Length is at least 1 for any string, so slot 0 is never filled; a Tech
-                // with six or more "|" separators would index past the six-slot list.
-                techNumList[techs.Length] += num;
+                // A card with n techs counts in slot n (bar tech0 to tech5); Split gives one empty
+                // part for a card with no tech, which counts in slot 0, and six or more techs share
+                // slot 5, as costs of six or more do.
+                techNumList[string.IsNullOrEmpty(card.Tech) ? 0 : Mathf.Min(techs.Length, 5)] += num;
 
             }
             SetCardType2Nums(norCardNum + perCardNum, figCardNum);
@@ -2273,6 +2274,8 @@ public class MakeCardGroupController_phone : AView
                 }
             }
             currentCardsBackDic = newCardDic;
+            currentCardsPidList.Remove(card.Cpid);
+            currentCardsPidList.Insert(0, card.Cpid);
             InitCardsShowInPanel(false);
         }
         else
