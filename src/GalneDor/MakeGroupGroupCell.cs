@@ -48,16 +48,17 @@ namespace GalneDor
 
         public void ElementInit()
         {
-            // A listener is added on every OnEnable and never removed, so disabling and
-            // re-enabling the cell stacks handlers and fires the callback more than once per
-            // click.
-            groupBtn.onClick.AddListener(delegate
-            {
-                // Reads groupIndex at click time, so a later SetGroupIndex or SetGroupData changes
-                // which index is reported.
-                action?.Invoke(groupIndex);
+            // The listener is removed before it is added on every OnEnable, so disabling and
+            // re-enabling the cell keeps a single handler and fires the callback once per click.
+            groupBtn.onClick.RemoveListener(OnGroupBtnClick);
+            groupBtn.onClick.AddListener(OnGroupBtnClick);
+        }
 
-            });
+        private void OnGroupBtnClick()
+        {
+            // Reads groupIndex at click time, so a later SetGroupIndex or SetGroupData changes
+            // which index is reported.
+            action?.Invoke(groupIndex);
         }
 
         public void SetGroupIndex(int index)
