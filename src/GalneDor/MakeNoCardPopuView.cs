@@ -115,7 +115,7 @@ namespace GalneDor
                         break;
                     default:
                         // In state 1 the right button reports action 2; gouOryu holds whether that
-                        // means craft (2) or replace (3).
+                        // means buy (2) or replace (3).
                         ClickAc?.Invoke(clickCard, 2, isClickGroupCard);
                         StartHideAni();
                         break;
@@ -216,9 +216,9 @@ namespace GalneDor
                     leftTxt.text = GameStaticData.GetWordValue(477);
                 }
 
-                // Crafting wins over replacing: a card with a nonzero PreGroup still shows craft
-                // when Maketype is nonzero.
-                if (int.Parse(clickCard.Maketype) != 0)//制作
+                // Buying wins over replacing: a card with a nonzero PreGroup still shows buy
+                // when Tradetype is nonzero.
+                if (int.Parse(clickCard.Tradetype) != 0)//购买
                 {
                     RightTxt.text = GameStaticData.GetWordValue(478);
                     gouOryu = 2;
