@@ -1048,16 +1048,14 @@ namespace GalneDor
                     // The total is bound plus unbound. Flashed copies are kept in a separate count
                     // and are not added, so 2 bound, 3 unbound and 1 flashed shows a total of 5
                     // and a flash count of "1/limit".
-                    thisCardNums.allnum = (int)rScoreRes.BindNum + (int)rScoreRes.NotBindNum;
-                    thisCardNums.bindNum = (int)rScoreRes.BindNum;
-                    thisCardNums.nobindNum = (int)rScoreRes.NotBindNum;
-                    thisCardNums.flashNum = (int)rScoreRes.FlashNum;
-
                     // Replies are shared by every request for any card. A reply for a card that is
-                    // no longer shown still overwrites thisCardNums above, but it must not repaint
-                    // the labels or buttons here.
+                    // no longer shown must not change the counts, labels or buttons here.
                     if ((int)rScoreRes.Cid == showCar.Id)
                     {
+                        thisCardNums.allnum = (int)rScoreRes.BindNum + (int)rScoreRes.NotBindNum;
+                        thisCardNums.bindNum = (int)rScoreRes.BindNum;
+                        thisCardNums.nobindNum = (int)rScoreRes.NotBindNum;
+                        thisCardNums.flashNum = (int)rScoreRes.FlashNum;
 
                         allNumTxt.text = thisCardNums.allnum.ToString();
                         bindNumTxt.text = thisCardNums.bindNum.ToString();
@@ -1419,7 +1417,11 @@ namespace GalneDor
             // of the count reply requested during the rebuild.
             quenceupdateAni.InsertCallback(fadeTime, delegate ()
             {
+                // The running update sequence is kept out of reach of ClearQuence during the rebuild.
+                var runningAni = quenceupdateAni;
+                quenceupdateAni = null;
                 InitCardsData(cardData, iconName);
+                quenceupdateAni = runningAni;
                 IsShow = true;
                 explainScroll.verticalNormalizedPosition = 1;
             });
