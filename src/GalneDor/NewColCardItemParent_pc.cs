@@ -185,8 +185,10 @@ namespace GalneDor
 
         public void AddEventTriggerOfWindow()
         {
-            // A new EventTrigger component is added on each call. Calling this more than once
-            // stacks the triggers, and each pointer event then fires once per trigger.
+            // The EventTrigger component is added only once. Later calls keep the existing
+            // trigger, so each pointer event fires once.
+            if (eventTrigger != null)
+                return;
             eventTrigger = carditem.img_icon.gameObject.AddComponent<EventTrigger>();
             EventTrigger.Entry entry = new EventTrigger.Entry();
             entry.eventID = EventTriggerType.PointerEnter; //委托属性 这里是鼠标移入响应 
