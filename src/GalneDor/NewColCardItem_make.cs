@@ -382,6 +382,7 @@ namespace GalneDor
             }
             else
             {
+                showCard = null;
                 for (int i = 0; i < cardVoList.Count; i++)
                 {
                     // The first entry whose Type is not 1 becomes the shown card. Type values must
