@@ -79,10 +79,16 @@ namespace GalneDor
 
         public void AddEventListener()
         {
-            // A new listener is added on each OnEnable, so re-enabling the tile stacks more
-            // listeners and the hover callbacks fire once more each time.
-            eventListener = cardItem.img_icon.gameObject.AddComponent<UIEventListener>();
+            // The listener is reused on each OnEnable, and the handlers are removed before being
+            // added, so re-enabling the tile keeps one set of hover callbacks.
+            eventListener = cardItem.img_icon.gameObject.GetComponent<UIEventListener>();
+            if (eventListener == null)
+            {
+                eventListener = cardItem.img_icon.gameObject.AddComponent<UIEventListener>();
+            }
+            eventListener.onPointerEnter -= OnMouseEnter;
             eventListener.onPointerEnter += OnMouseEnter;
+            eventListener.onPointerExit -= OnMouseExit;
             eventListener.onPointerExit += OnMouseExit;
         }
 
@@ -335,6 +341,7 @@ namespace GalneDor
             // The total grows by Num without changing the icon, so adding a higher tier this way
             // leaves the lower-tier art showing.
             cardNumList[type] += Num;
+            cardIconList[type] = car.Icon;
             haveCardNum += Num;
             SetCardNum();
         }
