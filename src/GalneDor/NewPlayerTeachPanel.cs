@@ -2,6 +2,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
+using System.Globalization;
 using BrinoVex;
 
 //新手单机引导
@@ -88,7 +89,7 @@ namespace GalneDor
                 // If no entry has this stepIndex, no step is shown and the panel stays marked as
                 // shown.
                 curStepIndex = step;
-                for (int i = 0; i < curFunctionTeachList.Count; i++)
+                for (int i = 0; curFunctionTeachList != null && i < curFunctionTeachList.Count; i++)
                 {
                     if (curFunctionTeachList[i].stepIndex == curStepIndex)
                     {
@@ -136,7 +137,7 @@ namespace GalneDor
                 string[] posdata = teachdata.handPos.Split('|');
                 if (posdata.Length == 4)
                 {
-                    maskRimg.uvRect = new Rect(float.Parse(posdata[0]), float.Parse(posdata[1]), float.Parse(posdata[2]), float.Parse(posdata[3]));
+                    maskRimg.uvRect = new Rect(float.Parse(posdata[0], CultureInfo.InvariantCulture), float.Parse(posdata[1], CultureInfo.InvariantCulture), float.Parse(posdata[2], CultureInfo.InvariantCulture), float.Parse(posdata[3], CultureInfo.InvariantCulture));
                 }
             }
             else
@@ -206,7 +207,7 @@ namespace GalneDor
             Debug.Log("第几部" + curStepIndex);
             if (curFunctionTeachList.Count>curStepIndex)
             {
-                for (int i = 0; i < curFunctionTeachList.Count; i++)
+                for (int i = 0; curFunctionTeachList != null && i < curFunctionTeachList.Count; i++)
                 {
                     if (curFunctionTeachList[i].stepIndex == curStepIndex)
                     {
