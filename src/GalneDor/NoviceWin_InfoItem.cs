@@ -113,12 +113,12 @@ namespace GalneDor
                     img_icon.sprite = sp;
                     img_icon.SetNativeSize();
                     Vector2 ddd = rect.sizeDelta;
-                    // Pictures taller than 250 are scaled by height/250 and then by 1.2, so they
-                    // grow: a height of 300 becomes 432.
+                    // Pictures taller than 250 are divided by height/250 and then scaled by 1.2,
+                    // so they end up 300 high: a height of 500 becomes 300.
                     if (ddd.y > 250)
                     {
                         float p2 = ddd.y / 250;
-                        ddd = (ddd * p2) * 1.2f;
+                        ddd = (ddd / p2) * 1.2f;
                         rect.sizeDelta = ddd;
                     }
                 }
