@@ -84,6 +84,7 @@ namespace GalneDor
         {
             noviceData = _noviceData;
             event_back = _event;
+            isClick = false;
 
             string str = "";
             if (GameStaticData.language == LanguageENUM.CH)
@@ -139,7 +140,7 @@ namespace GalneDor
 
         void BackClick(PointerEventData obj)
         {
-            // isClick is set only here, so taps can close the panel at most once.
+            // isClick is set only here and cleared by SetData, so taps can close the panel at most once per SetData.
             if (isClick)
             {
                 return;
