@@ -44,8 +44,8 @@ namespace GalneDor
 
 
         /// <summary>
-        /// Instance is set on every enable, and listeners are added again each time the view is
-        /// enabled, so repeated enables stack click handlers.
+        /// Instance is set on every enable, and listeners are cleared and added again each time the
+        /// view is enabled, so repeated enables do not stack click handlers.
         /// </summary>
         protected override void OnEnable()
         {
@@ -83,6 +83,13 @@ namespace GalneDor
         }
         public void ElementInit()
         {
+            sendBtn.onClick.RemoveAllListeners();
+            moreBtn.onClick.RemoveAllListeners();
+            deleBtn.onClick.RemoveAllListeners();
+            reportBtn.onClick.RemoveAllListeners();
+            shieldBtn.onClick.RemoveAllListeners();
+            unshieldBtn.onClick.RemoveAllListeners();
+            closeBtn.onClick.RemoveAllListeners();
             sendBtnTxt.text = GameStaticData.GetWordValue(588);
             sendBtn.onClick.AddListener(() =>
             {
