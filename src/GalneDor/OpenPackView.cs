@@ -672,6 +672,11 @@ namespace GalneDor
                         }
                     }
 
+                    if (mAniInfo.IsName(AnimeStage.cardDrawStart_packA.ToString()))
+                    {
+                        animeStage.AnimeStage = AnimeStage.NullAnime;
+                    }
+
                     if (mAniInfo.IsName(AnimeStage.cardDrawStart_PackB.ToString()))
                     {
                         show2=StartCoroutine(ShowTag(TextB,1f));
