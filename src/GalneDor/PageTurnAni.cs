@@ -26,6 +26,7 @@ namespace GalneDor
         /// </summary>
         Transform[] rootSlot = new Transform[18];
         Vector3[] rootSlotV3 = new Vector3[18];
+        private bool rootSlotV3Captured = false;
         /// <summary>
         /// Zero means no drag; otherwise plus or minus 30, with the sign chosen from the side the
         /// album was on when the drag began.
@@ -88,9 +89,13 @@ namespace GalneDor
 
             // Rest positions are captured once here, and every later offset is applied to these
             // values rather than accumulated, so slots never drift.
-            for (int j = 0; j < 18; j++)
+            if (!rootSlotV3Captured)
             {
-                rootSlotV3[j] = rootSlot[j].localPosition;
+                for (int j = 0; j < 18; j++)
+                {
+                    rootSlotV3[j] = rootSlot[j].localPosition;
+                }
+                rootSlotV3Captured = true;
             }
         }
 
