@@ -140,7 +140,7 @@ namespace GalneDor
             {
                 sequence.AppendInterval(_waitTime);
             }
-            sequence.Join(canvasGroup_plot.DOFade(1, animTime));
+            sequence.Append(canvasGroup_plot.DOFade(1, animTime));
             sequence.Join(tran_backIcon.DOLocalMove(Vector3.left * 550, (animTime + 0.4f)));
             sequence.Join(tran_info.DOLocalMove(Vector3.right * 140, (animTime + 0.4f)));
             sequence.onComplete = () =>
