@@ -198,6 +198,7 @@ namespace GalneDor
                 return;
             }
             currBackImg.DOFade(0, 0.4f);
+            currBackImgPath = "";
         }
 
         /// <summary>
@@ -520,7 +521,7 @@ namespace GalneDor
                     panle_dia_f_RD = currPanelDialogue_F;
                 }
             }
-            else if (currPanelDialogue.PlayerCompare(currSpecialEvent.Hand) == false)
+            else if (currPanelDialogue_F.PlayerCompare(currSpecialEvent.Hand) == false)
             {
                 currPanelDialogue_F.TranAnim_Hide(true);
                 currPanelDialogue_F = null;
@@ -545,7 +546,7 @@ namespace GalneDor
             else
             {
                 currPanelDialogue_F.SetData(currSpecialEvent, null);
-                currPanelDialogue_F.TranAnim_Down(currPanelDialogue.AnimInfo);
+                currPanelDialogue_F.TranAnim_Down(currPanelDialogue_F.AnimInfo);
             }
             if (_currDialogue != null && _currDialogue != currPanelDialogue_F)
             {
