@@ -118,7 +118,7 @@ namespace GalneDor
             AEventListener<PointerClickEventListener>.Get(tran_img_back.gameObject).onEvent += OnClick_Cancel;
 
 
-            // This is reset in OnClick_Cancel but not in CloseWin or OnDestroy.
+            // This is reset in OnClick_Cancel and CloseWin.
             FightStaticData.isOpenSelectWin = true;
 
             canvasGroup = transform.GetComponent<CanvasGroup>();
@@ -168,6 +168,7 @@ namespace GalneDor
         /// <param name="_isAnim"></param>
         public void CloseWin(bool _isAnim = false)
         {
+            FightStaticData.isOpenSelectWin = false;
             Destroy();
         }
 
@@ -330,7 +331,7 @@ namespace GalneDor
             // Keeps list_troopsID in step with the hover order. OnEndDrag rebuilds it from the
             // child names before sending, though.
             list_troopsID.Remove(currItem.carddata.ID);
-            list_troopsID.Insert(_index, currItem.carddata.ID);
+            list_troopsID.Insert(Mathf.Min(_index, list_troopsID.Count), currItem.carddata.ID);
         }
 
         public void OnPointerExit(PointerEventData eventData)
@@ -609,8 +610,7 @@ namespace GalneDor
             else
             {
                 // _index counts the displayed states. Pool items past it are destroyed after the
-                // loop. Entries with Cid "999" are skipped but still take up their index i in the
-                // pool.
+                // loop. Entries with Cid "999" are skipped and take no item in the pool.
                 int _index = 0;
                 for (int i = 0; i < list_StateShow.Count; i++)
                 {
@@ -620,7 +620,7 @@ namespace GalneDor
                     }
 
 
-                    if (i >= cardItemList_state.Count)
+                    if (_index >= cardItemList_state.Count)
                     {
                         var _item = ViewFactory.Create<Panle_CardInfoStateItem>(tran_stateItem.gameObject, scrollRect_state.content, this);
                         _item.SetData(list_StateShow[i]);
@@ -629,8 +629,8 @@ namespace GalneDor
                     }
                     else 
                     {
-                        cardItemList_state[i].SetData(list_StateShow[i]);
-                        cardItemList_state[i].gameObject.SetActive(true);
+                        cardItemList_state[_index].SetData(list_StateShow[i]);
+                        cardItemList_state[_index].gameObject.SetActive(true);
                     }
 
                     _index++;
@@ -738,7 +738,7 @@ namespace GalneDor
             {
                 GameObject _xdw = InsObj_XDW();
                 currSpecial = GameStaticData.GetSpecialAbility_Tag(21);
-                SetXDWData(_xdw, "img_cardrightprop06.png", currSpecial, cardData.cardProperty.Forces);
+                SetXDWData(_xdw, "img_cardrightprop06.png", currSpecial, cardData.cardProperty.NumLimit);
                 var _num = _xdw.transform.Find("tran_text_num").GetComponent<TextMeshProUGUI>();
                 _num.text = cardData.cardProperty.NumLimit.ToString();
                 _num.gameObject.SetActive(true);
