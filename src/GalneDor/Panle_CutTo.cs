@@ -163,11 +163,11 @@ namespace GalneDor
             canvasGroup.alpha = 0;
             sequence = DOTween.Sequence();
             sequence.Join(canvasGroup.DOFade(1f, animTime));
-            // The interval is appended after the fade-in. The Join then runs the fade-out
-            // alongside that interval, not after it, so the alpha begins to drop as soon as it
-            // reaches 1 and the sequence lasts about 1.6 + 1 seconds.
+            // The interval is appended after the fade-in. The fade-out is then appended after
+            // that interval, so the panel is held fully visible before the alpha begins to drop
+            // and the sequence lasts about 1 + 1.6 + 1 seconds.
             sequence.AppendInterval(1.6f);
-            sequence.Join(canvasGroup.DOFade(0f, animTime));
+            sequence.Append(canvasGroup.DOFade(0f, animTime));
             sequence.onComplete = () =>
             {
                 animEvent?.Invoke();
