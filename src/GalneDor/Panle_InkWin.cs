@@ -231,10 +231,10 @@ namespace GalneDor
 			sequence = DOTween.Sequence();
 
 			sequence.Join(canvasGroup.DOFade(1, animTime));
-			// Join after AppendInterval places the fade-out at the end of the sequence, so it runs
+			// Append after AppendInterval places the fade-out at the end of the sequence, so it runs
 			// after the 1.6 s hold: about 1 s in, 1.6 s hold, 1 s out.
 			sequence.AppendInterval(1.6f);
-			sequence.Join(canvasGroup.DOFade(0, animTime))
+			sequence.Append(canvasGroup.DOFade(0, animTime))
 				.onComplete = () =>
 			{
 				animEvent?.Invoke();
