@@ -218,10 +218,12 @@ namespace GalneDor
 					{
 						if (!selectItemList.Contains((_item)))
 						{
-							// This cast only works if the one selected item is a battlefield card;
-							// a panel card there gives null.
-							var process = selectItemList[0] as CombatCardChild;
-							process.SetSelect(false);
+							// The one selected item may be a battlefield card or a panel card.
+							var process = selectItemList[0];
+							var processCard = process as CombatCardChild;
+							if (processCard != null) processCard.SetSelect(false);
+							var processItem = process as Panle_SelectCardItem;
+							if (processItem != null) processItem.SetShowEff(false);
 							selectItemList.Remove(process);
 
 							_item.SetSelect(true);
