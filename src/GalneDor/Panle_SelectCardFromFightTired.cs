@@ -239,6 +239,12 @@ namespace GalneDor
                 return;
             }
 
+            if (isClick)
+            {
+                return;
+            }
+            isClick = true;
+
             if (CombatDataManage.Self != null)
             {
                 CombatDataManage.Self.HideFightTired();
