@@ -429,8 +429,8 @@ namespace GalneDor
 
                                 // 如果是玩家敌对位置, 技能卡片, 召唤在敌对位置, 就要修改位置.  
                                 // 如果是敌方卡片, 召唤技能是敌对. 也修改
-                                _pos = CardDataTool.SetFightSite(_pos, _item.cardData.playerType);
-                                effectTargetList[i].Actionparams[j] = _pos.ToString();
+                                int site = CardDataTool.SetFightSite(_pos, _item.cardData.playerType);
+                                effectTargetList[i].Actionparams[j] = site.ToString();
                                 FightStaticData.AddSummonCard(_item.cardData.ID);
                                 // Only the first matching cid in a target gets the site. A card
                                 // listed twice in one target fills only its first entry.
