@@ -561,6 +561,11 @@ namespace GalneDor
                     SetOldPos(true);
                 }
             }
+            else
+            {
+                //恢复到开始位置
+                SetOldPos(true);
+            }
         }
 
 
@@ -612,11 +617,12 @@ namespace GalneDor
                 CombatCardChild child = CombatManage.Self.combatDataManage.GetCardChild(cardData.playerType, _pos);
                 if (child != null)
                 {
-                    // When a troop item exists at _index, the method returns without restoring the
-                    // card or destroying it.
+                    // When a troop item exists at _index, the card is returned to its starting
+                    // position.
                     if (child.GetTroopsItem(_index) != null)
                     {
                         FightDebug.Log(" -------------------- 晋升部队单位 -------------- ");
+                        SetOldPos(true);
                         return;
                     }
                 }
