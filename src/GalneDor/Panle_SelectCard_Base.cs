@@ -681,9 +681,8 @@ namespace GalneDor
                     }
 
                     // With no reachable position the pick can't be made, so skipping becomes
-                    // allowed again even though the target is on the field. effectTargetData is
-                    // dereferenced here without a null test.
-                    if (_temp_effectTargetData.posNum == 0 && effectTargetData.isFightCoass)
+                    // allowed again even though the target is on the field.
+                    if (_temp_effectTargetData.posNum == 0 && effectTargetData != null && effectTargetData.isFightCoass)
                     {
                         selectType_must = 2; //                      正常目标   不选择
                         tran_btn_cancel.gameObject.SetActive(true);
