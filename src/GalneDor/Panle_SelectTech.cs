@@ -697,13 +697,13 @@ namespace GalneDor
                     SetCurrTran(tran_btn_C, TechType.E, "C");
                     break;
                 case "B":
-                    SetCurrTran(tran_btn_D, TechType.B, "D");
+                    SetCurrTran(tran_btn_E, TechType.B, "F");
                     break;
                 case "H":
-                    SetCurrTran(tran_btn_E, TechType.H, "E");
+                    SetCurrTran(tran_btn_F, TechType.H, "E");
                     break;
                 case "M":
-                    SetCurrTran(tran_btn_F, TechType.M, "F");
+                    SetCurrTran(tran_btn_D, TechType.M, "D");
                     break;
             }
         }
