@@ -238,9 +238,9 @@ namespace GalneDor
         /// </summary>
         private void RelieveBindAction()
         {
-            // The middle callback is cleared only when more than one handler is attached, so a
-            // single handler survives the close.
-            if (middleButFun != null && middleButFun.GetInvocationList().Length > 1)
+            // The middle callback is cleared whenever any handler is attached, so no handler
+            // survives the close.
+            if (middleButFun != null && middleButFun.GetInvocationList().Length > 0)
             {
                 // Removal works on a copy of the handler list, because every -= replaces the
                 // delegate.
