@@ -37,8 +37,10 @@ namespace GalneDor
 
         public void InitElement()
         {
-            // Listeners are added on every enable, so after several enables one click runs the
-            // handler that many times.
+            // Listeners are cleared and added again on every enable, so one click runs the
+            // handler once.
+            changeBtn.onClick.RemoveAllListeners();
+            enterBtn.onClick.RemoveAllListeners();
             changeBtn.onClick.AddListener(() =>
             {
                 // 清除之前存储的玩家信息
