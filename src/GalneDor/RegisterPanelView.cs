@@ -247,7 +247,7 @@ namespace GalneDor
 
         /// <summary>
         /// The email is accepted only if it matches the pattern and is not flagged by the
-        /// sensitive-word check. This never changes isEmail.
+        /// sensitive-word check. isEmail records the result.
         /// </summary>
         public void EmailInput_onEndEdit(string _pW)
         {
@@ -255,12 +255,14 @@ namespace GalneDor
             {
                 emailerrGo.SetActive(false);
                 emailerrText.transform.gameObject.SetActive(false);
+                isEmail = true;
             }
             else
             {
                 emailerrGo.SetActive(true);
                 emailerrText.transform.gameObject.SetActive(true);
                 emailerrText.text = GameStaticData.GetWordValue(576);
+                isEmail = false;
             }
         }
 
@@ -462,6 +464,7 @@ namespace GalneDor
             {
                 StopCoroutine(c);
             }
+            isSendMessage = false;
 
             areacodeTxt.text = "+86";
             areaCode = "86";
