@@ -142,6 +142,7 @@ namespace GalneDor
             achiList.Clear();
             achiIndex = 0;
             showIndex = 0;
+            StopLoginHideCoroutine();
             CloseViewAni();
         }
 
