@@ -93,6 +93,7 @@ namespace GalneDor
         public TextMeshProUGUI areacodeTxt;//地区码文字标签
         public AreaCodeConfig codeConfig;
         public bool isClickAreaCode;//是否点击修改账户地区
+        private List<GameObject> builtAreaLists = new List<GameObject>();
 
         #region 账户输入验证
         public bool isId = false;//账户输入是否正确
@@ -695,11 +696,11 @@ namespace GalneDor
         /// </summary>
         public void SetAreaCodeChange()
         {
-            // The list is built only once; after that, clicking the button only hides it and never
-            // shows it again. isClickAreaCode is never cleared here.
-            if (isClickAreaCode)
+            // Each screen's list is built only once; after that, clicking the button shows or
+            // hides it. isClickAreaCode is never cleared here.
+            if (builtAreaLists.Contains(areaChangGo))
             {
-                areaChangGo.SetActive(false);
+                areaChangGo.SetActive(!areaChangGo.activeSelf);
 
                 return;
             }
@@ -717,6 +718,7 @@ namespace GalneDor
                 _map.SetData(codeConfig.Area_config[i]);
                 _map.action = CellBlack;
             }
+            builtAreaLists.Add(areaChangGo);
             isClickAreaCode = true;
         }
 
