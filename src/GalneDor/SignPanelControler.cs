@@ -235,6 +235,7 @@ namespace GalneDor
             ElementInit();
             // The back button is disabled while a claim is still due, which forces the player to
             // sign first.
+            if (signData == null) signData = new SignData();
             if (string.IsNullOrEmpty(signData.sigdate))
             {
                 backBtn.enabled = false;
