@@ -699,6 +699,23 @@ namespace GalneDor
             {
                 List<CardPackLocal> cardPacks = new List<CardPackLocal>();
                 cardPacks = GetCardPackLocal(LowerCard, HigherCard);
+                // Each Cid 0 key stands for any diamond and is swapped for a drawn real diamond cid.
+                foreach (CardPackLocal pack in cardPacks)
+                {
+                    for (int k = 0; k < pack.cards.Count; k++)
+                    {
+                        if (pack.cards[k] == "0")
+                        {
+                            int rd = random.Next(0, ResultPackage.NewDiamondCards.Count);
+                            pack.cards[k] = ResultPackage.NewDiamondCards[rd].Cid.ToString();
+                            ResultPackage.NewDiamondCards[rd].Num = ResultPackage.NewDiamondCards[rd].Num - 1;
+                            if (ResultPackage.NewDiamondCards[rd].Num == 0)
+                            {
+                                ResultPackage.NewDiamondCards.RemoveAt(rd);
+                            }
+                        }
+                    }
+                }
                 yield return null;
 
                 ShuffleList(ref cardPacks);
@@ -1304,7 +1321,7 @@ namespace GalneDor
             if (bagNum > 1)
             {//有超过一包的情况
                 // Building packs from one high card plus five low cards is done only when there
-                // are no more high cards than packs. Otherwise no packs are built in this branch.
+                // are no more high cards than packs. Otherwise every card is dealt in turn across the packs.
                 if (highCardList.Count <= bagNum)
                 { //保证大卡数量少与等于卡包数
                     for (int i = 0; i < highCardList.Count; i++)
@@ -1318,6 +1335,21 @@ namespace GalneDor
                             pk.cards.Add(lowCardList[j + i * 5]);
                         }
                         cardPackLocalList.Add(pk);
+                    }
+                }
+                else
+                {
+                    for (int i = 0; i < bagNum; i++)
+                    {
+                        cardPackLocalList.Add(new CardPackLocal());
+                    }
+                    for (int i = 0; i < highCardList.Count; i++)
+                    {
+                        cardPackLocalList[i % bagNum].cards.Add(highCardList[i]);
+                    }
+                    for (int i = 0; i < lowCardList.Count; i++)
+                    {
+                        cardPackLocalList[i % bagNum].cards.Add(lowCardList[i]);
                     }
                 }
             }
@@ -1352,9 +1384,9 @@ namespace GalneDor
                 temp += (int)item.Num;
             }
 
-            // Returns null when the pool holds fewer than num copies in total. For example, a pool
-            // with Num values 2 and 1 cannot fill a request for 4.
-            if (temp < num) { return null; }
+            // When the pool holds fewer than num copies in total, the request shrinks to what is
+            // left. For example, a pool with Num values 2 and 1 fills a request for 4 with 3 picks.
+            if (temp < num) { num = temp; }
             {
                 //高數量優先 且沒有重複
                 ipen.Sort((OpenPackResult left, OpenPackResult right) => { return (int)(right.Num - left.Num); });
@@ -1395,11 +1427,11 @@ namespace GalneDor
                 //卡片數量一定足夠的時候彌補重複
                 if (result.Count < num)
                 {
-                    for (int i = 0; i < ipen.Count; i++)
+                    for (int i = 0; i < ipen.Count && result.Count < num; i++)
                     {
                         if (ipen[i].Num > 1)
                         {
-                            for (int j = 1; j < ipen[i].Num; j++)
+                            for (int j = 1; j < ipen[i].Num && result.Count < num; j++)
                             {
                                 result.Add(i);
                             }
