@@ -22,6 +22,7 @@ namespace GalneDor
         public Image clockImg;
         public TextMeshProUGUI titleTxt;
         private readonly float animeTime = 0.2f;
+        private GameObject styleGo;
 
         protected override void OnInit(object data)
         {
@@ -109,15 +110,21 @@ namespace GalneDor
                 model.sprite = ResMgr.Ins.Load<Sprite>("ui_art/propitemicon.ab", GameStaticData.propItemConfigDic[int.Parse(item.Code.ToString())].icon + ".png");
             }
 
+            if (styleGo != null)
+            {
+                GameObject.Destroy(styleGo);
+                styleGo = null;
+            }
+
             if (item.Sort == 2) //特殊商品 
             {
                 GameObject goPrefab = null;
-                // Only items with Sort 2 get special art, loaded by id. Each call to Refresh for
-                // such an item instantiates another copy under this tile.
+                // Only items with Sort 2 get special art, loaded by id. Each call to Refresh
+                // replaces the previous copy under this tile.
                 goPrefab = ResMgr.Ins.Load<GameObject>("ui_prefab/storeprefab_phone.ab", "top_" + item.Id + ".prefab");
                 if (goPrefab != null)
                 {
-                    GameObject styleGo = GameObject.Instantiate(goPrefab, transform);
+                    styleGo = GameObject.Instantiate(goPrefab, transform);
                     // Sibling index 4 places the special art at a fixed depth among the tile's
                     // children, so it draws above the earlier children and below the later ones;
                     // reordering the prefab's children shifts what it covers.
