@@ -105,6 +105,8 @@ namespace GalneDor
             // Runs first because it instantiates the store prefab into thisGo and the draw view.
             // Both must exist before the lookups below.
             LoadResources();
+            // Points this view at the instance that LoadResources just created.
+            gameObject = thisGo;
             Self = this;
             IsShow = false;
             AniBgCanvas = FindChild<CanvasGroup>("AniBg");
@@ -207,9 +209,6 @@ namespace GalneDor
 
             // Unlike the views above, this one is rebuilt on every Init.
             resultPackController = CreatElementWithGameObject<ResultCardsPanelControllerMobile>(FindChild("ResultCardsPanel_phone"));
-
-            // Points this view at the instance that LoadResources just created.
-            gameObject = thisGo;
 
             if (ItemDetailViewMobile.Self == null)
             {
@@ -588,8 +587,8 @@ namespace GalneDor
             int boxnum = allcardCount / 6;
             if (boxnum > 1)
             {
-                // Packs are only built when there are at most boxnum higher keys. Otherwise an
-                // empty list is returned.
+                // One higher key and five lower keys make a pack when there are at most boxnum
+                // higher keys. Otherwise every key is dealt in turn across the packs.
                 if (HigherKeys.Count <= boxnum)
                 {
                     for (int i = 0; i < HigherKeys.Count; i++)
@@ -603,6 +602,21 @@ namespace GalneDor
                             cardPack.cards.Add(lowerKeys[j + i * 5]);
                         }
                         cardPacks.Add(cardPack);
+                    }
+                }
+                else
+                {
+                    for (int i = 0; i < boxnum; i++)
+                    {
+                        cardPacks.Add(new CardPackLocal());
+                    }
+                    for (int i = 0; i < HigherKeys.Count; i++)
+                    {
+                        cardPacks[i % boxnum].cards.Add(HigherKeys[i]);
+                    }
+                    for (int i = 0; i < lowerKeys.Count; i++)
+                    {
+                        cardPacks[i % boxnum].cards.Add(lowerKeys[i]);
                     }
                 }
             }
@@ -638,6 +652,23 @@ namespace GalneDor
                 List<CardPackLocal> cardPacks = new List<CardPackLocal>();
 
                 cardPacks = GetCardPackLocal(LowerCard, HigherCard);
+                // Each Cid 0 key stands for any diamond and is swapped for a drawn real diamond cid.
+                foreach (CardPackLocal pack in cardPacks)
+                {
+                    for (int k = 0; k < pack.cards.Count; k++)
+                    {
+                        if (pack.cards[k] == "0")
+                        {
+                            int index = random.Next(0, ResultPackage.NewDiamondCards.Count);
+                            pack.cards[k] = ResultPackage.NewDiamondCards[index].Cid.ToString();
+                            ResultPackage.NewDiamondCards[index].Num -= 1;
+                            if (ResultPackage.NewDiamondCards[index].Num == 0)
+                            {
+                                ResultPackage.NewDiamondCards.RemoveAt(index);
+                            }
+                        }
+                    }
+                }
                 // Waits one frame before the packs are shuffled and handed to the draw view.
                 yield return null;
                 ShuffleList<CardPackLocal>(ref cardPacks);
@@ -678,9 +709,9 @@ namespace GalneDor
                 while (Allnum != 0)
                 {
                     CardPackLocal cardPack = new CardPackLocal();
-                    // Returns null when fewer than five distinct entries are left. The pack then
-                    // gets only the higher card.
-                    List<int> indexs = RandomNum(ref LowerCard, 5);
+                    // Returns null when fewer than five distinct entries are left while higher
+                    // entries remain. The pack then gets only the higher card.
+                    List<int> indexs = RandomNum(ref LowerCard, HigherCard.Count > 0 ? 5 : 1);
                     if (indexs != null)
                     {
                         List<Lorlania.OpenPackResult> removeResult = new List<Lorlania.OpenPackResult>();
@@ -719,12 +750,15 @@ namespace GalneDor
                     }
                     // Picks a random higher entry and takes one copy of it. An entry is removed
                     // once its count reaches zero.
-                    int index1 = random.Next(0, HigherCard.Count);
-                    cardPack.cards.Add(HigherCard[index1].Cid.ToString());
-                    HigherCard[index1].Num -= 1;
-                    if (HigherCard[index1].Num == 0)
+                    if (HigherCard.Count > 0)
                     {
-                        HigherCard.RemoveAt(index1);
+                        int index1 = random.Next(0, HigherCard.Count);
+                        cardPack.cards.Add(HigherCard[index1].Cid.ToString());
+                        HigherCard[index1].Num -= 1;
+                        if (HigherCard[index1].Num == 0)
+                        {
+                            HigherCard.RemoveAt(index1);
+                        }
                     }
                     // The card order inside the pack is shuffled, so the higher card is not always
                     // last.
@@ -1146,7 +1180,7 @@ namespace GalneDor
                 for (int i = 0; i < 15; i++)
                 {
                     CardPackLocal cardPack = new CardPackLocal();
-                    List<int> indexs = RandomNum(ref LowerCard, 5, skipDiamond);
+                    List<int> indexs = RandomNum(ref LowerCard, HigherCard.Count > 0 ? 5 : 1, skipDiamond);
                     if (indexs != null)
                     {
                         List<Lorlania.OpenPackResult> removeResult = new List<Lorlania.OpenPackResult>();
@@ -1180,15 +1214,21 @@ namespace GalneDor
                         }
                     }
 
-                    // Random.Next(0, 0) returns 0, so the box loop relies on higher cards still
-                    // being left for each of the 15 packs.
-                    int index1 = random.Next(0, HigherCard.Count);
-                    cardPack.cards.Add(HigherCard[index1].Cid.ToString());
-
-                    HigherCard[index1].Num -= 1;
-                    if (HigherCard[index1].Num == 0)
+                    // The higher card is only drawn while higher entries are left.
+                    if (HigherCard.Count > 0)
                     {
-                        HigherCard.RemoveAt(index1);
+                        int index1 = random.Next(0, HigherCard.Count);
+                        cardPack.cards.Add(HigherCard[index1].Cid.ToString());
+
+                        HigherCard[index1].Num -= 1;
+                        if (HigherCard[index1].Num == 0)
+                        {
+                            HigherCard.RemoveAt(index1);
+                        }
+                    }
+                    if (cardPack.cards.Count == 0)
+                    {
+                        break;
                     }
                     ShuffleList<string>(ref cardPack.cards);
                     cardPacks.Add(cardPack);
