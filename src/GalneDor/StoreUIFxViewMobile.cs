@@ -152,6 +152,10 @@ namespace GalneDor
             // recordPos is read after ResetBarPos so ButtonDown always slides the bar back to its
             // laid-out resting place.
             recordPos = controllertf.anchoredPosition;
+            TargetPos[MainPack] = MainPack.transform.position;
+            TargetPos[PreDeck] = PreDeck.transform.position;
+            TargetPos[Items] = Items.transform.position;
+            TargetPos[GoldStore] = GoldStore.transform.position;
         }
         #endregion
 
