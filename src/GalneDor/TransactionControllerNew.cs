@@ -930,7 +930,8 @@ namespace GalneDor
                     GetGroundingDetailRes finishRes = GetGroundingDetailRes.Parser.ParseFrom(ms);
                     Debug.Log("请求单卡界面返回：GetGroundingDetailHandler:  " + JsonMapper.ToJson(finishRes.ToString()));
                     // Card data comes from clickVo, not from the reply. If the card was closed
-                    // before the reply arrived, clickVo is null at this point.
+                    // before the reply arrived, clickVo is null and the reply is dropped.
+                    if (clickVo == null) return;
                     Card cardInfo = GameStaticData.GetCardBase((int)clickVo.Cid);
                     CardProperty cardPro = GameStaticData.GetCardProperty(cardInfo.Cpid);
                     SetLeftCardData(cardPro, cardInfo.Icon);
