@@ -45,12 +45,18 @@ namespace GalneDor {
         public bool isshi, istong, isyin, isjin, iszuan;
         public bool is0cost, is1cost, is2cost, is3cost, is4cost, is5cost, is6cost;
         
+        private bool listenersAdded;
+
         protected override void OnEnable()
         {
             base.OnEnable();
             Instance = this;
             FindElement();
-            ElementInit();
+            if (!listenersAdded)
+            {
+                listenersAdded = true;
+                ElementInit();
+            }
         }
 
         public void FindElement()
