@@ -57,6 +57,17 @@ namespace GalneDor
             // Cleared because this runs on every enable and reloads the version list from
             // GameStaticData.
             editionList.Clear();
+            detailList.Clear();
+            fightmodeList.Clear();
+            techList.Clear();
+            costList.Clear();
+            resetbtn.onClick.RemoveAllListeners();
+            otherbtn.onClick.RemoveAllListeners();
+            editionbtn.onClick.RemoveAllListeners();
+            detailbtn.onClick.RemoveAllListeners();
+            fightmodebtn.onClick.RemoveAllListeners();
+            techbtn.onClick.RemoveAllListeners();
+            costbtn.onClick.RemoveAllListeners();
             // Reset clears every filter and label, then asks the listener to refresh with the "all
             // releases" string.
             resetbtn.onClick.AddListener(()=>
