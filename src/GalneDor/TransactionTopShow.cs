@@ -121,6 +121,7 @@ namespace GalneDor
 
         public Action<string> SelectCardsAc;
         public Action<int, int, int, int, int> initTopShowAc;
+        private bool elementInited = false;
 
 
 
@@ -128,7 +129,15 @@ namespace GalneDor
         {
             base.OnEnable();
             FindElement();
-            ElementInit();
+            if (!elementInited)
+            {
+                elementInited = true;
+                ElementInit();
+            }
+            else
+            {
+                ClearData();
+            }
         }
         /// <summary>
         /// Child paths must match the prefab hierarchy. Each toggle button's first child is its
@@ -919,11 +928,16 @@ namespace GalneDor
 
         /// <summary>
         /// Resets every filter group, the search text and the edition label. The selected-index
-        /// fields are left as they are, so they keep the values last set by a click or by InitData.
+        /// fields return to their initial values.
         /// </summary>
         public void ClearData()
         {
             isedition = false;
+            selecteditionnum = 0;
+            selectdetailnnum = -1;
+            selectfightmodennum = -1;
+            selecttechnnum = -1;
+            selectcostnnum = -1;
             searchInputstr = "";
             searchInput.text = "";
             editionBtnTxt.text = "全部版本";
