@@ -40,9 +40,9 @@ namespace GalneDor
                     title.gameObject.SetActive(false);
                 }
 
-                // Runs after the branch above, so the title ends up hidden even when TitleOne has
+                // Runs after the branch above, so the title is shown only when TitleOne has
                 // text.
-                title.gameObject.SetActive(false);
+                title.gameObject.SetActive(!string.IsNullOrEmpty(keyword.TitleOne));
 
                 // An empty ContentOne leaves the previous text in place.
                 if (!string.IsNullOrEmpty(keyword.ContentOne))
