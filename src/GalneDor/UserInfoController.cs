@@ -1055,6 +1055,10 @@ namespace GalneDor{
             NowuserbadgeRes = userbadgeRes;
             if (userbadgeRes == null)
             {
+                // An empty response stands in for the missing one, so that a badge picked in edit
+                // mode has a record to go into.
+                NowuserbadgeRes = new GetUserBadgeRes();
+                NowuserbadgeRes.Obj = new UserBadgeSelect();
                 badge1 = -1;
                 badge2 = -1;
                 badge3 = -1;
