@@ -768,7 +768,12 @@ namespace GalneDor
                 // isSetUserBadge is true here, the badge fields are updated as well. "No badge"
                 // (-1) sits in no other slot, though an empty one holds -1 too.
                 if (userbadgeId != -1)
+                {
+                    int currentBadegeIndex = badegeIndex;
+                    badegeIndex = badegeIndextemp;
                     ResetBadgePicOfHave(userbadgeId, true);
+                    badegeIndex = currentBadegeIndex;
+                }
                 switch (badegeIndextemp)
                 {
                     case 1:
