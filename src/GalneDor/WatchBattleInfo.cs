@@ -48,8 +48,8 @@ namespace GalneDor
 
         public CanvasGroup group;
         /// <summary>
-        /// Each enable runs FindElement and InitElement again, so the card lists grow and button
-        /// listeners pile up if the view is enabled more than once.
+        /// Each enable runs FindElement and InitElement again, so the card lists grow if the view
+        /// is enabled more than once.
         /// </summary>
         protected override void OnEnable()
         {
@@ -100,6 +100,9 @@ namespace GalneDor
 
         public void InitElement()
         {
+            collectBtn.onClick.RemoveAllListeners();
+            closeBtn.onClick.RemoveAllListeners();
+            lookBtn.onClick.RemoveAllListeners();
             collectBtn.onClick.AddListener(() =>
             {
                 WatchCombatPanelController.Instance.SendMessage_UserFavouriteVideo(curbattleInfo);
