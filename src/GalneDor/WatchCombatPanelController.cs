@@ -32,6 +32,7 @@ namespace GalneDor
         /// Cached so the refresh loop does not allocate a new wait on each pass.
         /// </summary>
         WaitForSeconds wait = new WaitForSeconds(60);
+        private Coroutine refuseCoroutine;
 
         public WatchBattleInfo battleInfo;
 
@@ -117,7 +118,7 @@ namespace GalneDor
             Content.ClearPosAndChild();
             // Grid geometry is passed to GridAndLoop; each cell is 1180 by 200.
             Content.SetGridData(prefab, new Vector2(1180, 200), 6, 2, 1, scrollRect,false,1);
-            ILBridge.Ins.StartCoroutine(RefuseTime());
+            refuseCoroutine = ILBridge.Ins.StartCoroutine(RefuseTime());
         }
 
         /// <summary>
@@ -149,9 +150,9 @@ namespace GalneDor
                 }
             }
 
-            // Uses the size of the response, not of itemDatas. Rooms that are no longer live stay
-            // in itemDatas, so the two can differ.
-            Content.maxIndex = watchCombatResponse.List.Count;
+            // Rooms that are no longer live are dropped, so itemDatas matches the response.
+            itemDatas.RemoveAll(d => !watchCombatResponse.List.Contains(d));
+            Content.maxIndex = itemDatas.Count;
             Content.onInitializeAc = UpdateColFunc;
             Content.RePosition();
         }
@@ -270,6 +271,11 @@ namespace GalneDor
         }
         protected override  void OnDestroy()
         {
+            if (refuseCoroutine != null && ILBridge.Ins != null)
+            {
+                ILBridge.Ins.StopCoroutine(refuseCoroutine);
+                refuseCoroutine = null;
+            }
             base.OnDestroy();            
         }
     }
