@@ -42,8 +42,9 @@ namespace GalneDor
             level = this.FindChild<Text>("facebtm/level");
             name = this.FindChild<Text>("name");
             science = FindChild("sciencelevel");
-            // scienceList is filled in child order and appended on every enable, so its length
+            // scienceList is rebuilt in child order on every enable, so its length
             // caps how many techs can show.
+            scienceList.Clear();
             for (int i = 0; i < science.transform.childCount; i++)
             {
                 scienceList.Add(science.transform.GetChild(i).GetComponent<Image>());
