@@ -1,5 +1,6 @@
 using Lorlania;
 using System.IO;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using TMPro;
 using Zero;
@@ -184,17 +185,17 @@ namespace GalneDor
                     nowTxt.text = GameStaticData.GetWordValue(739) + (isGold ? UserInfoModel.Instance.goldenMoney : UserInfoModel.Instance.silverMoney);
 
                     //金额合法 计算手续费 余额-手续费=输入框可输入的最大值
-                    float allMoney = float.Parse(isGold ? UserInfoModel.Instance.goldenMoney : UserInfoModel.Instance.silverMoney) - float.Parse(handlingFee);
+                    float allMoney = float.Parse(isGold ? UserInfoModel.Instance.goldenMoney : UserInfoModel.Instance.silverMoney, CultureInfo.InvariantCulture) - float.Parse(handlingFee, CultureInfo.InvariantCulture);
                     if (allMoney < 0)
                     {
                         allMoney = 0;
                     }
 
-                    if (float.Parse(inputInfo) > allMoney)
+                    if (float.Parse(inputInfo, CultureInfo.InvariantCulture) > allMoney)
                     {
                         // Writing num.text raises onValueChanged again; the written value passes
                         // the regex and is within the cap, so the second pass settles.
-                        num.text = allMoney.ToString();
+                        num.text = allMoney.ToString(CultureInfo.InvariantCulture);
                     }
                     else
                     {
