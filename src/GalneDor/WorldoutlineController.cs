@@ -181,9 +181,8 @@ namespace GalneDor
                 spriteIndex += 1;
                 mainImage.sprite = mainImgList[spriteIndex];
 
-                // This compares against Count, not Count - 1, so the arrow stays visible on the
-                // last image.
-                if (spriteIndex == mainImgList.Count) 
+                // This compares against Count - 1, so the arrow hides on the last image.
+                if (spriteIndex == mainImgList.Count - 1) 
                 {
 
                     mainRight.gameObject.SetActive(false);
