@@ -76,6 +76,7 @@ namespace GalneDor
             sort2typeBigDic.Add("Mankind", ResMgr.Ins.Load<Sprite>("ui_art/worldoutline/img_worldview_cardicon01.png"));
             sort2typeBigDic.Add("Event", ResMgr.Ins.Load<Sprite>("ui_art/worldoutline/img_worldview_cardicon02.png"));
             sort2typeBigDic.Add("Geography", ResMgr.Ins.Load<Sprite>("ui_art/worldoutline/img_worldview_cardicon03.png"));
+            sort2typeBigDic.Add("至高城", null);
 
             WorldOutlook = FindChild("SortPanel/WorldOutlook");
             Keyword = FindChild("SortPanel/Keyword");
