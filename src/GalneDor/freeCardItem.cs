@@ -38,7 +38,7 @@ namespace GalneDor
 
         /// <summary>
         /// Runs on every enable, so each re-enable wraps the GameObject in a fresh NewCardItem and,
-        /// on desktop, adds another EventTrigger.
+        /// on desktop, adds the EventTrigger only if none was added before.
         /// </summary>
         protected override void OnEnable()
         {
@@ -62,7 +62,7 @@ namespace GalneDor
                 longPressTriggered = false;
                 IsNeedUpdate = false;
             }
-            else
+            else if (eventTrigger == null)
             {
                 AddEventTriggerOfWindow();
             }
@@ -156,7 +156,8 @@ namespace GalneDor
         public void phonePointClick(PointerEventData eventData)
         {
             IsNeedUpdate = false;
-            detailAc?.Invoke(cardData, cardIconName);
+            if (!longPressTriggered)
+                detailAc?.Invoke(cardData, cardIconName);
         }
 
         public override void M_Update()
