@@ -48,6 +48,10 @@ namespace GalneDor
         /// </summary>
         public void InitData(PropVo_Num propVo_Num = null)
         {
+            if (eventTrigger != null)
+            {
+                eventTrigger.triggers.Clear();
+            }
             //设置背景
             defaultico.gameObject.SetActive(true);
             hoverico.gameObject.SetActive(false);
@@ -91,9 +95,11 @@ namespace GalneDor
                     }
 
 
-                    // A new EventTrigger is added on every call with an item, so calling this
-                    // again on the same cell stacks click handlers.
-                    eventTrigger = gameObject.AddComponent<EventTrigger>();
+                    // One EventTrigger is reused per cell; its click handlers are replaced on each call.
+                    if (eventTrigger == null)
+                    {
+                        eventTrigger = gameObject.AddComponent<EventTrigger>();
+                    }
 
                     EventTrigger.Entry TriggerClick = new EventTrigger.Entry();
                     //设置你要接受的消息类型
