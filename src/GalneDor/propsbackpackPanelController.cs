@@ -706,18 +706,17 @@ namespace GalneDor
                         {
                             // Passing 0 looks for an existing entry for this ItemId without
                             // changing its count; the second call below with 1 does the increment.
-                            if (isListHava(conlist, propVo,0) != null)
+                            PropVo_Num matchedNum = isListHava(conlist, propVo,0);
+                            if (matchedNum != null)
                             {
                                 if (conlist.Count > 0)
                                 {
                                     //判断是否有重复的数据
                                     if(propVo.Flag!=2)
                                     {
-                                        // This overwrites the last slot with the entry that
-                                        // matched, not the slot where it was found. That only
-                                        // lines up when copies of one ItemId arrive next to each
-                                        // other in the response.
-                                        conlist[conlist.Count - 1] = (isListHava(conlist, propVo, 1));
+                                        // The count is raised on the entry that matched, where
+                                        // it already sits in the list.
+                                        isListHava(conlist, propVo, 1);
                                     }
                                 }
                                 else
@@ -729,15 +728,14 @@ namespace GalneDor
                                     
                                 }
                                 // When the matching entry already exists and Flag is 2, nothing is
-                                // added or counted, but this still reads the last slot, so conlist
-                                // must not be empty at this point.
-                                if (conlist[conlist.Count - 1].propids == null)
+                                // added or counted; the ids go to the entry that matched.
+                                if (matchedNum.propids == null)
                                 {
-                                    conlist[conlist.Count - 1].propids = new List<int>();
+                                    matchedNum.propids = new List<int>();
                                 }
                                 if(propVo.Flag!=2)
                                 {
-                                    conlist[conlist.Count - 1].propids.Add(int.Parse(propVo.Id.ToString()));
+                                    matchedNum.propids.Add(int.Parse(propVo.Id.ToString()));
                                 }
                                 
                             }
