@@ -297,6 +297,8 @@ public class GameStatistics : MonoBehaviour
             // this method ran. A later level change is not reported until this method is called
             // again.
             time1.onTriggered += delegate (Zero.Timer a) {
+              try
+              {
                 string Url = URL + "/receive/rest/heartbeat";
                 var contextData = new HeartBeatStatisticsContextData();
                 contextData.deviceid = deviceid;
@@ -313,6 +315,10 @@ public class GameStatistics : MonoBehaviour
 
                 string json = JsonMapper.ToJson(SD);
                 Debug.Log(ReadJsondata.GetResponseData(json, Url).ToString());
+              }
+              catch
+              {
+              }
             };
         }
         catch
