@@ -115,6 +115,12 @@ public class HASocket
         catch
         {
             Debug.Log("网络异常！！ 解析ip 出问题！！！ socketName:" + socketName);
+            // Reported as a failed connect, as CallBackMethod reports one; the error callback would
+            // have the battle connection try the same address again at once, without end.
+            if (relayBeginConnectedCallback != null)
+            {
+                relayBeginConnectedCallback(false);
+            }
         }
     }
 
@@ -183,7 +189,8 @@ public class HASocket
         //获取IP地址集  
         IPAddress[] ips;
         ips = Dns.GetHostAddresses(hostname);
-        return ips[0].ToString();
+        IPAddress ipv4 = ips.FirstOrDefault(ip => ip.AddressFamily == AddressFamily.InterNetwork);
+        return (ipv4 ?? ips[0]).ToString();
     }
 
     /// <summary>
@@ -195,12 +202,13 @@ public class HASocket
         EndPoint _point = new IPEndPoint(IPAddress.Parse(DoGetHostAddresses(serverIP)), serverPort);
         socket = null;
         socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+        TimeoutObject.Reset();
         //异步连接远程服务器上的一台主机
         socket.BeginConnect(_point, ar => {
             CallBackMethod(ar);
             ac?.Invoke();
         }, socket);
-        connectDone.WaitOne();
+        connectDone.WaitOne(timeout);
 
         //指定的源HandleWaitOne信号超时或开始返回真 WaitOne
         if (!TimeoutObject.WaitOne(timeout, false))
@@ -236,7 +244,12 @@ public class HASocket
                 }
                 catch
                 {
-
+                    // A failed connect is reported as not connected; no receive thread runs.
+                    if (relayBeginConnectedCallback != null)
+                    {
+                        relayBeginConnectedCallback(false);
+                    }
+                    return;
                 }
                 IsConnectionSuccessful = true;
                 if (relayBeginConnectedCallback != null)
@@ -361,6 +374,8 @@ public class HASocket
         catch
         {
             sendDone.Set();
+            IsConnectionSuccessful = false;
+            ConnectError();
         }
     }
 
@@ -425,17 +440,17 @@ public class HASocket
                         Debug.Log("tiem:" + DateTime.UtcNow + "   Message Id " + _message.ServiceName + " 消息长度 " + _dataLen);
 
                         _isReadHead = false;
-                    }
 
-                    Loom.QueueOnMainThread(() =>
-                    {
-                        if (Coroutine != null)
+                        Loom.QueueOnMainThread(() =>
                         {
-                            ILBridge.Ins.StopCoroutine(Coroutine);
-                            Coroutine = null;
-                        }
-                        isSendReceive = 1;
-                    });
+                            if (Coroutine != null)
+                            {
+                                ILBridge.Ins.StopCoroutine(Coroutine);
+                                Coroutine = null;
+                            }
+                            isSendReceive = 1;
+                        });
+                    }
                 }
             }
         }
