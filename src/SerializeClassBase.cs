@@ -13,6 +13,7 @@ public class SerializeClassBase<T, S> where T : ChatData where S : new()
 	private bool m_threadStart = true;
 	private Queue<T> m_writeThreadQueue = new Queue<T>();
 	private Queue<string> m_readThreadQueue = new Queue<string>();
+	private readonly object m_queueLock = new object();
 	private Thread m_thread;
 	private static S m_instance;
 	public static S Instance
@@ -42,12 +43,18 @@ public class SerializeClassBase<T, S> where T : ChatData where S : new()
 	}
 	public void SaveData(T data)
 	{
-		m_writeThreadQueue.Enqueue(data);
+		lock (m_queueLock)
+		{
+			m_writeThreadQueue.Enqueue(data);
+		}
 	}
 	public void GetData(string arg, LocalDataReadDelegate del)
 	{
-		m_readThreadQueue.Enqueue(arg);
-		m_onReadDoneDelegateQueue.Enqueue(del);
+		lock (m_queueLock)
+		{
+			m_readThreadQueue.Enqueue(arg);
+			m_onReadDoneDelegateQueue.Enqueue(del);
+		}
 	}
 	private void ThreadAsync()
 	{
@@ -55,15 +62,27 @@ public class SerializeClassBase<T, S> where T : ChatData where S : new()
 		{
 			while (m_readThreadQueue.Count > 0)
 			{
-				Debug.Log("m_onReadDoneDelegateQueue" + m_onReadDoneDelegateQueue.Count);
-				Debug.Log(m_onReadDoneDelegateQueue.Peek());
+				LocalDataReadDelegate del;
+				string arg;
+				lock (m_queueLock)
+				{
+					Debug.Log("m_onReadDoneDelegateQueue" + m_onReadDoneDelegateQueue.Count);
+					Debug.Log(m_onReadDoneDelegateQueue.Peek());
+					del = m_onReadDoneDelegateQueue.Dequeue();
+					arg = m_readThreadQueue.Dequeue();
+				}
 				// Each path is paired with the delegate queued alongside it. The callback runs on
 				// the worker thread, not Unity's main thread.
-				m_onReadDoneDelegateQueue.Dequeue()(ReadFile(m_readThreadQueue.Dequeue()));
+				del(ReadFile(arg));
 			}
 			while (m_writeThreadQueue.Count > 0)
 			{
-				WriteFile(m_writeThreadQueue.Dequeue());
+				T item;
+				lock (m_queueLock)
+				{
+					item = m_writeThreadQueue.Dequeue();
+				}
+				WriteFile(item);
 			}
 			Thread.Sleep(1000);
 		}
