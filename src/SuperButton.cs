@@ -10,6 +10,10 @@ public class SuperButton : Button
     public override void OnPointerClick(PointerEventData eventData)
     {
         base.OnPointerClick(eventData);
+        foreach (var ac in PointerClickAc)
+        {
+            ac?.Invoke();
+        }
     }
 
     public override void OnPointerEnter(PointerEventData eventData)
