@@ -29,6 +29,7 @@ public class TaskPanelController : AView
 
     public int refreshIndex = 0;
     public int receiveIndex = 0;
+    private Queue<object> pendingReceive = new Queue<object>();
     public GameObject propBaseGo;
     #region Unity回调
     protected override void OnEnable()
@@ -181,9 +182,13 @@ public class TaskPanelController : AView
         TaskListData = null;
         isOpenInventory = false;
         isOpenList = false;
-        // If the inventory is not showing, nothing is closed, not even a visible list.
+        // If the inventory is not showing, only a visible list is closed.
         if (taskInventoryView == null || !taskInventoryView.IsShow)
         {
+            if (taskListView != null && taskListView.IsShow)
+            {
+                if (ishaveAc) taskListView.StartCloseAni(); else taskListView.IsShow = false;
+            }
             return;
         }
         if (ishaveAc)
@@ -268,6 +273,7 @@ public class TaskPanelController : AView
         receiveIndex = index;
         Lorlania.ReceiveReward refreshDailyTask = new Lorlania.ReceiveReward();
         refreshDailyTask.Tid = TaskListData.TaskDetails[index].Id;
+        pendingReceive.Enqueue(TaskListData.TaskDetails[index]);
 
         MainNetController.Ins.SendMessage("ReceiveRewardHandler", refreshDailyTask, refreshDailyTask.ToByteArray(), UserInfoModel.Instance.uid, UserInfoModel.Instance.userName);
     }
@@ -353,7 +359,15 @@ public class TaskPanelController : AView
                 Debug.Log("发送领取数据：ReceiveRewardHandler:  " + JsonMapper.ToJson(rs.ToString()));
                 // Later tasks shift down one index after this removal, so stored indices become
                 // stale.
-                TaskListData.TaskDetails.RemoveAt(receiveIndex);
+                object claimed = pendingReceive.Count > 0 ? pendingReceive.Dequeue() : null;
+                for (int i = 0; i < TaskListData.TaskDetails.Count; i++)
+                {
+                    if (object.ReferenceEquals(TaskListData.TaskDetails[i], claimed))
+                    {
+                        TaskListData.TaskDetails.RemoveAt(i);
+                        break;
+                    }
+                }
 
 
                 AudioDeviceData.PalyAudioEffect("47", "3");
@@ -373,6 +387,7 @@ public class TaskPanelController : AView
             }
             else
             {
+                if (pendingReceive.Count > 0) pendingReceive.Dequeue();
                 Debug.Log("++++++++++++  ReceiveRewardHandler  is error +++++++++");
             }
         });
