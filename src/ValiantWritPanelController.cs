@@ -830,10 +830,9 @@ public class ValiantWritPanelController : AView
                 fragmentNum1.text = (int.Parse(UserInfoModel.Instance.copperChip) % GameStaticData.globalVarConfigDic[GameStaticData.GlobalValKays.copper_chip_cover_card]) + "/" + GameStaticData.globalVarConfigDic[GameStaticData.GlobalValKays.copper_chip_cover_card];
                 fragmentNum2.text = (int.Parse(UserInfoModel.Instance.silverChip) % GameStaticData.globalVarConfigDic[GameStaticData.GlobalValKays.silver_chip_cover_card]).ToString() + "/" + GameStaticData.globalVarConfigDic[GameStaticData.GlobalValKays.silver_chip_cover_card];
                 fragmentNum3.text = (int.Parse(UserInfoModel.Instance.goldChip) % GameStaticData.globalVarConfigDic[GameStaticData.GlobalValKays.gold_chip_cover_card]).ToString() + "/" + GameStaticData.globalVarConfigDic[GameStaticData.GlobalValKays.gold_chip_cover_card];
-                // Reads the level currently shown before it is overwritten, so that a level-up can
-                // be detected. This relies on levelTxt still holding expLevel + 1 from the last
-                // refresh.
-                int nowLevel = int.Parse(levelTxt.text) - 1;
+                // Keeps the previous experience level before it is overwritten, so that a level-up
+                // can be detected.
+                int nowLevel = expLevel;
                 expImg.fillAmount = (float)(UserInfoModel.Instance.fighbraroTrop % GameStaticData.globalVarConfigDic[GameStaticData.GlobalValKays.fight_order_level_exp]) / (float)GameStaticData.globalVarConfigDic[GameStaticData.GlobalValKays.fight_order_level_exp];
                 expLevel = UserInfoModel.Instance.fighbraroTrop / GameStaticData.globalVarConfigDic[GameStaticData.GlobalValKays.fight_order_level_exp];
                 levelTxt.text = (expLevel + 1).ToString();
