@@ -285,7 +285,7 @@ public class recordPanelController : AView
         {
 
             // recorditems is keyed by RoomId and is what the favourite toggle reply looks up; it
-            // is refilled only from this game log reply.
+            // is refilled from this game log reply and when the playback tab builds its items.
             recorditems.Clear();
 
             if (_msg.State == "1")
@@ -455,6 +455,7 @@ public class recordPanelController : AView
                     else
                     {
                         Debug.Log("++++++++++++  GetUserGameLogHandler  is error +++++++++");
+                        return;
                     }
 
                     // The end of the slice is clamped to the end of the current page. With 85
@@ -467,6 +468,7 @@ public class recordPanelController : AView
                     }
 
                     gridCanvas.DOFade(1, 0.4f);
+                    recorditems.Clear();
                     // The playback tab always receives the whole list and pages it here, unlike
                     // the game log tab, which asks the server for one page at a time.
                     for (int i = FromIndexPlayback * Count; i < num; i++)
@@ -484,6 +486,7 @@ public class recordPanelController : AView
                         gridgameObjects.Add(cardgo);
                         recorditemController element = CreatElementWithGameObject<recorditemController>(cardgo);
                         element.IninData(gameplaybacklist.Values.ToList()[i]);
+                        recorditems[gameplaybacklist.Values.ToList()[i].RoomId] = element;
                     }
 
                 }
@@ -541,6 +544,7 @@ public class recordPanelController : AView
                         else
                         {
                             Debug.Log("++++++++++++  GetUserGameLogHandler  is error +++++++++");
+                            return;
                         }
 
                         int num = gameplaybacklist.Count;
@@ -549,6 +553,7 @@ public class recordPanelController : AView
                             num = (FromIndexPlayback + 1) * Count;
                         }
                         gridCanvas.DOFade(1, 0.4f);
+                        recorditems.Clear();
                         for (int i = FromIndexPlayback * Count; i < num; i++)
                         {
                             var cardgo = Instantiate(ResMgr.Ins.Load<GameObject>("ui_prefab/combatrecord.ab", "recorditem.prefab"));
@@ -564,6 +569,7 @@ public class recordPanelController : AView
                             gridgameObjects.Add(cardgo);
                             recorditemController element = CreatElementWithGameObject<recorditemController>(cardgo);
                             element.IninData(gameplaybacklist.Values.ToList()[i]);
+                            recorditems[gameplaybacklist.Values.ToList()[i].RoomId] = element;
                         }
                     });
                 }
@@ -593,9 +599,13 @@ public class recordPanelController : AView
                 {
                     UserInfoModel.Instance.userFavouriteCnt += 1;
                 }
-                // The indexer throws if the room has no item on the current game log page; Type 0
+                // Only a room with an item on the current page is updated; Type 0
                 // or 1 is passed on as the new mark.
-                recorditems[info.RoomId].setFavouriteIco(int.Parse(info.Type));
+                recorditemController favItem;
+                if (recorditems.TryGetValue(info.RoomId, out favItem))
+                {
+                    favItem.setFavouriteIco(int.Parse(info.Type));
+                }
             }
             else
             {
