@@ -111,6 +111,9 @@ namespace GalneDor
                 if (runIndex == guideItem.Round)
                 {
                     isClose = true;
+                    quenceHideImgOneAni?.Kill();
+                    quenceHideImgTweAni?.Kill();
+                    quenceHideImgThreeAni?.Kill();
                     StartHideAni();
                 }
                 else
@@ -137,7 +140,8 @@ namespace GalneDor
             this.pic1list = fuide.Picture1.Split('|');
             this.titlelist = guideItem.Title.Split('|');
             this.contlist = guideItem.Text.Split('|');
-            // Forces the picture fully opaque, since a previous guide may have left it faded to 0.
+            // Forces the picture and texts fully opaque, since a previous guide may have left them
+            // faded.
             InitObjState();
             SetGuideData();
             //执行效果
@@ -150,6 +154,8 @@ namespace GalneDor
         public void InitObjState()
         {
             this.imageOne.color = new Color(1, 1, 1, 1);
+            this.titleTxt.alpha = 1;
+            this.contentTxt.alpha = 1;
         }
 
         /// <summary>
