@@ -342,6 +342,7 @@ public class ProgressTests
         // Five favourites are allowed, and the server agrees to one.
         GameSession.Reply("GetUserFavouriteCountHandler", "{ \"state\": \"1\", \"type\": \"GetUserFavouriteCountResponse\", \"body\": { \"maxCnt\": 5 } }");
         GameSession.Reply("UserFavouriteVideoHandler", "{ \"state\": \"1\", \"type\": \"UserFavouriteVideoResponse\", \"body\": { \"roomId\": \"room1\", \"type\": \"1\" } }");
+        GameSession.Reply("GetUserFavouriteGameLogHandler", File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "replies", "GetUserGameLogHandler.json")).Replace("GetUserGameLogResponse", "GetUserFavouriteGameLogResponse"));
         GameSession.Hall();
         GameSession.Click(Hall + "bottomPanel_phone/HandRollImg/HandImg");
         GameSession.Wait(1.5f);
@@ -362,6 +363,14 @@ public class ProgressTests
         GameSession.Click(Hall + "bottomPanel_phone/HandRollImg/HandImg");
         GameSession.Wait(1.5f);
         GameSession.Click(Hall + "UserInfoPanel_phone(Clone)/top_phone/topbg/etchistory");
+        GameSession.Wait(1.5f);
+        item = MainHallPanelController.Instance.userInfoController_Phone.recordPanel.Grid.GetChild(0);
+        UnityEngine.EventSystems.EventSystem.Click(item.Find("btn/star_no").gameObject);
+        GameSession.Wait(0.5f);
+        Assert.True(item.Find("btn/star_yes").gameObject.activeSelf);
+
+        // On the playback tab the record is the server's favourite; its star takes the answer too.
+        UnityEngine.EventSystems.EventSystem.Click(MainHallPanelController.Instance.userInfoController_Phone.recordPanel.btn2.gameObject);
         GameSession.Wait(1.5f);
         item = MainHallPanelController.Instance.userInfoController_Phone.recordPanel.Grid.GetChild(0);
         UnityEngine.EventSystems.EventSystem.Click(item.Find("btn/star_no").gameObject);
