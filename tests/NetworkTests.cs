@@ -75,6 +75,21 @@ public class NetworkTests
         Assert.Equal("done", got?.Msg);
     }
 
+    // A connect to an address that does not resolve fails; the request after it connects again.
+    [Fact]
+    public void AnAddressThatDidNotResolveIsTriedAgainByTheNextRequest()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        MainNetController.Ins.OnInit("nohost.invalid", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
+        MainNetController.Ins.ip = "127.0.0.1";
+        MainNetController.Ins.SendMessage(ServiceEnum.UserCompleteGuideHandler, new UserCompleteGuideRequest { GuideId = 3 });
+        bool connected = listener.Server.Poll(3000000, SelectMode.SelectRead);
+        MainNetController.Ins.ExitLogin();
+        listener.Stop();
+        Assert.True(connected);
+    }
+
     [Fact]
     public void QuittingWhileRepliesArriveEndsTheReceiveThreadQuietly()
     {
