@@ -34,6 +34,16 @@ public class BattleTests
         GameSession.Wait(4f);
         Assert.Equal(new[] { "handCardItem_0_Footman", "handCardItem_1_Footman", "handCardItem_2_Archer" }, Hand());
 
+        // A move on the board and the choice of a tired card (both need the prefab's board slots) send these:
+        // a refused move gives the input back, and a tired card whose reply brings no effects ends the action.
+        GameSession.Reply("MoveCardHandler", "{ \"state\": \"2\" }");
+        CombatManage.Self.Send_MoveCardHandler(null, 1, 2);
+        Assert.True(GameSession.Until(() => FightStaticData.CanOperation));
+        int completed = GameSession.Sent("ActionCompletedHandler");
+        GameSession.Reply("TiredCardHandler", "{ \"state\": \"1\" }");
+        CombatManage.Self.Send_TiredCardHanlder("a1");
+        Assert.Equal(completed + 1, GameSession.Sent("ActionCompletedHandler", completed + 1));
+
         // The robot's turn comes back with a drawn card.
         GameSession.Click(Fight + "canvas_3D/CombatDesktop(Clone)/tran_btn_make_self");
         GameSession.Wait(6f);
