@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Text.Json.Nodes;
 using GalneDor;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -119,12 +122,17 @@ public class BattleTests
         Assert.Equal(starts + 1, GameSession.Sent("StartFriendBattleHandler", starts + 1));
     }
 
+    // The level's plot speaks two battle lines from one corner: the second line reuses the corner's panel.
     [Fact]
     public void AnAdventureLevelOfTheUnlockedChapterReachesTheFight()
     {
-        string[] screens = Screens(Login + "click rightPanel/buttonGo/button03/button\nwait 3\nclick chapter_1\nwait 2\nscreen\nclick AdventureBattleArea/enterBtn\nwait 12\nscreen\n");
+        var reply = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "replies", "AdventureBattleHandler.json")));
+        reply["pushes"].AsArray().Add(JsonNode.Parse("{ \"serviceName\": \"AdventureSpecialEventHandler\", \"state\": \"1\", \"type\": \"AdventureSpecialEventResponse\", \"delay\": 8, \"body\": { \"specialEvents\": [ { \"type\": 2, \"titleTwo\": \"1\", \"hand\": \"h\", \"content\": \"Hold\" }, { \"type\": 2, \"titleTwo\": \"1\", \"hand\": \"h\", \"content\": \"Charge\" } ] } }"));
+        GameSession.Reply("AdventureBattleHandler", reply.ToJsonString());
+        string[] screens = Screens(Login + "click rightPanel/buttonGo/button03/button\nwait 3\nclick chapter_1\nwait 2\nscreen\nclick AdventureBattleArea/enterBtn\nwait 12\nscreen\nclick Panle_Dialogue(Clone)/tran_btn\nclick Panle_Dialogue(Clone)/tran_btn\nwait 2\nscreen\n");
         Assert.Contains("AdventureBattleArea/levelNameTxt \"第一关\"", screens[0]);
         BothPlayers(screens[1], "player", "robot");
+        Assert.Contains("Panle_Dialogue(Clone)/tran_list_dialogue/tran_dialogueItem_f(Clone)/tran_text_info \"Charge\"", screens[2]);
     }
 
     // Birch is in a battle: watching it shows the board the server sends; leaving returns to the hall.
