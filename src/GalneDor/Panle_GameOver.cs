@@ -980,7 +980,7 @@ namespace GalneDor
                 _tran_star.localScale = Vector3.one * 20;
                 Sequence seq = DOTween.Sequence();
                 seq.AppendInterval(0.6f);
-                seq.Join(_img_star.DOFade(1, 0.4f));
+                seq.Append(_img_star.DOFade(1, 0.4f));
                 seq.Join(_tran_star.DOScale(Vector3.one, 1));
                 seq.onComplete += () =>
                 {
