@@ -145,6 +145,13 @@ public class SocialTests
         Assert.Equal("", FriendChatView.Instance.ChatInputown.text);
         Assert.Equal(2, GameObject.Find(Chat + "ChatMainScrollView/Viewport/ChatViewContent").transform
             .Cast<Transform>().Count(t => t.name == "otherChat" && t.gameObject.activeSelf));
+        // An unread message from Birch comes while Alder's chat is open: it is not marked read and Birch keeps her count.
+        GameSession.Reply("ChatHandler", "{ \"state\": \"1\", \"type\": \"ChatRes\", \"body\": { \"fUserName\": \"friend2\", \"list\": [ { \"username\": \"friend2\", \"name\": \"Birch\", \"toid\": \"player\", \"content\": \"hey\" } ], \"notReadMsgCnt\": 1 } }");
+        int reads = GameSession.Sent("ReadFriendMsgHandler");
+        GameSession.Type(Chat + "ChatInputown", "hi");
+        GameSession.Click(Chat + "SendMessageBtn");
+        Assert.True(GameSession.Until(() => FriendView.Instance.friendVoList.Find(f => f.UserName == "friend2").NotReadMsgCnt == 1));
+        Assert.Equal(reads, GameSession.Sent("ReadFriendMsgHandler"));
         CloseFriends();
         // The chat opened again: its more menu's shield sends one request.
         OpenFriend();
