@@ -209,14 +209,19 @@ public class SocialTests
         GameSession.Reply("GetUserCanSellPackDetailHandler", "{ \"state\": \"1\", \"type\": \"GetUserCanSellPackDetailRes\", \"body\": { \"list\": [ { \"cid\": \"10101\", \"num\": 3 }, { \"cid\": \"10201\", \"num\": 1 } ] } }");
         Agree();
         Assert.Equal("Footman", Text(Trade + "collectCardBg/cardpanel/Scroll View/Viewport/Content/FriendTradeCard(Clone)/NewCardItem/tran_CardData/tran_CardUI/tran_text_name"));
-        // An own card (three owned) offered, removed and offered again (its item reused): one up click offers one more, once.
         const string Card = Trade + "collectCardBg/cardpanel/Scroll View/Viewport/Content/FriendTradeCard(Clone)/NewCardItem/tran_CardData/tran_img_coin";
+        // A long press, which shows the card's details, offers nothing.
+        int sent = GameSession.Sent("FriendTradeLockHandler");
+        EventSystem.Click(GameObject.Find(Card), 1f);
+        GameSession.Wait(0.5f);
+        Assert.Equal(sent, GameSession.Sent("FriendTradeLockHandler"));
+        // An own card (three owned) offered, removed and offered again (its item reused): one up click offers one more, once.
         GameSession.Click(Card);
         ChangeCardItem mine = FriendView.Instance.tradeController.tradeView.meCardList[0];
         mine.ShowOrHideBtn(true);
         EventSystem.Click(mine.removeBtn.gameObject);
         GameSession.Click(Card);
-        int sent = GameSession.Sent("FriendTradeLockHandler");
+        sent = GameSession.Sent("FriendTradeLockHandler");
         mine.ShowOrHideBtn(true);
         EventSystem.Click(mine.upBtn.gameObject);
         GameSession.Wait(0.5f);
