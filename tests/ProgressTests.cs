@@ -204,6 +204,11 @@ public class ProgressTests
         Assert.Equal("第一章", chapters.Find("chapter_1/nameTxt").GetComponent<Text>().text);
         Assert.True(chapters.Find("chapter_1").GetComponent<Button>().interactable);
         Assert.False(chapters.Find("chapter_2").GetComponent<Button>().interactable);
+        // A finished level (state 2) shows its pass marker.
+        GameSession.Reply("GetAdventureUserProgressHandler", "{ \"state\": \"1\", \"type\": \"GetAdventureUserProgressResponse\", \"body\": { \"chapterId\": \"1\", \"list\": [ { \"levelId\": \"101\", \"state\": 2 } ] } }");
+        GameSession.Click(Hall + "AdventurePanel(Clone)/ChapterScroll/Viewport/Content/chapter_1");
+        Assert.True(AdventurePanelController.Instanse.transform.Find("LevelPanel/LevelScroll/Viewport/Content/AdventureLevel(Clone)/ispsbg/isps").gameObject.activeSelf);
+        GameSession.Click(Back);
 
         GameSession.Click(Back);
         GameSession.Wait(1f);
