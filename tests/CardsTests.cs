@@ -223,6 +223,8 @@ public class CardsTests
         GameSession.Click("PopupWindowsPanel(Clone)/ReightBut");
         Assert.Equal(deletes + 1, GameSession.Sent("DeleteCardGroupHandler", deletes + 1));
         Assert.True(GameSession.Until(() => cell == null));
+        // The deleted deck's selection goes with it: the edit and export row is hidden.
+        Assert.False(MainHallPanelController.Instance.groupManageController.ClickBtnGo.activeSelf);
         Assert.Contains("Ranked deck", Text(Cell + "/groupName"));
         Assert.Single(MainHallPanelController.Instance.groupManageController.groupCellList);
         GameSession.Click(Back);
