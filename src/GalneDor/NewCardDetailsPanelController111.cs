@@ -1997,7 +1997,11 @@ namespace GalneDor
             quenceupdateAni.Join(AniBgCanvas.DOFade(1, aniTime));
             quenceupdateAni.InsertCallback(aniTime, () =>
             {
+                // The running update sequence is kept out of reach of ClearQuence during the rebuild.
+                var runningAni = quenceupdateAni;
+                quenceupdateAni = null;
                 InitCardsData(cardData, iconName);
+                quenceupdateAni = runningAni;
                 IsShow = true;
                 explainScroll.verticalNormalizedPosition = 1;
             });
