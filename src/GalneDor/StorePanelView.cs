@@ -359,7 +359,7 @@ namespace GalneDor
                                 CardPackLocal cardPack = new CardPackLocal();
 
 
-                                List<int> randomNumList = RandomNum(ref LowerCard, 5);
+                                List<int> randomNumList = RandomNum(ref LowerCard, HigherCard.Count > 0 ? 5 : 1);
                                 if (randomNumList != null)
                                 {
                                     List<OpenPackResult> Removed =new List<OpenPackResult>();
@@ -400,14 +400,17 @@ namespace GalneDor
                                 }
 
 
-                                // One random card from the second list goes into every pack.
-                                int index = random.Next(0, HigherCard.Count);
-                                UnityEngine.Debug.Log("Index at:" + index + "     length is:" + HigherCard.Count);
-                                cardPack.cards.Add(HigherCard[index].Cid.ToString());
-                                HigherCard[index].Num--;
-                                if (HigherCard[index].Num==0)
+                                // One random card from the second list goes into every pack while it has any.
+                                if (HigherCard.Count > 0)
                                 {
-                                    HigherCard.RemoveAt(index);
+                                    int index = random.Next(0, HigherCard.Count);
+                                    UnityEngine.Debug.Log("Index at:" + index + "     length is:" + HigherCard.Count);
+                                    cardPack.cards.Add(HigherCard[index].Cid.ToString());
+                                    HigherCard[index].Num--;
+                                    if (HigherCard[index].Num==0)
+                                    {
+                                        HigherCard.RemoveAt(index);
+                                    }
                                 }
 
                             
@@ -445,7 +448,7 @@ namespace GalneDor
                                     
                                     CardPackLocal cardPack = new CardPackLocal();
 
-                                    List<int> randomNumList = RandomNum(ref LowerCard, 5,skipDiamond);
+                                    List<int> randomNumList = RandomNum(ref LowerCard, HigherCard.Count > 0 ? 5 : 1,skipDiamond);
                                     if (randomNumList != null)
                                     {
                                         List<OpenPackResult> Removed =new List<OpenPackResult>();
@@ -481,12 +484,19 @@ namespace GalneDor
                                     }
 
 
-                                    int index = random.Next(0, HigherCard.Count);
-                                    cardPack.cards.Add(HigherCard[index].Cid.ToString());
-                                    HigherCard[index].Num--;
-                                    if (HigherCard[index].Num==0)
+                                    if (HigherCard.Count > 0)
                                     {
-                                        HigherCard.RemoveAt(index);
+                                        int index = random.Next(0, HigherCard.Count);
+                                        cardPack.cards.Add(HigherCard[index].Cid.ToString());
+                                        HigherCard[index].Num--;
+                                        if (HigherCard[index].Num==0)
+                                        {
+                                            HigherCard.RemoveAt(index);
+                                        }
+                                    }
+                                    if (cardPack.cards.Count == 0)
+                                    {
+                                        break;
                                     }
 
                                 
