@@ -145,13 +145,13 @@ namespace GalneDor
             {
                 List<CardPackLocal> pack = new List<CardPackLocal>();
                 int totalnum = LowerCard.Count + HigherCard.Count;
-                // Each pass builds one pack and takes one entry from the second list. The loop
-                // ends only when both lists are empty.
+                // Each pass builds one pack and takes one entry from the second list while it has
+                // any. The loop ends only when both lists are empty.
                 while (totalnum != 0)
                 {
                     CardPackLocal p = new CardPackLocal();
 
-                    List<int> rlist = RandomNum(ref LowerCard, 5);
+                    List<int> rlist = RandomNum(ref LowerCard, HigherCard.Count > 0 ? 5 : 1);
                     if (rlist != null)
                     {
                         List<OpenPackResult> newIpen = new List<OpenPackResult>();
@@ -188,14 +188,17 @@ namespace GalneDor
                         }
                     }
 
-                    int ran2 = random.Next(0, HigherCard.Count);
-                    UnityEngine.Debug.Log("Index at:" + ran2 + "     length is:" + HigherCard.Count);
-                    p.cards.Add(HigherCard[ran2].Cid.ToString());
-
-                    HigherCard[ran2].Num -= 1;
-                    if (HigherCard[ran2].Num == 0)
+                    if (HigherCard.Count > 0)
                     {
-                        HigherCard.RemoveAt(ran2);
+                        int ran2 = random.Next(0, HigherCard.Count);
+                        UnityEngine.Debug.Log("Index at:" + ran2 + "     length is:" + HigherCard.Count);
+                        p.cards.Add(HigherCard[ran2].Cid.ToString());
+
+                        HigherCard[ran2].Num -= 1;
+                        if (HigherCard[ran2].Num == 0)
+                        {
+                            HigherCard.RemoveAt(ran2);
+                        }
                     }
 
 
