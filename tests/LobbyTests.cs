@@ -125,6 +125,12 @@ public class LobbyTests : IDisposable
     public void DailySignInOffersTheNextDayAndItsClaimClosesThePanel()
     {
         GameSession.Hall();
+        // A player who never signed: the mail's items are empty, and the panel offers the first day.
+        Reply("GetIsHaveEmailHandler", new { state = "1", type = "GetIsHaveEmailResponse", body = new { type = 2, jsonstr = JsonSerializer.Serialize(new { emailid = "5", items = "" }) } });
+        GameSession.Click(Top + "battleBtn");
+        GameSession.Wait(1f);
+        Assert.Equal(7, LoginRegisterPanelControler.SignPanel.transform.Find("grid").childCount);
+        Assert.False(LoginRegisterPanelControler.SignPanel.transform.Find("grid").GetChild(0).Find("signed").gameObject.activeSelf);
         string items = JsonSerializer.Serialize(new { sigdate = "", type2 = 2 });
         Reply("GetIsHaveEmailHandler", new { state = "1", type = "GetIsHaveEmailResponse", body = new { type = 2, jsonstr = JsonSerializer.Serialize(new { emailid = "5", items }) } });
         GameSession.Click(Top + "battleBtn");
