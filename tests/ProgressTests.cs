@@ -156,6 +156,26 @@ public class ProgressTests
         GameSession.Wait(1.5f);
     }
 
+    // The panel, open for the second slot, stays when the first slot's list is refused: the badge picked there goes to the
+    // second slot, and the first slot, which wore it, gives it up.
+    [Fact]
+    public void ABadgePickedWhileAnotherSlotWaitsIsWornOnce()
+    {
+        OpenProfile();
+        UserInfoController_phone profile = MainHallPanelController.Instance.userInfoController_Phone;
+        GameSession.Click(Profile + "personalPanel/leftmiddle/gameobjectBg/right/addtweBtn");
+        GameSession.Wait(1f);
+        GameSession.Reply("GetUserAllBadgeHandler", "{ \"state\": \"0\" }");
+        GameSession.Click(Profile + "personalPanel/leftmiddle/gameobjectBg/right/addoneBtn");
+        Transform rows = GameObject.Find(Profile + "UserBadgePanel_phone/Scroll View/Viewport/Content").transform;
+        UnityEngine.EventSystems.EventSystem.Click(rows.GetChild(1).GetChild(0).gameObject);
+        GameSession.Click(Profile + "UserBadgePanel_phone/BadgeBg/sureBtn");
+        Assert.Equal(-1, profile.badge1);
+        Assert.Equal(3001, profile.badge2);
+        GameSession.Click(Back);
+        GameSession.Wait(1.5f);
+    }
+
     // The server offers one head and no badge; each picker's confirm sends its change once.
     [Fact]
     public void AvatarAndBadgePickersSendOneRequestPerConfirm()
