@@ -360,6 +360,22 @@ public class ProgressTests
         Assert.Contains("ValiantWritPanel(Clone)/ValiantBg/topbg/middle/midbot/rdcard2/numBg/numTxt \"1\"", screen);
     }
 
+    // On the PC layout, with an empty badge answer (no badge data), a badge is picked in edit mode and leaving it sends the pick.
+    [Fact]
+    public void OnThePcLayoutABadgeIsPickedAndSentWithoutBadgeData()
+    {
+        GameSession.Boot();
+        GameSession.Reply("GetUserBadgeHandler", "{ \"state\": \"1\" }");
+        int sent = GameSession.Sent("SelectUserBadegeHandler");
+        const string Me = "click UserInfoPanel(Clone)/personalPanel/leftmiddle/";
+        var run = GameSession.Typed(string.Join("\n", "type IDInput tester", "type PWInput secret", "click enterBtn", "wait 3",
+            "click bottomPanel/HandRollImg/HandImg", "wait 2", Me + "amendBtn", "wait 1", Me + "right/nobigbadgeGo", "wait 2",
+            "click UserBadgePanel/BadgeBg/Scroll View/Viewport/Content/badgeItem(Clone)/badgeItem(Clone)_0", "click UserBadgePanel/BadgeBg/sureBtn",
+            "wait 1", Me + "amendBtn", "wait 1", "quit\n"), false);
+        Assert.DoesNotContain("Exception", run.errors);
+        Assert.Equal(sent + 1, GameSession.Sent("SelectUserBadegeHandler", sent + 1));
+    }
+
     // The replay file is not on this machine, so its download button first asks to fetch it.
     [Fact]
     public void ProfileRecordTabListsTheServersGamesAndAReplayAsksToDownload()
