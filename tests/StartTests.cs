@@ -72,6 +72,11 @@ public class StartTests
     public void PasswordResetRefusesAWrongCodeThenChangesThePasswordAndReturnsToLogin()
     {
         GameSession.LoginScreen();
+        const string Phone = GameSession.Login + "PhoneLogin/";
+        GameSession.Type(Phone + "PhoneInput", "13800000000");
+        int codes = GameSession.Sent("GetSmsCodeHandler");
+        GameSession.Click(Phone + "GetAuthBtn");
+        Assert.Equal(codes + 1, GameSession.Sent("GetSmsCodeHandler", codes + 1));
         GameSession.Click(GameSession.Login + "AccountLogin/mimaBtn");
         const string Reset = Panels + "ForgetPWPanel/";
         GameSession.Type(Reset + "phoneInput", "13800000000");
@@ -98,6 +103,15 @@ public class StartTests
         GameSession.Click(Popup + "MiddleBut");
         Assert.False(Active(Reset + "changeBtn"));
         Assert.True(Active(GameSession.Login + "enterBtn"));
+
+        // Back at login, the phone login asks for a code again; the reset form, opened again empty, asks for none.
+        codes = GameSession.Sent("GetSmsCodeHandler");
+        GameSession.Type(Phone + "PhoneInput", "13800000000");
+        GameSession.Click(Phone + "GetAuthBtn");
+        Assert.Equal(codes + 1, GameSession.Sent("GetSmsCodeHandler", codes + 1));
+        GameSession.Click(GameSession.Login + "AccountLogin/mimaBtn");
+        GameSession.Click(Reset + "obtainBtn");
+        Assert.Equal(codes + 1, GameSession.Sent("GetSmsCodeHandler"));
     }
 
     [Fact]
