@@ -156,6 +156,26 @@ public class ProgressTests
         GameSession.Wait(1.5f);
     }
 
+    // The panel, open for the second slot, stays when the first slot's list is refused: the badge picked there goes to the
+    // second slot, and the first slot, which wore it, gives it up.
+    [Fact]
+    public void ABadgePickedWhileAnotherSlotWaitsIsWornOnce()
+    {
+        OpenProfile();
+        UserInfoController_phone profile = MainHallPanelController.Instance.userInfoController_Phone;
+        GameSession.Click(Profile + "personalPanel/leftmiddle/gameobjectBg/right/addtweBtn");
+        GameSession.Wait(1f);
+        GameSession.Reply("GetUserAllBadgeHandler", "{ \"state\": \"0\" }");
+        GameSession.Click(Profile + "personalPanel/leftmiddle/gameobjectBg/right/addoneBtn");
+        Transform rows = GameObject.Find(Profile + "UserBadgePanel_phone/Scroll View/Viewport/Content").transform;
+        UnityEngine.EventSystems.EventSystem.Click(rows.GetChild(1).GetChild(0).gameObject);
+        GameSession.Click(Profile + "UserBadgePanel_phone/BadgeBg/sureBtn");
+        Assert.Equal(-1, profile.badge1);
+        Assert.Equal(3001, profile.badge2);
+        GameSession.Click(Back);
+        GameSession.Wait(1.5f);
+    }
+
     // The server offers one head and no badge; each picker's confirm sends its change once.
     [Fact]
     public void AvatarAndBadgePickersSendOneRequestPerConfirm()
@@ -204,6 +224,11 @@ public class ProgressTests
         Assert.Equal("第一章", chapters.Find("chapter_1/nameTxt").GetComponent<Text>().text);
         Assert.True(chapters.Find("chapter_1").GetComponent<Button>().interactable);
         Assert.False(chapters.Find("chapter_2").GetComponent<Button>().interactable);
+        // A finished level (state 2) shows its pass marker.
+        GameSession.Reply("GetAdventureUserProgressHandler", "{ \"state\": \"1\", \"type\": \"GetAdventureUserProgressResponse\", \"body\": { \"chapterId\": \"1\", \"list\": [ { \"levelId\": \"101\", \"state\": 2 } ] } }");
+        GameSession.Click(Hall + "AdventurePanel(Clone)/ChapterScroll/Viewport/Content/chapter_1");
+        Assert.True(AdventurePanelController.Instanse.transform.Find("LevelPanel/LevelScroll/Viewport/Content/AdventureLevel(Clone)/ispsbg/isps").gameObject.activeSelf);
+        GameSession.Click(Back);
 
         GameSession.Click(Back);
         GameSession.Wait(1f);
@@ -335,6 +360,22 @@ public class ProgressTests
         Assert.Contains("ValiantWritPanel(Clone)/ValiantBg/topbg/middle/midbot/rdcard2/numBg/numTxt \"1\"", screen);
     }
 
+    // On the PC layout, with an empty badge answer (no badge data), a badge is picked in edit mode and leaving it sends the pick.
+    [Fact]
+    public void OnThePcLayoutABadgeIsPickedAndSentWithoutBadgeData()
+    {
+        GameSession.Boot();
+        GameSession.Reply("GetUserBadgeHandler", "{ \"state\": \"1\" }");
+        int sent = GameSession.Sent("SelectUserBadegeHandler");
+        const string Me = "click UserInfoPanel(Clone)/personalPanel/leftmiddle/";
+        var run = GameSession.Typed(string.Join("\n", "type IDInput tester", "type PWInput secret", "click enterBtn", "wait 3",
+            "click bottomPanel/HandRollImg/HandImg", "wait 2", Me + "amendBtn", "wait 1", Me + "right/nobigbadgeGo", "wait 2",
+            "click UserBadgePanel/BadgeBg/Scroll View/Viewport/Content/badgeItem(Clone)/badgeItem(Clone)_0", "click UserBadgePanel/BadgeBg/sureBtn",
+            "wait 1", Me + "amendBtn", "wait 1", "quit\n"), false);
+        Assert.DoesNotContain("Exception", run.errors);
+        Assert.Equal(sent + 1, GameSession.Sent("SelectUserBadegeHandler", sent + 1));
+    }
+
     // The replay file is not on this machine, so its download button first asks to fetch it.
     [Fact]
     public void ProfileRecordTabListsTheServersGamesAndAReplayAsksToDownload()
@@ -342,6 +383,7 @@ public class ProgressTests
         // Five favourites are allowed, and the server agrees to one.
         GameSession.Reply("GetUserFavouriteCountHandler", "{ \"state\": \"1\", \"type\": \"GetUserFavouriteCountResponse\", \"body\": { \"maxCnt\": 5 } }");
         GameSession.Reply("UserFavouriteVideoHandler", "{ \"state\": \"1\", \"type\": \"UserFavouriteVideoResponse\", \"body\": { \"roomId\": \"room1\", \"type\": \"1\" } }");
+        GameSession.Reply("GetUserFavouriteGameLogHandler", File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "replies", "GetUserGameLogHandler.json")).Replace("GetUserGameLogResponse", "GetUserFavouriteGameLogResponse"));
         GameSession.Hall();
         GameSession.Click(Hall + "bottomPanel_phone/HandRollImg/HandImg");
         GameSession.Wait(1.5f);
@@ -362,6 +404,14 @@ public class ProgressTests
         GameSession.Click(Hall + "bottomPanel_phone/HandRollImg/HandImg");
         GameSession.Wait(1.5f);
         GameSession.Click(Hall + "UserInfoPanel_phone(Clone)/top_phone/topbg/etchistory");
+        GameSession.Wait(1.5f);
+        item = MainHallPanelController.Instance.userInfoController_Phone.recordPanel.Grid.GetChild(0);
+        UnityEngine.EventSystems.EventSystem.Click(item.Find("btn/star_no").gameObject);
+        GameSession.Wait(0.5f);
+        Assert.True(item.Find("btn/star_yes").gameObject.activeSelf);
+
+        // On the playback tab the record is the server's favourite; its star takes the answer too.
+        UnityEngine.EventSystems.EventSystem.Click(MainHallPanelController.Instance.userInfoController_Phone.recordPanel.btn2.gameObject);
         GameSession.Wait(1.5f);
         item = MainHallPanelController.Instance.userInfoController_Phone.recordPanel.Grid.GetChild(0);
         UnityEngine.EventSystems.EventSystem.Click(item.Find("btn/star_no").gameObject);
