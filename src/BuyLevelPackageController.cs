@@ -148,7 +148,7 @@ public class BuyLevelPackageController : AView
             else
             {
                 //金币不足提示
-                string text = GameStaticData.GetWordValue((int)WordID.PublicWord538);
+                string text = GameStaticData.GetWordValue(WordID.PublicWord538);
                 PublicMethodUtils.Instance.SetPopupWindows(1, text, null, null, gouStr, (int)WindowShowType.NoGold);
             }
         });
@@ -183,7 +183,7 @@ public class BuyLevelPackageController : AView
            || curFighbraroTrop > GameStaticData.fightOrderConfigDic.Count)
         {
             //金币不足提示
-            string text = GameStaticData.GetWordValue((int)WordID.PublicWord538);
+            string text = GameStaticData.GetWordValue(WordID.PublicWord538);
             PublicMethodUtils.Instance.SetPopupWindows(1, text, null, null, gouStr, (int)WindowShowType.NoGold);
             return;
         }
@@ -242,7 +242,7 @@ public class BuyLevelPackageController : AView
             if (_msg.State == "1")
             {
                 Debug.Log("购买战令等级：BuyFightOrderLevelHandler:  " + _msg.ToString());
-                string text = GameStaticData.GetWordValue((int)WordID.PublicWord539);
+                string text = GameStaticData.GetWordValue(WordID.PublicWord539);
                 PublicMethodUtils.Instance.SetPopupWindows(1, text, null, null, gouStr, (int)WindowShowType.HadBuy);
                 MainTopPanelView.Instance.RemoveSecondView("购买战令");
                 MainHallPanelController.Instance.CloseBuyLevelPgView(false);
