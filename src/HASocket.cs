@@ -345,11 +345,11 @@ public class HASocket
         try
         {
             byte[] byteData = ((Lorlania.Message)request).ToByteArray();
-            byte[] byteDataAdd4 = new byte[byteData.Length + 4];
+            byte[] byteDataAdd4 = new byte[byteData.Length + prefixSize];
             byte[] bytes = BitConverter.GetBytes(byteData.Length);
             Array.Reverse(bytes);
-            Buffer.BlockCopy(bytes, 0, byteDataAdd4, 0, 4);
-            Buffer.BlockCopy(byteData, 0, byteDataAdd4, 4, byteData.Length);
+            Buffer.BlockCopy(bytes, 0, byteDataAdd4, 0, prefixSize);
+            Buffer.BlockCopy(byteData, 0, byteDataAdd4, prefixSize, byteData.Length);
             socket.BeginSend(byteDataAdd4, 0, byteDataAdd4.Length, 0, new AsyncCallback(SendCallback), socket);
 
         }
