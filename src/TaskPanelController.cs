@@ -271,11 +271,11 @@ public class TaskPanelController : AView
     {
         // As with refresh, only the last claimed index is kept, and the reply removes that slot.
         receiveIndex = index;
-        Lorlania.ReceiveReward refreshDailyTask = new Lorlania.ReceiveReward();
-        refreshDailyTask.Tid = TaskListData.TaskDetails[index].Id;
+        Lorlania.ReceiveReward receiveReward = new Lorlania.ReceiveReward();
+        receiveReward.Tid = TaskListData.TaskDetails[index].Id;
         pendingReceive.Enqueue(TaskListData.TaskDetails[index]);
 
-        MainNetController.Ins.SendMessage("ReceiveRewardHandler", refreshDailyTask, refreshDailyTask.ToByteArray(), UserInfoModel.Instance.uid, UserInfoModel.Instance.userName);
+        MainNetController.Ins.SendMessage("ReceiveRewardHandler", receiveReward, receiveReward.ToByteArray(), UserInfoModel.Instance.uid, UserInfoModel.Instance.userName);
     }
 
     public void ReceiveMessage()
