@@ -269,7 +269,8 @@ public class TaskPanelController : AView
     /// <param name="index"></param>
     public void SendReveiveTaskMessage(int index)
     {
-        // As with refresh, only the last claimed index is kept, and the reply removes that slot.
+        // As with refresh, only the last claimed index is kept; the reply removes the task queued
+        // here, not that slot.
         receiveIndex = index;
         Lorlania.ReceiveReward receiveReward = new Lorlania.ReceiveReward();
         receiveReward.Tid = TaskListData.TaskDetails[index].Id;
