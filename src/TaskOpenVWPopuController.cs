@@ -44,7 +44,7 @@ public class TaskOpenVWPopuController : AView
         base.LoadResources();
         if (this.gameObject != null)
         {
-            // The panel is rebuilt from the prefab on every enable. The current object is
+            // The panel is built from the prefab once, when the view is made. The current object is
             // destroyed first, then the prefab is instantiated and parented under the panel
             // manager.
             GameObject.Destroy(this.gameObject);
