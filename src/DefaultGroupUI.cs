@@ -93,7 +93,7 @@ public class DefaultGroupUI : AView
         SetParent(this, UIPanelMgr.Ins.gameObject);
 
         // Each key is added with Add, so a second LoadResources on the same instance would throw
-        // on a duplicate key. OnEnable calls this again on every enable.
+        // on a duplicate key. OnEnable calls this once, when the view is made.
         id2PrefabDic.Add("1", ResMgr.Ins.Load<GameObject>("ui_prefab/defaultgroup/HumanPrefab.prefab"));
         id2PrefabDic.Add("2", ResMgr.Ins.Load<GameObject>("ui_prefab/defaultgroup/ElfPrefab.prefab"));
         id2PrefabDic.Add("3", ResMgr.Ins.Load<GameObject>("ui_prefab/defaultgroup/DemonPrefab.prefab"));
