@@ -385,7 +385,7 @@ public class WatchVideoProtoTools
                     {
                         if (CombatManage.Self.combatDataManage.GetCardChild(playerType, card.Id) == null)
                         {
-                            if (card.CardOnSite == 0||card.CardOnSite==1)
+                            if (card.CardOnSite == (int)CombatEum.FightSite.Melee||card.CardOnSite==(int)CombatEum.FightSite.Range)
                             {
                                 var blockuid = card.FieldSite;
 
