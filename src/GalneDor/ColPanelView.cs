@@ -141,12 +141,12 @@ namespace GalneDor
             // so moveSpace = 3022. At 16:9 or narrower, the field default of 2542 is kept, which
             // is 1920 + 622. The formula uses the literal 622 rather than viewSp, so changing
             // viewSp does not change this value.
-            float asdas = (float)Screen.width / (float)Screen.height;
-            float assd = 16f / 9;
-            if (asdas > assd)
+            float res = (float)Screen.width / (float)Screen.height;
+            float standres = 16f / 9;
+            if (res > standres)
             {
-                float time = (Screen.width*1080f) / Screen.height;
-                moveSpace = time+622f;
+                float newWidth = (Screen.width*1080f) / Screen.height;
+                moveSpace = newWidth+622f;
             }
             RectTran = transform.GetComponent<RectTransform>();
             
