@@ -655,8 +655,8 @@ namespace GalneDor
             }
             // The modulo strips the hundreds marker, so a site such as 103 maps the same way as a
             // plain 3.
-            _site = (int)(_site % 100);
-            int num = (int)(_site / 2);
+            _site = _site % 100;
+            int num = _site / 2;
             // After halving, a result above 5 is pulled back into the first row's range, matching
             // the lane fold used elsewhere.
             if(num > 5)
@@ -1226,7 +1226,7 @@ namespace GalneDor
                     {
                         // Without an explicit player slot, the target site drops its hundreds and
                         // is folded to lane 1 to 5 for the shield effect.
-                        int target = (int)(_targetSite % 100);
+                        int target = _targetSite % 100;
                         if (target > 5)
                         {
                             target -= 5;
