@@ -2696,7 +2696,7 @@ namespace GalneDor
 
                     // Icon variant 1 or 2 depends on attack type and row: type "1" prefers row 1
                     // and type "2" prefers row 2.
-                    if (_dir == MoveDir.INTO || (int)_dir == 0)
+                    if (_dir == MoveDir.INTO || _dir == MoveDir.NULL)
                     {
                         if (_type == "1")
                         {
