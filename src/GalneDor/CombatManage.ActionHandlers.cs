@@ -26,7 +26,7 @@ namespace GalneDor
             var beanStream = HASocket.ParseMemory(obj.MessageBody);
 
             FightReadyResponse _beanReq =
-                FightReadyResponse.Parser.ParseFrom(beanStream) as FightReadyResponse;
+                FightReadyResponse.Parser.ParseFrom(beanStream);
 
             FightDebug.Log(" ---------------战斗准备  --------- _beanReq = " + _beanReq.ToString());
 
@@ -119,12 +119,12 @@ namespace GalneDor
                 var beanStream = HASocket.ParseMemory(obj.ReqBody);
 
                 PassiveJoinArmyRequest _beanReq =
-                    PassiveJoinArmyRequest.Parser.ParseFrom(beanStream) as PassiveJoinArmyRequest;
+                    PassiveJoinArmyRequest.Parser.ParseFrom(beanStream);
 
                 var beanStream1 = HASocket.ParseMemory(obj.MessageBody);
 
                 PassiveJoinArmyResponse _beanMain =
-                    PassiveJoinArmyResponse.Parser.ParseFrom(beanStream1) as PassiveJoinArmyResponse;
+                    PassiveJoinArmyResponse.Parser.ParseFrom(beanStream1);
 
                 FightDebug.Log(" --------------- 同步房间数据  回调 --------- _beanMain = " + _beanMain);
                 FightStaticData.SyncRoomData();
@@ -213,7 +213,7 @@ namespace GalneDor
             var beanStream = HASocket.ParseMemory(obj.MessageBody);
 
             SyncRoomDataResponse _beanMain =
-                SyncRoomDataResponse.Parser.ParseFrom(beanStream) as SyncRoomDataResponse;
+                SyncRoomDataResponse.Parser.ParseFrom(beanStream);
 
             FightDebug.Log(" ---------------同步房间数据  --------- _beanMain FightUsers = " + _beanMain.RoomData.FightUsers.ToString());
             FightDebug.Log(" ---------------同步房间数据  --------- _beanMain FightCards = " + _beanMain.RoomData.FightCards.ToString());
@@ -247,12 +247,12 @@ namespace GalneDor
             var beanStream = HASocket.ParseMemory(obj.ReqBody);
 
             TiredCardRequest _beanReq =
-                TiredCardRequest.Parser.ParseFrom(beanStream) as TiredCardRequest;
+                TiredCardRequest.Parser.ParseFrom(beanStream);
 
             var beanStream1 = HASocket.ParseMemory(obj.MessageBody);
 
             TiredCardResponse _beanMain =
-                TiredCardResponse.Parser.ParseFrom(beanStream1) as TiredCardResponse;
+                TiredCardResponse.Parser.ParseFrom(beanStream1);
 
             FightDebug.Log(" ---------------疲劳卡牌  --------- _beanMain = " + _beanMain.ToString());
             FightStaticData.SyncRoomData();
@@ -346,12 +346,12 @@ namespace GalneDor
             var beanStream = HASocket.ParseMemory(obj.ReqBody);
 
             TakeTriggerRequest _beanReq =
-                TakeTriggerRequest.Parser.ParseFrom(beanStream) as TakeTriggerRequest;
+                TakeTriggerRequest.Parser.ParseFrom(beanStream);
 
             var beanStream1 = HASocket.ParseMemory(obj.MessageBody);
 
             TakeTriggerResponse _beanMain =
-                TakeTriggerResponse.Parser.ParseFrom(beanStream1) as TakeTriggerResponse;
+                TakeTriggerResponse.Parser.ParseFrom(beanStream1);
 
             FightDebug.Log(" ---------------主动触发  --------- _beanMain = " + _beanMain.ToString());
             FightStaticData.SyncRoomData();
@@ -448,12 +448,12 @@ namespace GalneDor
             var beanStream = HASocket.ParseMemory(obj.ReqBody);
 
             ChooseEffectTargetRequest _beanReq =
-                ChooseEffectTargetRequest.Parser.ParseFrom(beanStream) as ChooseEffectTargetRequest;
+                ChooseEffectTargetRequest.Parser.ParseFrom(beanStream);
 
             var beanStream1 = HASocket.ParseMemory(obj.MessageBody);
 
             ChooseEffectTargetResponse _beanMain =
-                ChooseEffectTargetResponse.Parser.ParseFrom(beanStream1) as ChooseEffectTargetResponse;
+                ChooseEffectTargetResponse.Parser.ParseFrom(beanStream1);
 
             FightDebug.Log(" --------------- 选择效果目标  回调 --------- _beanReq = " + _beanReq.ToString());
             FightDebug.Log(" --------------- 选择效果目标  回调 --------- _beanMain = " + _beanMain.ToString());
@@ -549,12 +549,12 @@ namespace GalneDor
             var beanStream = HASocket.ParseMemory(obj.ReqBody);
 
             PointTriggerRequest _beanReq =
-                PointTriggerRequest.Parser.ParseFrom(beanStream) as PointTriggerRequest;
+                PointTriggerRequest.Parser.ParseFrom(beanStream);
 
             var beanStream1 = HASocket.ParseMemory(obj.MessageBody);
 
             PointTriggerResponse _beanMain =
-                PointTriggerResponse.Parser.ParseFrom(beanStream1) as PointTriggerResponse;
+                PointTriggerResponse.Parser.ParseFrom(beanStream1);
 
             FightDebug.Log(" --------------- 时点触发  回调 --------- _beanReq = " + _beanReq);
             FightDebug.Log(" --------------- 时点触发  回调 --------- _beanMain = " + _beanMain);
@@ -614,12 +614,12 @@ namespace GalneDor
             var beanStream = HASocket.ParseMemory(obj.ReqBody);
 
             UseLuckyMoneyRequest _beanReq =
-                UseLuckyMoneyRequest.Parser.ParseFrom(beanStream) as UseLuckyMoneyRequest;
+                UseLuckyMoneyRequest.Parser.ParseFrom(beanStream);
 
             var beanStream1 = HASocket.ParseMemory(obj.MessageBody);
 
             UseLuckyMoneyResponse _beanMain =
-                UseLuckyMoneyResponse.Parser.ParseFrom(beanStream1) as UseLuckyMoneyResponse;
+                UseLuckyMoneyResponse.Parser.ParseFrom(beanStream1);
 
             // Here the new room data is stored before SyncRoomData is called, the reverse of the
             // order used in the other replies.
@@ -704,13 +704,13 @@ namespace GalneDor
                 return;
             }
             var beanStream = HASocket.ParseMemory(obj.ReqBody);
-            FightRequest _beanReq = FightRequest.Parser.ParseFrom(beanStream) as FightRequest;
+            FightRequest _beanReq = FightRequest.Parser.ParseFrom(beanStream);
             var beanStreamMain = HASocket.ParseMemory(obj.MessageBody);
-            FightResponse _beanMain = FightResponse.Parser.ParseFrom(beanStreamMain) as FightResponse;
+            FightResponse _beanMain = FightResponse.Parser.ParseFrom(beanStreamMain);
             // RoomData is parsed here only to read FightUsers for SetFightData. The raw bytes are
             // also stored through SetNewRoomData.
             var beanStream1 = HASocket.ParseMemory(obj.RoomData);
-            RoomData _beanFightUser = RoomData.Parser.ParseFrom(beanStream1) as RoomData;
+            RoomData _beanFightUser = RoomData.Parser.ParseFrom(beanStream1);
             FightDebug.Log(" ++++++++++++++++++++++++++++++ 战斗 ++++ _beanReq = " + _beanReq.ToString());
             FightDebug.Log(" ++++++++++++++++++++++++++++++ 战斗 ++++ _beanReq = " + _beanMain.ToString());
             FightDebug.Log(" ++++++++++++++++++++++++++++++ 战斗 ++++ _beanMain.FightUsers = " + _beanMain.Fight.FightUsers.ToString());
@@ -789,7 +789,7 @@ namespace GalneDor
             }
 
             var beanStream = HASocket.ParseMemory(obj.MessageBody);
-            ExchangeActionResponse _beanMain = ExchangeActionResponse.Parser.ParseFrom(beanStream) as ExchangeActionResponse;
+            ExchangeActionResponse _beanMain = ExchangeActionResponse.Parser.ParseFrom(beanStream);
             // The response is first turned into a string and then serialized, so the log shows a
             // JSON string literal.
             FightDebug.Log(" --------------- 交换行动权 回调  " + LitJson.JsonMapper.ToJson(_beanMain.ToString()));
