@@ -366,7 +366,7 @@ namespace GalneDor
             haveCardNum = number;
             AllHaveCard = number;
             cardIconName = iconName;
-            img_icon.sprite = (Sprite)CardDataTool.GetCardIcon<Sprite>(GameStaticData.GetCardBase(cardData.Id, iconName).Cversion, iconName);
+            img_icon.sprite = CardDataTool.GetCardIcon<Sprite>(GameStaticData.GetCardBase(cardData.Id, iconName).Cversion, iconName);
             SetCardState();
         }
 
@@ -416,8 +416,8 @@ namespace GalneDor
             var card = GameStaticData.GetCardBase(cardData.Id, iconName);
             //set dataview
             //icon and kuang has set raycastTarget false
-            img_icon.sprite = (Sprite)CardDataTool.GetCardIcon<Sprite>(GameStaticData.GetCardBase(cardData.Id, iconName).Cversion, iconName);
-            img_kuang.sprite = (Sprite)ResMgr.Ins.Load<Sprite>("card/kuang.ab", CardDataTool.GetCardBoxID(card) + ".png");
+            img_icon.sprite = CardDataTool.GetCardIcon<Sprite>(GameStaticData.GetCardBase(cardData.Id, iconName).Cversion, iconName);
+            img_kuang.sprite = ResMgr.Ins.Load<Sprite>("card/kuang.ab", CardDataTool.GetCardBoxID(card) + ".png");
             //文本
             text_atk.color = new Color(1.0f, 1.0f, 1.0f);
             text_hp.color = new Color(1.0f, 1.0f, 1.0f);
@@ -439,7 +439,7 @@ namespace GalneDor
             }
             else
             {
-                img_quality.sprite = (Sprite)ResMgr.Ins.Load<Sprite>("card/qualityicon.ab", quality_id + ".png");
+                img_quality.sprite = ResMgr.Ins.Load<Sprite>("card/qualityicon.ab", quality_id + ".png");
                 img_quality.gameObject.SetActive(true);
             }
 
@@ -458,7 +458,7 @@ namespace GalneDor
                 {
                     att_type = "img_type_arrow.png";
                 }
-                img_att_type.sprite = (Sprite)ResMgr.Ins.Load<Sprite>("card/card_l.ab", att_type);
+                img_att_type.sprite = ResMgr.Ins.Load<Sprite>("card/card_l.ab", att_type);
                 img_att_type.gameObject.SetActive(true);
                 text_name.gameObject.SetActive(true);
                 text_title.gameObject.SetActive(true);
@@ -503,7 +503,7 @@ namespace GalneDor
                     if (i < strArray.Length)
                     {
                         string sciencestr = "card_tech_" + strArray[i] + "_" + (i + 1) + ".png";
-                        Sprite sprite = (Sprite)ResMgr.Ins.Load<Sprite>("card/card_science.ab", sciencestr);
+                        Sprite sprite = ResMgr.Ins.Load<Sprite>("card/card_science.ab", sciencestr);
                         tran_img_science.GetChild(i).GetComponent<Image>().sprite = sprite;
                         tran_img_science.GetChild(i).gameObject.SetActive(true);
                     }
@@ -582,22 +582,22 @@ namespace GalneDor
             // the item as it was, which may include the sprite from an earlier card.
             if (EffType == "13" || EffType == "14" || EffType == "15" || EffType == "16" || EffType == "17")//启动词条
             {
-                eff_icon.sprite = (Sprite)ResMgr.Ins.Load<Sprite>("card/efficon.ab", "qidong.png");
+                eff_icon.sprite = ResMgr.Ins.Load<Sprite>("card/efficon.ab", "qidong.png");
                 eff_icon.transform.parent.gameObject.SetActive(true);
             }
             else if (EffType == "8")//持续词条     
             {
-                eff_icon.sprite = (Sprite)ResMgr.Ins.Load<Sprite>("card/efficon.ab", "chixu.png");
+                eff_icon.sprite = ResMgr.Ins.Load<Sprite>("card/efficon.ab", "chixu.png");
                 eff_icon.transform.parent.gameObject.SetActive(true);
             }
             else if (EffType == "9")//触发词条
             {
-                eff_icon.sprite = (Sprite)ResMgr.Ins.Load<Sprite>("card/efficon.ab", "chufa.png");
+                eff_icon.sprite = ResMgr.Ins.Load<Sprite>("card/efficon.ab", "chufa.png");
                 eff_icon.transform.parent.gameObject.SetActive(true);
             }
             else if (EffType == "7")//光环词条
             {
-                eff_icon.sprite = (Sprite)ResMgr.Ins.Load<Sprite>("card/efficon.ab", "guanghuan.png");
+                eff_icon.sprite = ResMgr.Ins.Load<Sprite>("card/efficon.ab", "guanghuan.png");
                 eff_icon.transform.parent.gameObject.SetActive(true);
             }
             else if (EffType == "10")//被动词条  
