@@ -858,7 +858,7 @@ namespace GalneDor
                 handCardManage_self.CardListShow(false);
             }
 
-            // The attack highlight is shown on both sides only in the PUTCARD stage and is cleared
+            // The attack highlight is shown on both sides only in the PREPARE stage and is cleared
             // on both sides otherwise.
             if (FightStaticData.GameState == (int)GameType.PREPARE)
             {
