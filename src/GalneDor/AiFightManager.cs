@@ -2433,41 +2433,41 @@ namespace GalneDor
         {
             if (cname!=null)
             {
-                CardData temp =null;
-                CardData temp2=null;
+                CardData handCard =null;
+                CardData deckCard=null;
 
                 foreach (CardData cardData in MHc)
                 {
                     if (cardData.Name==cname)
                     {
-                        temp = cardData;
+                        handCard = cardData;
                         break;
                     }
                 }
 
-                if(temp!=null)
+                if(handCard!=null)
                 {
-                    cid = temp.ID;
+                    cid = handCard.ID;
                     return true;
                 }
                 foreach (CardData cardData in MCg)
                 {
                     if (cardData.Name==cname)
                     {
-                        temp2 = cardData;
+                        deckCard = cardData;
                         break;
                     }
                 }
 
-                if(temp2!=null && MHc.Count > 0)
+                if(deckCard!=null && MHc.Count > 0)
                 {
-                    var temp1 = new string(MHc[0].Name.ToCharArray());
+                    var handCardName = new string(MHc[0].Name.ToCharArray());
                     FightDebug.AiLog("换牌ID"+ MHc[0].ID+"        换牌名称"+cname);
-                    FightDebug.AiLog("换牌ID"+ temp2.ID +"        换牌名称"+temp1);
+                    FightDebug.AiLog("换牌ID"+ deckCard.ID +"        换牌名称"+handCardName);
                     MoveGroupToHandRequest _req = new MoveGroupToHandRequest()
                     {
                         HandCid = MHc[0].ID,
-                        GroupCid = temp2.ID
+                        GroupCid = deckCard.ID
                     };
                     AddAiMessage(_req, ServiceEnum.MoveGroupToHandHandler.ToString());
                     FightDebug.AiLog("换牌 从手牌ID:"+_req.HandCid+"的卡换成 卡组中ID:"+_req.GroupCid+"的卡");
