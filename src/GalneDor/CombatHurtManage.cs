@@ -214,9 +214,9 @@ namespace GalneDor
         /// </summary>
         public void SetData(CombatCardChild _combatCard, int _atkPos, int _defendPos, int _playerPos = -1)
         {
-            CombatCard_Temp mm = new CombatCard_Temp();
-            mm.combatCardChild = _combatCard;
-            combatCard_Atk = mm;
+            CombatCard_Temp atkCard = new CombatCard_Temp();
+            atkCard.combatCardChild = _combatCard;
+            combatCard_Atk = atkCard;
             atkPos = _atkPos;
             defendPos = _defendPos;
             playerPos = _playerPos;
