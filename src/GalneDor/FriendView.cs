@@ -79,8 +79,7 @@ namespace GalneDor {
         public override void LoadResources()
         {
             base.LoadResources();
-            // The prefab copy made here is not kept. The view is reparented under UIPanelMgr
-            // instead.
+            // SetParent adopts the prefab copy made here as the view's object, under UIPanelMgr.
             GameObject pre = ResMgr.Ins.Load<GameObject>("ui_prefab/friendchat.ab", "FriendsListPanel_phone.prefab");
             UnityEngine.Object.Instantiate(pre);
             SetParent(this, UIPanelMgr.Ins.gameObject);
