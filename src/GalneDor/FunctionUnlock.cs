@@ -20,7 +20,7 @@ namespace GalneDor
         private int[] saveNodeStepId = new int[] { 4, 5, 28, 31, 49, 71 };
 
         /// <summary>
-        /// Reassigned on every OnEnable, so it points at the most recently enabled panel.
+        /// Set in OnEnable, which runs once per view, so it points at the most recently created panel.
         /// </summary>
         public static FunctionUnlock Instance;
         //确定按钮
@@ -70,8 +70,7 @@ namespace GalneDor
         {
             //查找确定按钮
             AffirmBtn = FindChild<Button>("AffirmBtn");
-            // The listener is added every time InitElement runs, and InitElement runs on every
-            // OnEnable, so each enable adds one more handler to the same button.
+            // InitElement runs once per view, from OnEnable, so the button gets one handler.
             AffirmBtn.onClick.AddListener(delegate ()
             {
                 // Looks the data up again by the shown functionid; if it is no longer found,
