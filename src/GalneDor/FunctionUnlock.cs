@@ -215,7 +215,7 @@ namespace GalneDor
                 {
                     //改名
                     GameObject path = Zero.ResMgr.Ins.Load<GameObject>("ui_prefab/functionunlock.ab", "UnCockFunction_" + curdata.functionid + ".prefab");
-                    unlockObj = Instantiate(path, transform) as GameObject;
+                    unlockObj = Instantiate(path, transform);
                     // Renamed so FindChild paths starting with "UnlockFun/" reach this instance.
                     unlockObj.gameObject.name = "UnlockFun";
                     unlockObj.transform.Find("Text (TMP)").GetComponent<TextMeshProUGUI>().text = GameStaticData.GetWordValue(685);
@@ -248,7 +248,7 @@ namespace GalneDor
 
                     GameObject path = Zero.ResMgr.Ins.Load<GameObject>("ui_prefab/functionunlock.ab", "UnCockFunction_" + UncockType + ".prefab");
 
-                    unlockObj = Instantiate(path, transform) as GameObject;
+                    unlockObj = Instantiate(path, transform);
                     unlockObj.gameObject.name = "UnlockFun";
                     transform.Find("AffirmBtn/Text").GetComponent<Text>().text = GameStaticData.GetWordValue(16);
                 }
