@@ -1125,16 +1125,16 @@ namespace GalneDor
         /// <summary>
         /// 墓地 效果 提示 显示
         /// </summary>
-        /// <param name="arg1"></param>
-        /// <param name="arg2"></param>
-        public void EffectHintShow(int arg1, int arg2)
+        /// <param name="_self"></param>
+        /// <param name="_other"></param>
+        public void EffectHintShow(int _self, int _other)
         {
             //当前玩家方
             if (tran_mubei_self != null)
             {
                 // A positive count turns on the second child of the self graveyard marker, and
                 // zero or less turns it off. Child index 1 must exist under the marker.
-                if (arg1 > 0)
+                if (_self > 0)
                 {
                     tran_mubei_self.GetChild(1).gameObject.SetActive(true);
                 }
@@ -1146,7 +1146,7 @@ namespace GalneDor
             //对方玩家方
             if (tran_mubei_other != null)
             {
-                if (arg2 > 0)
+                if (_other > 0)
                 {
                     tran_mubei_other.GetChild(1).gameObject.SetActive(true);
                 }
