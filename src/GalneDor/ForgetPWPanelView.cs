@@ -507,10 +507,10 @@ namespace GalneDor
 
             // The class covers ASCII punctuation and also full-width punctuation, so input from
             // either keyboard is caught. The escaped hyphen is taken literally, not as a range.
-            string sss = @"[~!@#$%^&*()=+[\]{}''\"";:/?.,><`|！·￥…—（）\-、；：。，》《]";
+            string pattern = @"[~!@#$%^&*()=+[\]{}''\"";:/?.,><`|！·￥…—（）\-、；：。，》《]";
 
             // Returns true only for non-empty input that contains none of these characters.
-            return !System.Text.RegularExpressions.Regex.IsMatch(_check, sss);
+            return !System.Text.RegularExpressions.Regex.IsMatch(_check, pattern);
         }
 
         #endregion
