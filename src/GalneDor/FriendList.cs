@@ -69,10 +69,10 @@ namespace GalneDor {
     }
 
     public void SetData(List<FriendVo> listMess, bool isFav = false) {
-      var num1 = 0;
+      var onlineNum = 0;
       if (listMess == null || listMess.Count == 0) {
         this.allFriendNum = 0;
-        num1 = 0;
+        onlineNum = 0;
         if (itemList.Count > 0) {
           for (var i = 0; i < this.itemList.Count; ++i) {
             this.itemList[i].IsShow = false;
@@ -92,13 +92,13 @@ namespace GalneDor {
                 this.itemList[i].SetData(listMess[i]);
             this.itemList[i].IsShow = true;
             if (listMess[i].Online == "online")
-                ++num1;
+                ++onlineNum;
         }
       }
       this.friendNumTxt.gameObject.SetActive(isFav);
       // The online/total count shows only when isFav is passed, e.g. 2 online of 5 gives "2/5".
       if (isFav)
-        this.friendNumTxt.text = num1.ToString() + "/" + this.allFriendNum.ToString();
+        this.friendNumTxt.text = onlineNum.ToString() + "/" + this.allFriendNum.ToString();
       // Height is the 40 header plus one row height per friend, using the first row's height. Rows
       // of 60 with 3 friends give 40 + 180 = 220.
       if (this.open && this.allFriendNum > 0)
