@@ -113,7 +113,7 @@ namespace GalneDor
                 {
                     case "0":
                         stateIcon.sprite = ResMgr.Ins.Load<Sprite>("ui_art/friend.ab", "state_waitingType.png");
-                        stateTxt.text = GameStaticData.GetWordValue((int)WordID.FriendFree);
+                        stateTxt.text = GameStaticData.GetWordValue(WordID.FriendFree);
                         stateTxt.color = Color.green;
                         break;
                     case "1":
@@ -121,13 +121,13 @@ namespace GalneDor
                     case "9":
                     case "19":
                         stateIcon.sprite = ResMgr.Ins.Load<Sprite>("ui_art/friend.ab", "state_waitingType.png");
-                        stateTxt.text = GameStaticData.GetWordValue((int)WordID.FriendPlayingOnline);
+                        stateTxt.text = GameStaticData.GetWordValue(WordID.FriendPlayingOnline);
                         stateTxt.color = Color.yellow;
                         break;
                     case "88":
                     case "89":
                         stateIcon.sprite = ResMgr.Ins.Load<Sprite>("ui_art/friend.ab", "state_waitingType.png");
-                        stateTxt.text = GameStaticData.GetWordValue((int)WordID.FriendPlaying);
+                        stateTxt.text = GameStaticData.GetWordValue(WordID.FriendPlaying);
                         stateTxt.color = Color.yellow;
                         break;
                 }
@@ -135,7 +135,7 @@ namespace GalneDor
             else
             {
                 stateIcon.sprite = ResMgr.Ins.Load<Sprite>("ui_art/friend.ab", "state_LeaveType.png");
-                stateTxt.text = GameStaticData.GetWordValue((int)WordID.FriendOffline);
+                stateTxt.text = GameStaticData.GetWordValue(WordID.FriendOffline);
                 stateTxt.color = Color.gray;
             }
 
@@ -249,10 +249,10 @@ namespace GalneDor
         public void DeleteAc()
         {
             backgroundLight.SetActive(false);
-            string content = GameStaticData.GetWordValue((int)WordID.FriendDeleteHint) + ": " + friendMess.NickName;
+            string content = GameStaticData.GetWordValue(WordID.FriendDeleteHint) + ": " + friendMess.NickName;
             // GiveUpSendDeleteFriend is passed before SendDeleteFriend, so deletion is sent only
             // on the confirming button.
-            PublicMethodUtils.Instance.SetPopupWindows((int)EnumPopup.OnceAlsoTwo, content, GiveUpSendDeleteFriend, SendDeleteFriend, GameStaticData.GetWordValue((int)WordID.Sure), 1, false);
+            PublicMethodUtils.Instance.SetPopupWindows((int)EnumPopup.OnceAlsoTwo, content, GiveUpSendDeleteFriend, SendDeleteFriend, GameStaticData.GetWordValue(WordID.Sure), 1, false);
         }
 
         /// <summary>
