@@ -400,7 +400,7 @@ namespace GalneDor {
                 // Identity 2 means favourite. Online favourites come first and offline favourites
                 // are appended after them. Non-favourites split into the online and offline
                 // groups.
-                if (person.Identity == 2)
+                if (person.Identity == (int)EnumFriendType.Pattern)
                 {
                     // Online values other than "online" and "hide" are left out of every group.
                     if (person.Online.Equals("online"))
