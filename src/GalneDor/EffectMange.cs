@@ -237,7 +237,6 @@ namespace GalneDor
                 strs = _fightEff.Param.Split(':');
             }
             int _cost = int.Parse(strs[1]);
-            CombatEum.PlayerType playerType;
             // The "own" side is relative to the acting user Uid, not to the local player. If the
             // opponent acts with "own", the opponent's cost is reduced. For example, self cost 5
             // with Param "own,2" from the local player becomes 3. The result is not clamped, so it

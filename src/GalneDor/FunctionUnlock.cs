@@ -61,7 +61,7 @@ namespace GalneDor
             base.LoadResources();
             Debug.Log("+++++++++++++++++++++FunctionUnlock:LoadResources+++++++++++++++++++++");
             GameObject path = Zero.ResMgr.Ins.Load<GameObject>("ui_prefab/functionunlock.ab", "FunctionUnLock.prefab");
-            GameObject prefab = GameObject.Instantiate(path);
+            GameObject.Instantiate(path);
             SetParent(this, UIPanelMgr.Ins.gameObject);
         }
 
