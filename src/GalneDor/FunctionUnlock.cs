@@ -60,8 +60,8 @@ namespace GalneDor
         {
             base.LoadResources();
             Debug.Log("+++++++++++++++++++++FunctionUnlock:LoadResources+++++++++++++++++++++");
-            GameObject path = Zero.ResMgr.Ins.Load<GameObject>("ui_prefab/functionunlock.ab", "FunctionUnLock.prefab");
-            GameObject.Instantiate(path);
+            GameObject prefab = Zero.ResMgr.Ins.Load<GameObject>("ui_prefab/functionunlock.ab", "FunctionUnLock.prefab");
+            GameObject.Instantiate(prefab);
             SetParent(this, UIPanelMgr.Ins.gameObject);
         }
 
@@ -214,8 +214,8 @@ namespace GalneDor
                 if (curdata.action == 2)
                 {
                     //改名
-                    GameObject path = Zero.ResMgr.Ins.Load<GameObject>("ui_prefab/functionunlock.ab", "UnCockFunction_" + curdata.functionid + ".prefab");
-                    unlockObj = Instantiate(path, transform);
+                    GameObject prefab = Zero.ResMgr.Ins.Load<GameObject>("ui_prefab/functionunlock.ab", "UnCockFunction_" + curdata.functionid + ".prefab");
+                    unlockObj = Instantiate(prefab, transform);
                     // Renamed so FindChild paths starting with "UnlockFun/" reach this instance.
                     unlockObj.gameObject.name = "UnlockFun";
                     unlockObj.transform.Find("Text (TMP)").GetComponent<TextMeshProUGUI>().text = GameStaticData.GetWordValue(685);
@@ -246,9 +246,9 @@ namespace GalneDor
                         UncockType += "_en";
                     }
 
-                    GameObject path = Zero.ResMgr.Ins.Load<GameObject>("ui_prefab/functionunlock.ab", "UnCockFunction_" + UncockType + ".prefab");
+                    GameObject prefab = Zero.ResMgr.Ins.Load<GameObject>("ui_prefab/functionunlock.ab", "UnCockFunction_" + UncockType + ".prefab");
 
-                    unlockObj = Instantiate(path, transform);
+                    unlockObj = Instantiate(prefab, transform);
                     unlockObj.gameObject.name = "UnlockFun";
                     transform.Find("AffirmBtn/Text").GetComponent<Text>().text = GameStaticData.GetWordValue(16);
                 }
