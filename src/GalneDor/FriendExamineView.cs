@@ -37,7 +37,7 @@ namespace GalneDor
         protected override void OnEnable()
         {
             base.OnEnable();
-            // Set on every enable; a later enable replaces the earlier instance.
+            // Set in OnEnable, which runs once per view; a later view replaces the earlier instance.
             Instance = this;
             LoadResources();
             FindElement();

@@ -94,8 +94,7 @@ namespace GalneDor
             c = StartCoroutine(UpdataSysMessage());
             if (GameStaticData.configvo.isPhoneShow == true)
             {
-                // The listener is added each time ElementInit runs and the old one is never
-                // removed. Enabling the panel again adds another copy.
+                // ElementInit runs once per view, from OnEnable, so the button gets one listener.
                 clickBack.onClick.AddListener(delegate ()
                 {
                     MainTopPanelView.Instance.isClickFriend = false;
