@@ -269,7 +269,7 @@ namespace GalneDor
                 // int.Parse throws if stepId is not an integer.
                 if (int.Parse(stepId) == item)
                 {
-                    GameStaticData.SendSaveStep(stepId.ToString());
+                    GameStaticData.SendSaveStep(stepId);
                 }
             }
         }
