@@ -34,13 +34,13 @@ namespace GalneDor {
     }
 
     public void ElementInit() {
-      this.openBtn.onClick.AddListener((UnityEngine.Events.UnityAction) (() =>
+      this.openBtn.onClick.AddListener(() =>
       {
         if (this.open)
           this.CloseGroup();
         else
           this.OpenGroup();
-      }));
+      });
     }
 
     public void Init(string _key) {

@@ -150,7 +150,7 @@ namespace GalneDor
         /// </summary>
         public void ReceiveMessage()
         {
-            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage("GetUserCanSellPackDetailHandler", (System.Action<MessageResponse>)((_msg) =>
+            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage("GetUserCanSellPackDetailHandler", (_msg) =>
             {
                 // State "1" means success; any other state goes to the error branch.
                 if (_msg.State == "1")
@@ -171,10 +171,10 @@ namespace GalneDor
                 {
                     Debug.Log("++++++++++++  GetUserCanSellPackDetailHandler  is error +++++++++");
                 }
-            }));
+            });
             
             //好友交易锁定
-            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage("FriendTradeLockHandler", (System.Action<MessageResponse>)((_msg) =>
+            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage("FriendTradeLockHandler", (_msg) =>
             {
                 if (_msg.State == "1")
                 {
@@ -199,10 +199,10 @@ namespace GalneDor
                     }
                     Debug.Log("++++++++++++  FriendTradeLockHandler  is error +++++++++");
                 }
-            }));
+            });
             
             //交易双方确认
-            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage("FriendTradeCheckHandler", (System.Action<MessageResponse>)((_msg) =>
+            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage("FriendTradeCheckHandler", (_msg) =>
             {
                 if (_msg.State == "1")
                 {
@@ -218,10 +218,10 @@ namespace GalneDor
                     }
                     Debug.Log("++++++++++++  FriendTradeCheckHandler  is error +++++++++");
                 }
-            }));
+            });
             
             //交易处理过程
-            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage("FriendTradeHandler", (System.Action<MessageResponse>)((_msg) =>
+            BrinoVex.ASingleton<MainNetController>.Ins.AddMessage("FriendTradeHandler", (_msg) =>
             {
                 if (_msg.State == "1")
                 {
@@ -284,7 +284,7 @@ namespace GalneDor
                     }
                     Debug.Log("++++++++++++  FriendTradeHandler  is error +++++++++");
                 }
-            }));
+            });
         }
 
         protected override void OnDestroy()
