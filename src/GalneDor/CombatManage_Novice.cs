@@ -1905,8 +1905,8 @@ namespace GalneDor
                                     var img = _obj_tishi.transform.Find("tran_hint/fx_xinshouzhishi_1/Image").GetComponent<Image>();
                                     var spriteImage = ResMgr.Ins.Load<Sprite>("fight_novice/newtetxtureen.ab", "img_newhelp_img1013.png");
                                     img.sprite = spriteImage;
-                                    ((TextMeshProUGUI)_obj_tishi.transform.Find("tran_hint/fx_xinshouzhishi_2/tran_text_attack").GetComponent<TextMeshProUGUI>()).text = "ATK";
-                                    ((TextMeshProUGUI)_obj_tishi.transform.Find("tran_hint/fx_xinshouzhishi_2/tran_text_hp").GetComponent<TextMeshProUGUI>()).text = "HP";
+                                    _obj_tishi.transform.Find("tran_hint/fx_xinshouzhishi_2/tran_text_attack").GetComponent<TextMeshProUGUI>().text = "ATK";
+                                    _obj_tishi.transform.Find("tran_hint/fx_xinshouzhishi_2/tran_text_hp").GetComponent<TextMeshProUGUI>().text = "HP";
                                 }
                                 _obj_tishi.GetComponent<RectTransform>().sizeDelta = Vector2.zero;
                                 var _cgp = _obj_tishi.GetComponent<CanvasGroup>();
@@ -2072,7 +2072,7 @@ namespace GalneDor
                             // reflects the next chapter.
                             NoviceDataManage.NextNoviceLevel();
                             panle_GameOver = Panle_GameOver.Init(canvas_UI_Win, this);
-                            panle_GameOver.SetData(currNoviceData, (Action)null);
+                            panle_GameOver.SetData(currNoviceData, null);
                         }
                         break;
                     case "1039":
