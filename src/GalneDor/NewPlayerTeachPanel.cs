@@ -65,7 +65,7 @@ namespace GalneDor
             backImg = FindChild<Image>("bg");
             maskRimg = mask.GetComponent<RawImage>();
             backImg.gameObject.SetActive(false);
-            // This listener is added again on every OnEnable.
+            // This listener is added once, at the view's set-up.
             mask.onClick.AddListener(delegate ()
             {
                 //强制引导中掌光不做处理
