@@ -160,7 +160,7 @@ namespace GalneDor
         public void phonePointClick(PointerEventData eventData)
         {
             // Requires two releases: the selecting press plus one more tap. A long press resets
-            // ClickNum to 0, so a hold followed by a tap does not move a card.
+            // ClickNum to 0, so the release that ends a hold does not move a card.
             if (ClickNum > 1)
             {
                 ClickAc?.Invoke(this.showCard, this.showFlash);
