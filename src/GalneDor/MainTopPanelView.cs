@@ -780,30 +780,30 @@ namespace GalneDor
             // 1 h 2 m 5 s, which gives minutesNum 62, shown as "02:05", because the first branch
             // drops the hours. 6005 s gives minutesNum 100, shown as "100:05".
             TimeSpan sp = new TimeSpan(0, 0, Convert.ToInt32(duration));
-            string aaa = "";
+            string timeText = "";
             if (sp.Hours > 0)
             {
                 int minutesNum = sp.Hours * 60 + sp.Minutes;
                 if (minutesNum.ToString().Length <= 2)
                 {
-                    aaa = string.Format("{0:00}", sp.Minutes) + ":" + string.Format("{0:00}", sp.Seconds);
+                    timeText = string.Format("{0:00}", sp.Minutes) + ":" + string.Format("{0:00}", sp.Seconds);
                 }
                 else
                 {
-                    aaa = string.Format("{0:D" + minutesNum.ToString().Length + "}", sp.Hours * 60 + sp.Minutes) + ":" + string.Format("{0:00}", sp.Seconds);
+                    timeText = string.Format("{0:D" + minutesNum.ToString().Length + "}", sp.Hours * 60 + sp.Minutes) + ":" + string.Format("{0:00}", sp.Seconds);
                 }
             }
             // These three checks are separate ifs, not else-ifs. Only one can match, because they
             // test Hours > 0 against Hours == 0.
             if (sp.Hours == 0 && sp.Minutes > 0)
             {
-                aaa = string.Format("{0:00}", sp.Minutes) + ":" + string.Format("{0:00}", sp.Seconds);
+                timeText = string.Format("{0:00}", sp.Minutes) + ":" + string.Format("{0:00}", sp.Seconds);
             }
             if (sp.Hours == 0 && sp.Minutes == 0)
             {
-                aaa = "00:" + string.Format("{0:00}", sp.Seconds);
+                timeText = "00:" + string.Format("{0:00}", sp.Seconds);
             }
-            return aaa;
+            return timeText;
         }
 
         public void InitTopupData()
