@@ -217,16 +217,16 @@ namespace GalneDor
                 //计算目标欧拉角
                 //sin（角度）后面的这个是根据老的角度进行运算
                 float sindragflag = Mathf.Sin((Pagerootangle) / 180f * 3.14f) * dragflag;
-                Vector3 abc = new Vector3((mouselastPosition.y - thisMousePosition.y) * 0.05f, (mouselastPosition.x - thisMousePosition.x) * 0.2f, (thisMousePosition.y / Screen.height - 0.5f) * 4);
+                Vector3 dragBend = new Vector3((mouselastPosition.y - thisMousePosition.y) * 0.05f, (mouselastPosition.x - thisMousePosition.x) * 0.2f, (thisMousePosition.y / Screen.height - 0.5f) * 4);
                 // Deeper pages get larger multiples of the hit value, so the bend grows along the
                 // chain; element 6 is filled here but PageRotate never reads it.
                 Pagerootaimv[0] = new Vector3(pagehitpoint * 1, sindragflag * 0.1f, 0);
                 Pagerootaimv[1] = new Vector3(pagehitpoint * 2, sindragflag * 0.1f, 0);
-                Pagerootaimv[2] = new Vector3(pagehitpoint * 3, sindragflag * 1.2f, 0) + abc;
+                Pagerootaimv[2] = new Vector3(pagehitpoint * 3, sindragflag * 1.2f, 0) + dragBend;
                 Pagerootaimv[3] = new Vector3(pagehitpoint * 4, sindragflag * 1.5f, 0);
-                Pagerootaimv[4] = new Vector3(pagehitpoint * 5, sindragflag * 1, 0) + abc * 0.2f;
-                Pagerootaimv[5] = new Vector3(pagehitpoint * 6, sindragflag * 1, 0) + abc;
-                Pagerootaimv[6] = new Vector3(pagehitpoint * 6, sindragflag * 1, 0) + abc;
+                Pagerootaimv[4] = new Vector3(pagehitpoint * 5, sindragflag * 1, 0) + dragBend * 0.2f;
+                Pagerootaimv[5] = new Vector3(pagehitpoint * 6, sindragflag * 1, 0) + dragBend;
+                Pagerootaimv[6] = new Vector3(pagehitpoint * 6, sindragflag * 1, 0) + dragBend;
                 mouselastPosition = thisMousePosition;
 
             }
@@ -259,26 +259,26 @@ namespace GalneDor
             // Slot offsets are tiny depth pushes along z that grow with how far each page has
             // turned from its flat angle; they move slots on opposite faces in opposite
             // directions.
-            Vector3 abc = new Vector3(0, 0, Mathf.Abs(transform.localEulerAngles.y - 270) * 0.00001f);
-            rootSlot[2].localPosition = rootSlotV3[2] - abc;
-            rootSlot[5].localPosition = rootSlotV3[5] - abc;
-            rootSlot[8].localPosition = rootSlotV3[8] - abc;
+            Vector3 slotOffset = new Vector3(0, 0, Mathf.Abs(transform.localEulerAngles.y - 270) * 0.00001f);
+            rootSlot[2].localPosition = rootSlotV3[2] - slotOffset;
+            rootSlot[5].localPosition = rootSlotV3[5] - slotOffset;
+            rootSlot[8].localPosition = rootSlotV3[8] - slotOffset;
 
-            rootSlot[9].localPosition = rootSlotV3[9] + abc;
-            rootSlot[12].localPosition = rootSlotV3[12] + abc;
-            rootSlot[15].localPosition = rootSlotV3[15] + abc;
+            rootSlot[9].localPosition = rootSlotV3[9] + slotOffset;
+            rootSlot[12].localPosition = rootSlotV3[12] + slotOffset;
+            rootSlot[15].localPosition = rootSlotV3[15] + slotOffset;
             // Measured from page_04's own y angle, so these slots move with the middle of the
             // chain and not with the root.
-            Vector3 abc1 = new Vector3(0, 0, Mathf.Abs(page_04.localEulerAngles.y - 180) * 0.00014f);
-            rootSlot[1].localPosition = rootSlotV3[1] + abc1;
-            rootSlot[4].localPosition = rootSlotV3[4] + abc1;
-            rootSlot[7].localPosition = rootSlotV3[7] + abc1;
+            Vector3 page04SlotOffset = new Vector3(0, 0, Mathf.Abs(page_04.localEulerAngles.y - 180) * 0.00014f);
+            rootSlot[1].localPosition = rootSlotV3[1] + page04SlotOffset;
+            rootSlot[4].localPosition = rootSlotV3[4] + page04SlotOffset;
+            rootSlot[7].localPosition = rootSlotV3[7] + page04SlotOffset;
 
 
 
-            rootSlot[10].localPosition = rootSlotV3[10] - abc1;
-            rootSlot[13].localPosition = rootSlotV3[13] - abc1;
-            rootSlot[16].localPosition = rootSlotV3[16] - abc1;
+            rootSlot[10].localPosition = rootSlotV3[10] - page04SlotOffset;
+            rootSlot[13].localPosition = rootSlotV3[13] - page04SlotOffset;
+            rootSlot[16].localPosition = rootSlotV3[16] - page04SlotOffset;
 
             // 计算新的 x 和 y 轴旋转角度
             float newEulerAngleY = (page_07.localEulerAngles.y - 180) * 0.01f;
