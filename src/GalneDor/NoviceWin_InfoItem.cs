@@ -112,14 +112,14 @@ namespace GalneDor
                 {
                     img_icon.sprite = sp;
                     img_icon.SetNativeSize();
-                    Vector2 ddd = rect.sizeDelta;
+                    Vector2 size = rect.sizeDelta;
                     // Pictures taller than 250 are divided by height/250 and then scaled by 1.2,
                     // so they end up 300 high: a height of 500 becomes 300.
-                    if (ddd.y > 250)
+                    if (size.y > 250)
                     {
-                        float p2 = ddd.y / 250;
-                        ddd = (ddd / p2) * 1.2f;
-                        rect.sizeDelta = ddd;
+                        float p2 = size.y / 250;
+                        size = (size / p2) * 1.2f;
+                        rect.sizeDelta = size;
                     }
                 }
                 // The item takes the picture's size, or the previous image size if the sprite
