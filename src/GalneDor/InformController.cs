@@ -140,11 +140,11 @@ namespace GalneDor
             // each view is created once and reused.
             if (GameStaticData.IsCombat) {
                 if (view_combat == null)
-                    view_combat = ViewFactory.Create<InformView>((GameObject)ResMgr.Ins.Load<GameObject>(@"ui_prefab/inform.ab", "Inform.prefab"), CombatManage.Self.canvas_UI, CombatManage.Self);
+                    view_combat = ViewFactory.Create<InformView>(ResMgr.Ins.Load<GameObject>(@"ui_prefab/inform.ab", "Inform.prefab"), CombatManage.Self.canvas_UI, CombatManage.Self);
                 view_combat.SetInform(standbyList[curIndex], InformComplete);
             } else {
                 if (view_main == null)
-                    view_main = ViewFactory.Create<InformView>((GameObject)ResMgr.Ins.Load<GameObject>(@"ui_prefab/inform.ab", "Inform.prefab"), UIPanelMgr.Ins.transform, UIPanelMgr.Ins);
+                    view_main = ViewFactory.Create<InformView>(ResMgr.Ins.Load<GameObject>(@"ui_prefab/inform.ab", "Inform.prefab"), UIPanelMgr.Ins.transform, UIPanelMgr.Ins);
                 view_main.SetInform(standbyList[curIndex], InformComplete);
             }
         }
