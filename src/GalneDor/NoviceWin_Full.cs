@@ -24,7 +24,7 @@ namespace GalneDor
             {
                 hurtObj = ResMgr.Ins.Load<GameObject>("fight_novice.ab", "NoviceWin_Full.prefab");
             }
-            return (NoviceWin_Full) ViewFactory.Create<NoviceWin_Full>(hurtObj, _parent, data);
+            return ViewFactory.Create<NoviceWin_Full>(hurtObj, _parent, data);
         }
 
         private Transform tran_noviceWin;

@@ -22,7 +22,7 @@ namespace GalneDor
             {
                 objItem = ResMgr.Ins.Load<GameObject>("fight_novice.ab", "NoviceWin_GetCroup.prefab");
             }
-            return (NoviceWin_GetCroup) ViewFactory.Create<NoviceWin_GetCroup>(objItem, _parent, data);
+            return ViewFactory.Create<NoviceWin_GetCroup>(objItem, _parent, data);
         }
 
         public Action event_back;

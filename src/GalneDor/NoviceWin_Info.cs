@@ -22,7 +22,7 @@ namespace GalneDor
             {
                 objItem = ResMgr.Ins.Load<GameObject>("fight_novice.ab", "NoviceWin_Info.prefab");
             }
-            return (NoviceWin_Info) ViewFactory.Create<NoviceWin_Info>(objItem, _parent, data);
+            return ViewFactory.Create<NoviceWin_Info>(objItem, _parent, data);
         }
 
         private Transform tran_list_info, tran_img_back;

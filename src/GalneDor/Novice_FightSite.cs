@@ -14,7 +14,7 @@ namespace GalneDor
     {
         public static Novice_FightSite Init(Transform _parent, object data = null)
         {
-            return (Novice_FightSite) ViewFactory.Create<Novice_FightSite>(ResMgr.Ins.Load<GameObject>("fight_novice.ab", "Novice_FightSite.prefab"), _parent, data);
+            return ViewFactory.Create<Novice_FightSite>(ResMgr.Ins.Load<GameObject>("fight_novice.ab", "Novice_FightSite.prefab"), _parent, data);
         }
 
         private Material mat_kuang;
