@@ -80,18 +80,18 @@ public class ImportAndExportPopuView : AView
 				try
 				{
 					text2 = PublicGizpUtils.Instance.GetStringByString(text);
-					Debug.Log((object)("The exportStr is:  " + text2));
+					Debug.Log("The exportStr is:  " + text2);
 				}
 				catch (Exception ex)
 				{
 					// An unreadable code shows the error and returns, so the popup stays open for
 					// another try.
 					PublicMethodUtils.Instance.SetPopupWindows(1, GameStaticData.GetWordValue(528), null, null, GameStaticData.GetWordValue(527), 4, false);
-					Debug.LogError((object)ex.Message);
+					Debug.LogError(ex.Message);
 					return;
 				}
 				GetShareCardGroupRes getShareCardGroupRes = GetShareCardGroupRes.Parser.ParseJson(text2);
-				Debug.Log((object)("分享卡组：GetShareCardGroupHandler111:  " + JsonMapper.ToJson(getShareCardGroupRes.ToString())));
+				Debug.Log("分享卡组：GetShareCardGroupHandler111:  " + JsonMapper.ToJson(getShareCardGroupRes.ToString()));
 				// A code that unpacks but has no Tech is refused too, yet the popup still closes
 				// after the error.
 				if (string.IsNullOrEmpty(getShareCardGroupRes.Tech))
