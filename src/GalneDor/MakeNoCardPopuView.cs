@@ -175,7 +175,7 @@ namespace GalneDor
             {
                 leftTxt.text = GameStaticData.GetWordValue(475);
                 RightTxt.text = GameStaticData.GetWordValue(476);
-                if ((int)GameStaticData.language == 0)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     ContentTxt.text = "要移除不足的 <color=#627F83>["+clickCard.CardName+"]</color> 吗";
                 }
@@ -195,7 +195,7 @@ namespace GalneDor
             }
             else
             {
-                if ((int)GameStaticData.language == 0)
+                if (GameStaticData.language == LanguageENUM.CH)
                 {
                     ContentTxt.text = "<color=#627F83>["+clickCard.CardName+"]</color> 数量不足。获取指定卡牌，可前往拍卖行购买，或使用卡尘制作";
                 }
