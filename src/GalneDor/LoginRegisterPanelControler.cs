@@ -1388,7 +1388,7 @@ namespace GalneDor
                                 {
                                     mainController.GetCardGroupData(userCardRes);
                                 }
-                                else if (mainController.CardGroupState == 8)
+                                else if (mainController.CardGroupState == (int)MainHallCardGroup.SelectOtherGroup)
                                 {
                                     mainController.UpdateMakeCardGroupsData(userCardRes);
                                 }

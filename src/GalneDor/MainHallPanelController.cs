@@ -2709,7 +2709,7 @@ namespace GalneDor
 						SendNewCardsGroupToGroups(getCardFromCardGroupRes);
 						return;
 					}
-					else if (CardGroupState == 8)
+					else if (CardGroupState == (int)MainHallCardGroup.SelectOtherGroup)
 					{
 						GameUIMgr.GetSingleController<LoadingController>().CloseView(null);
 
