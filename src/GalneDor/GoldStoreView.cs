@@ -252,8 +252,8 @@ namespace GalneDor
 			eventTrigger.triggers.Add(ExitEvent);
 
 			//闪光层
-			EventTrigger.Entry EnterEvent1 = new EventTrigger.Entry() { eventID = EventTriggerType.PointerExit };
-			EnterEvent1.callback.AddListener(data =>
+			EventTrigger.Entry FlagExitEvent = new EventTrigger.Entry() { eventID = EventTriggerType.PointerExit };
+			FlagExitEvent.callback.AddListener(data =>
 			{
 				if (FlagShow != null)
 				{
@@ -262,8 +262,8 @@ namespace GalneDor
 				}
 			});
 
-			EventTrigger.Entry ExitEvent1 = new EventTrigger.Entry() { eventID = EventTriggerType.PointerEnter };
-			ExitEvent1.callback.AddListener(data =>
+			EventTrigger.Entry FlagEnterEvent = new EventTrigger.Entry() { eventID = EventTriggerType.PointerEnter };
+			FlagEnterEvent.callback.AddListener(data =>
 			{
 				if (FlagShow != null)
 				{
