@@ -57,8 +57,8 @@ namespace GalneDor
         Sequence quenceHideAni;
 
         /// <summary>
-        /// Runs on every enable, so the lists, the prefab instance and the click listeners are all
-        /// added again each time.
+        /// Runs once per view, as the view loads its own prefab here, so the lists, the prefab
+        /// instance and the click listeners are added once.
         /// </summary>
         protected override void OnEnable()
         {

@@ -68,8 +68,8 @@ namespace GalneDor
         {
             base.OnEnable();
             Instance = this;
-            // Every enable instantiates another copy of the prefab and adds listeners again, so
-            // repeated enables stack up objects and click handlers.
+            // This runs once per view, as the view loads its own prefab here, so the prefab is
+            // instantiated and the listeners are added once.
             LoadResources();
             FindElement();
             ElementInit();

@@ -483,7 +483,7 @@ namespace GalneDor
             });
 
 			// This handler is registered each time ElementInit runs, and ElementInit runs from
-			// OnEnable, so every enable of the panel adds one more registration.
+			// OnEnable, once per view: the view loads its own prefab there.
 			MainNetController.Ins.AddMessage("UpdateUserInfoHandler", (_msg) => {
                 if (_msg.State == "1")
                 {

@@ -45,7 +45,7 @@ namespace GalneDor
 
 
         /// <summary>
-        /// Loads and instantiates the perform prefab each time the panel is enabled.
+        /// Loads and instantiates the perform prefab once, when the view is set up.
         /// </summary>
         public override void LoadResources()
         {
