@@ -17,7 +17,7 @@ using LitJson;
 
 namespace GalneDor{
     /// <summary>
-    /// Profile screen controller. Builds its view from an asset bundle on every enable, wires the
+    /// Profile screen controller. Builds its view from an asset bundle once, wires the
     /// tabs and the edit mode, and keeps the three badge ids and the head picture in step with the
     /// server.
     /// </summary>
@@ -135,7 +135,7 @@ namespace GalneDor{
             base.LoadResources();
             Debug.Log("+++++++++++++++++++++FriendsListPanelController:LoadResources+++++++++++++++++++++");
 
-            // The panel prefab is instantiated on every enable and attached to the main hall when
+            // The panel prefab is instantiated once per view and attached to the main hall when
             // that hall exists.
             GameObject viewPrefab = ResMgr.Ins.Load<GameObject>("ui_prefab/userinfoprefab.ab", "UserInfoPanel.prefab");
             Instantiate(viewPrefab);

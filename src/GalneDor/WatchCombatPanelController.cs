@@ -49,7 +49,7 @@ namespace GalneDor
 
         public void SetMsg()
         {
-            // Registered each time the panel is enabled; the response toggles favourite state and
+            // Registered once per view, from OnEnable; the response toggles favourite state and
             // the user's favourite count.
             MainNetController.Ins.AddMessage("UserFavouriteVideoHandler", (MessageResponse _msg) =>
             {
