@@ -98,7 +98,7 @@ namespace GalneDor
             GameObject pre = ResMgr.Ins.Load<GameObject>("ui_prefab/temppanel.ab", "WatchRoom.prefab");
          Instantiate(pre);
             Debug.Log("WatchCombatPanelController");
-            SetParent((AView)this, UIPanelMgr.Ins.gameObject);
+            SetParent(this, UIPanelMgr.Ins.gameObject);
         }
 
         /// <summary>
@@ -127,11 +127,11 @@ namespace GalneDor
         public void ElementInit()
         {
             MainTopPanelView.Instance.reAcList.Add("观战", ClosePanel);
-            this.refreshBtn.onClick.AddListener((UnityEngine.Events.UnityAction)(() =>
+            this.refreshBtn.onClick.AddListener(() =>
             {
                 AudioDeviceData.PalyAudioEffect("1", "3");
                 this.RefuseData();
-            }));
+            });
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace GalneDor
         private IEnumerator SendWatchCombatCheck(WatchCombatCheckRequest watchCombatCheckRequest)
         {
             // Waits 0.8 s before sending the check request.
-            yield return (object)new WaitForSeconds(0.8f);
+            yield return new WaitForSeconds(0.8f);
             MainNetController.Ins.SendMessage<WatchCombatCheckRequest>("WatchCombatCheckHandler", watchCombatCheckRequest, watchCombatCheckRequest.ToByteArray(), UserInfoModel.Instance.uid, UserInfoModel.Instance.userName);
          }
 
