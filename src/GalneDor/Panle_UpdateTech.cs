@@ -627,7 +627,7 @@ namespace GalneDor
                 _obj = ResMgr.Ins.Load<GameObject>("combat/art/tech.ab", "UI_Eff_" + path + ".prefab");
                 if (_obj != null)
                 {
-                    GameObject aa = (GameObject)GameObject.Instantiate(_obj, _tran);
+                    GameObject aa = GameObject.Instantiate(_obj, _tran);
 
                     aa.transform.localPosition = Vector3.zero;
                     aa.transform.localScale = Vector3.one;

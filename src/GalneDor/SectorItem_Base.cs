@@ -1005,7 +1005,7 @@ namespace GalneDor
             {
                 return null;
             }
-            GameObject _insItem = UnityEngine.Object.Instantiate(tran_xiedaiItem.gameObject) as GameObject;
+            GameObject _insItem = UnityEngine.Object.Instantiate(tran_xiedaiItem.gameObject);
             _insItem.transform.SetParent(tran_list_xiedaiwu.transform);
             _insItem.transform.localPosition = Vector3.zero;
             _insItem.transform.localScale = Vector3.one;
@@ -2811,7 +2811,7 @@ namespace GalneDor
         /// <returns></returns>
         public GameObject InsObj(GameObject _item, Transform _parent, Vector3 _size)
         {
-            GameObject _insItem = UnityEngine.Object.Instantiate(_item, _parent) as GameObject;
+            GameObject _insItem = UnityEngine.Object.Instantiate(_item, _parent);
             _insItem.transform.localEulerAngles = Vector3.zero;
             _insItem.transform.localPosition = Vector3.zero;
             _insItem.transform.localScale = _size;

@@ -71,7 +71,7 @@ namespace GalneDor
         public override void LoadResources()
         {
             base.LoadResources();
-            var go = (GameObject)ResMgr.Ins.Load<GameObject>("ui_prefab/storeprefab.ab", "OpenPackCardDetailsPanel.prefab");
+            var go = ResMgr.Ins.Load<GameObject>("ui_prefab/storeprefab.ab", "OpenPackCardDetailsPanel.prefab");
             var temgo = GameObject.Instantiate(go);
             SetParent(this, StorePanelView.storeMain);
         }

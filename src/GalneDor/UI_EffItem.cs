@@ -281,7 +281,7 @@ namespace GalneDor
                 // Items are only added here, never removed; call ClearTranEffItem before a second
                 // SetData or the old icons stay in the row.
                 GameObject _item = InsObj(tran_effInfoItem.gameObject, tran_list);
-                Image img = _item.transform.GetComponent<Image>() as Image;
+                Image img = _item.transform.GetComponent<Image>();
                 img.color = effIconColor;
                 img.sprite = spr;
                 img.SetNativeSize();

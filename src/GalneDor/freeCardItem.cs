@@ -227,7 +227,7 @@ namespace GalneDor
         {
             // Local rotation, position and scale are reset after parenting so the clone sits at
             // the parent's origin regardless of the prefab's saved transform.
-            GameObject _tempObj = (GameObject)UnityEngine.Object.Instantiate(_item, _parent);
+            GameObject _tempObj = UnityEngine.Object.Instantiate(_item, _parent);
             _tempObj.transform.localEulerAngles = Vector3.zero;
             _tempObj.transform.localPosition = Vector3.zero;
             _tempObj.transform.localScale = Vector3.one;
