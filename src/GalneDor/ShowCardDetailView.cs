@@ -75,7 +75,7 @@ namespace GalneDor
         public void ClearFlash()
         {
             // Walks backwards so removing children never shifts the indexes still to visit.
-            for (int i = (int)cardDetailItem.img_icon.transform.childCount - 1; i >= 0; i--)
+            for (int i = cardDetailItem.img_icon.transform.childCount - 1; i >= 0; i--)
             {
                 Object.Destroy(cardDetailItem.img_icon.transform.GetChild(i).gameObject);
             }
