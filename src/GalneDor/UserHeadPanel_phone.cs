@@ -131,44 +131,44 @@ namespace GalneDor
             this.SetCardBackData(UserInfoModel.Instance.headPicture);
             for (int i = 0; i < this.headList.Count; i++)
             {
-                GameObject obj2 = UnityEngine.Object.Instantiate<GameObject>(this.headItem);
-                obj2.SetActive(true);
-                obj2.transform.SetParent(this.headContentGo.transform);
+                GameObject headItemClone = UnityEngine.Object.Instantiate<GameObject>(this.headItem);
+                headItemClone.SetActive(true);
+                headItemClone.transform.SetParent(this.headContentGo.transform);
                 // The row clone is expected to have at least four children: 0 holds the Toggle, 2
                 // the icon holder whose child 0 is the Image, and 3 the title Text.
-                Transform child = obj2.transform.GetChild(2);
-                obj2.transform.localScale = Vector3.one;
+                Transform child = headItemClone.transform.GetChild(2);
+                headItemClone.transform.localScale = Vector3.one;
                 child.gameObject.SetActive(true);
                 // Headid is a numeric string that is parsed and used as the config key. A
                 // non-numeric id throws FormatException, and a missing key throws
                 // KeyNotFoundException, which ends building the rest of the list.
-                int num2 = int.Parse(this.headList[i].Headid);
-                PropItemConfig config = GameStaticData.propItemConfigDic[num2];
-                Text title = obj2.transform.GetChild(3).GetComponent<Text>();
+                int headId = int.Parse(this.headList[i].Headid);
+                PropItemConfig config = GameStaticData.propItemConfigDic[headId];
+                Text title = headItemClone.transform.GetChild(3).GetComponent<Text>();
                 // The dim colour #9B8662 marks unselected rows and the bright colour #c8c693 marks
                 // the selected one. The English title is used only when the language is EN.
                 title.text = (GameStaticData.language != LanguageENUM.EN) ? ("<color=#9B8662>" + GameStaticData.GetPropItem(config.id).Title + "</color>") : ("<color=#9B8662>" + GameStaticData.GetPropItem(config.id).TitleEN + "</color>");
                 GameStaticData.GetCardIconCversion(config.icon);
                 child.GetChild(0).GetComponent<Image>().sprite = ResMgr.Ins.Load<Sprite>("ui_art/headcardcoin.ab", config.icon + ".png");
-                Toggle component = obj2.transform.GetChild(0).GetComponent<Toggle>();
+                Toggle toggle = headItemClone.transform.GetChild(0).GetComponent<Toggle>();
                 // This is set to false before the listener is attached, so the initial state
                 // change does not fire selection logic or play a sound.
-                component.isOn = false;
+                toggle.isOn = false;
                 // The row whose icon matches the current profile picture becomes the preselected
                 // one. If no row matches, headIndex keeps its previous value.
                 if (config.icon.Equals(UserInfoModel.Instance.headPicture))
                 {
-                    this.headIndex = num2;
-                    component.isOn = true;
+                    this.headIndex = headId;
+                    toggle.isOn = true;
                     title.text = (GameStaticData.language != LanguageENUM.EN) ? ("<color=#c8c693>" + GameStaticData.GetPropItem(config.id).Title + "</color>") : ("<color=#c8c693>" + GameStaticData.GetPropItem(config.id).TitleEN + "</color>");
                 }
-                // num2 and title are per-iteration locals, so each closure captures its own row's
+                // headId and title are per-iteration locals, so each closure captures its own row's
                 // id and label.
-                component.onValueChanged.AddListener(delegate (bool b) {
+                toggle.onValueChanged.AddListener(delegate (bool b) {
                     if (b)
                     {
                         AudioDeviceData.PalyAudioEffect("1", "3");
-                        this.headIndex = num2;
+                        this.headIndex = headId;
                         title.text = (GameStaticData.language != LanguageENUM.EN) ? ("<color=#c8c693>" + GameStaticData.GetPropItem(config.id).Title + "</color>") : ("<color=#c8c693>" + GameStaticData.GetPropItem(config.id).TitleEN + "</color>");
                         if (this.SynheadAc != null)
                         {
