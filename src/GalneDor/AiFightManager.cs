@@ -596,12 +596,8 @@ namespace GalneDor
                            }
                        }
                    }
-                   actionEnum= MoveNext(actionEnum);
                 }
-                else
-                {
-                    actionEnum = MoveNext(actionEnum);
-                }
+                actionEnum= MoveNext(actionEnum);
             }
             if (phaseList == null || actionEnum == ActionEnum.Cmd_lineNull)
             {
