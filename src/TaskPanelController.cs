@@ -28,8 +28,7 @@ public class TaskPanelController : AView
     public List<Sprite> levelTypeList = new List<Sprite>();
 
     public int refreshIndex = 0;
-    public int receiveIndex = 0;
-    private Queue<object> pendingReceive = new Queue<object>();
+    private Queue<TaskDetail> pendingReceive = new Queue<TaskDetail>();
     public GameObject propBaseGo;
     #region Unity回调
     protected override void OnEnable()
@@ -113,10 +112,9 @@ public class TaskPanelController : AView
     /// </summary>
     public void OpenTaskListView()
     {
-        // The pending indices are reset so that a later reply cannot touch a slot from an earlier
-        // session.
+        // The pending refresh index is reset so that a later reply cannot touch a slot from an
+        // earlier session.
         refreshIndex = 0;
-        receiveIndex = 0;
         // With cached data the view opens at once. Otherwise the flag makes the GetTaskListHandler
         // reply open it once the list arrives.
         if (TaskListData != null)
@@ -158,7 +156,6 @@ public class TaskPanelController : AView
     public void OpenTaskInvertoryView()
     {
         refreshIndex = 0;
-        receiveIndex = 0;
         if (TaskListData != null)
         {
             isOpenInventory = false;
@@ -269,9 +266,7 @@ public class TaskPanelController : AView
     /// <param name="index"></param>
     public void SendReveiveTaskMessage(int index)
     {
-        // As with refresh, only the last claimed index is kept; the reply removes the task queued
-        // here, not that slot.
-        receiveIndex = index;
+        // The claimed task is queued; its reply removes that task, wherever it then sits.
         Lorlania.ReceiveReward receiveReward = new Lorlania.ReceiveReward();
         receiveReward.Tid = TaskListData.TaskDetails[index].Id;
         pendingReceive.Enqueue(TaskListData.TaskDetails[index]);
@@ -358,9 +353,7 @@ public class TaskPanelController : AView
                 MemoryStream memoryStream = new MemoryStream(bytes, 0, bytes.Length);
                 Lorlania.ReceiveRewardRes rs = Lorlania.ReceiveRewardRes.Parser.ParseFrom(memoryStream);
                 Debug.Log("发送领取数据：ReceiveRewardHandler:  " + JsonMapper.ToJson(rs.ToString()));
-                // Later tasks shift down one index after this removal, so stored indices become
-                // stale.
-                object claimed = pendingReceive.Count > 0 ? pendingReceive.Dequeue() : null;
+                TaskDetail claimed = pendingReceive.Count > 0 ? pendingReceive.Dequeue() : null;
                 for (int i = 0; i < TaskListData.TaskDetails.Count; i++)
                 {
                     if (object.ReferenceEquals(TaskListData.TaskDetails[i], claimed))
