@@ -215,11 +215,14 @@ public class SocialTests
         EventSystem.Click(GameObject.Find(Card), 1f);
         GameSession.Wait(0.5f);
         Assert.Equal(sent, GameSession.Sent("FriendTradeLockHandler"));
-        // An own card (three owned) offered, removed and offered again (its item reused): one up click offers one more, once.
+        // An own card (three owned) offered, removed (the partner is sent the offer without it) and offered again (its
+        // item reused): one up click offers one more, once.
         GameSession.Click(Card);
         ChangeCardItem mine = FriendView.Instance.tradeController.tradeView.meCardList[0];
         mine.ShowOrHideBtn(true);
+        sent = GameSession.Sent("FriendTradeLockHandler");
         EventSystem.Click(mine.removeBtn.gameObject);
+        Assert.Equal(sent + 1, GameSession.Sent("FriendTradeLockHandler", sent + 1));
         GameSession.Click(Card);
         sent = GameSession.Sent("FriendTradeLockHandler");
         mine.ShowOrHideBtn(true);

@@ -365,9 +365,7 @@ namespace GalneDor
                     cardItem.IsShow = false;
                     meCardList.Add(cardItem);
                     FriendTradeController.Instance.RemoveMeCard(IconName);
-                    // After a removal the method returns without sending the lock update, which
-                    // runs only when no item matched.
-                    return;
+                    break;
                 }
             }
             SendTradeLock(2);
