@@ -342,8 +342,7 @@ namespace GalneDor
 		}
 
 		/// <summary>
-		/// This overload leaves friendData.online unchanged from before, so send and invite use
-		/// whatever online state was last stored.
+		/// A history message carries no online state, so the friend is taken to be online.
 		/// </summary>
 		public void OpenData(ImHismsg friendMess)
 		{
@@ -352,12 +351,13 @@ namespace GalneDor
 			friendData.UserName = friendMess.Username;
 			friendData.NickName = friendMess.Name;
 			friendData.headPicture = friendMess.Photo;
+			friendData.online = "online";
 			SetData();
 		}
 
 		/// <summary>
 		/// Copies fields rather than keeping fdData, so later changes to the caller's object do not
-		/// reach this window; online is not copied.
+		/// reach this window.
 		/// </summary>
 		public void OpenData(FriendData fdData)
 		{
@@ -366,6 +366,7 @@ namespace GalneDor
 			friendData.UserName = fdData.UserName;
 			friendData.NickName = fdData.NickName;
 			friendData.headPicture = fdData.headPicture;
+			friendData.online = fdData.online;
 			SetData();
 		}
 		protected override void OnDestroy()
