@@ -80,7 +80,7 @@ public class TaskOpenVWPopuController : AView
         returnBtn.onClick.AddListener(() =>
         {
             AudioDeviceData.PalyAudioEffect("1", "3");
-            StartHideViewAni();
+            MainTopPanelView.Instance.CloseSecondView(MainHallPanelController.Instance.CloseVWPopuView);
         });
         subsetBtn.onClick.AddListener(() =>
         {

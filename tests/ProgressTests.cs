@@ -334,6 +334,7 @@ public class ProgressTests
     // The PC layout (isPhoneShow false) runs as its own program, as the README starts it, on a copy of the shipped data
     // whose config says so, against this test's server stand-in, with typed commands. Purchases are answered unpaid.
     // The pass shown again (its tab off and on: it asks for its tasks again) shows its friend items again: one click asks once.
+    // The subscription popup closed by its background opens again.
     [Fact]
     public void OnThePcLayoutTheValiantTabOpensTheBattlePassAndWhatItLeadsTo()
     {
@@ -347,6 +348,7 @@ public class ProgressTests
             V + "bottombg/bg/buyBtn", "wait 1", "click BuyLevelPackageController(Clone)/packageBg/Bg/Right/GoldPurchase", "wait 1",
             "click BuyLevelPackageController(Clone)/packageBg/Bg/Right/Close", "wait 1",
             V + "bottombg/bg/subBtn", "wait 1", "click TaskOpenVWPopuPanel(Clone)/lockBg/popubg/suboneBtn", "wait 1",
+            "click TaskOpenVWPopuPanel(Clone)/lockBg", "wait 1", V + "bottombg/bg/subBtn", "wait 1",
             "click TaskOpenVWPopuPanel(Clone)/lockBg", V + "topbg/left/heroBtn", "wait 1", "screen", "click topPanel/backBtn", "wait 1",
             V + "topbg/middle/midbot/rdcard1/exchangeBtn", "wait 1", "click ExchangeViewPanel(Clone)/exchangeBg/middle/midbot/tyBtn",
             "click PopupWindowsPanel(Clone)/ReightBut", "wait 1", "screen",
