@@ -182,6 +182,15 @@ public class LobbyTests : IDisposable
         GameSession.Wait(1f);
         Assert.Equal(claims + 1, GameSession.Sent("GetEmailHandler"));
         Assert.Null(LoginRegisterPanelControler.TaskPanel);
+        // A task mail without items shows the panel too, and is claimed.
+        Reply("GetIsHaveEmailHandler", new { state = "1", type = "GetIsHaveEmailResponse", body = new { type = 4, jsonstr = JsonSerializer.Serialize(new { emailid = "10" }) } });
+        GameSession.Click(Top + "battleBtn");
+        GameSession.Wait(1f);
+        Dispose();
+        GameSession.Click(Mail + "nextbtn");
+        GameSession.Wait(1f);
+        Assert.Equal(claims + 2, GameSession.Sent("GetEmailHandler"));
+        Assert.Null(LoginRegisterPanelControler.TaskPanel);
     }
 
     // A first visit shows its function's guide page once (recorded as seen on the server); the task guide's end polls the mail.

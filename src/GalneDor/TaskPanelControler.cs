@@ -116,7 +116,7 @@ namespace GalneDor
                 }
                 // items holds a nested JSON string, e.g. {"taskid":12}, which is parsed a second
                 // time into TaskData.
-                if (!string.IsNullOrEmpty(emailData.items.Trim()))
+                if (!string.IsNullOrWhiteSpace(emailData.items))
                 {
                     taskdata = JsonMapper.ToObject<TaskData>(emailData.items);
                 }
