@@ -48,8 +48,12 @@ namespace GalneDor
         {
             base.OnEnable();
             Instance = this;
-            // Set up on the first enable only: the panel is shown again for every trade.
-            if (lockBtn != null) return;
+        }
+
+        // Once: the panel is shown again for every trade.
+        protected override void OnInit(object data)
+        {
+            base.OnInit(data);
             FindElement();
             ElementInit();
         }
