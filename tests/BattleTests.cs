@@ -168,4 +168,20 @@ public class BattleTests
         Assert.Contains("handCardItem_1_Archer/tran_text_name \"Archer\"", screens[0]);
         Assert.Contains("PosPlayer_Other_0/CombatCardChild_Sprite(Clone)/tran_text_atk \"1\"", screens[0]);
     }
+
+    // A card view given another card's data leaves the card it showed before: that card's end no longer destroys it.
+    [Fact]
+    public void ACardViewGivenAnotherCardNoLongerFollowsTheOldOne()
+    {
+        GameSession.Hall();
+        CardData footman = new CardData(new Lorlania.FightCard { Id = "a1", Cid = 10101 });
+        CardData archer = new CardData(new Lorlania.FightCard { Id = "a2", Cid = 10201 });
+        Panle_CardInfoItem item = BrinoVex.ViewFactory.Create<Panle_CardInfoItem>(Zero.ResMgr.Ins.Load<GameObject>("combat.ab", "Panle_CardInfoItem.prefab"), null);
+        item.SetCardBaseData(footman);
+        item.SetCardBaseData(archer);
+        footman.CardDataDestroy();
+        GameSession.Wait(0.1f);
+        Assert.False(item.isDestroyed);
+        item.Destroy();
+    }
 }

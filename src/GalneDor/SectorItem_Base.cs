@@ -534,10 +534,10 @@ namespace GalneDor
                 GameObject.Destroy(obj_flashcard);
             }
 
-            cardData = _data;
-            // Handlers are removed before being added, so assigning the same cardData again never
-            // subscribes twice.
+            // The handlers are removed from the card shown so far before the new one's are added,
+            // so the old card no longer reaches this view and the same card never subscribes twice.
             ClearEvent();
+            cardData = _data;
             AddEvent();
 
 
