@@ -23,6 +23,12 @@ public class BattleTests
     [Fact]
     public void AiBattleDealsTheHandPassesATurnAndASurrenderLeadsBackToTheHall()
     {
+        // Three career levels of 100, 200 and 300 experience, the second and third with a reward.
+        var statics = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "replies", "GetStaticDataHandler.json")));
+        var levels = statics["body"]["levelExpRewards"].AsArray();
+        levels[1]["reward"] = "1001:2";
+        levels.Add(JsonNode.Parse("{ \"id\": 3, \"level\": 3, \"exp\": 300, \"sumExp\": 600, \"reward\": \"1001:3\" }"));
+        GameSession.Reply("GetStaticDataHandler", statics.ToJsonString());
         GameSession.Hall();
         int aiBattles = GameSession.Sent("AiBattleHandler"), decks = GameSession.Sent("GetUserCardGroupHandler");
         GameSession.Click("MainHallPanel_New(Clone)/middlePanel/leftPanel/buttonGo/button03/button");
@@ -52,10 +58,20 @@ public class BattleTests
         GameSession.Wait(6f);
         Assert.Equal(4, Hand().Length);
 
+        // The settlement's 300 experience takes the player from 10 in level 1 to 10 in level 3.
+        var settle = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "replies", "ExitFightHandler.json")));
+        settle["pushes"][0]["body"]["settle"]["users"][0]["deExp"] = 300;
+        GameSession.Reply("ExitFightHandler", settle.ToJsonString());
         GameSession.Click(Fight + "tran_btn_btnList");
         GameSession.Click(Fight + "canvas_UI_Win/Panel_ExitGame(Clone)/tran_btn_touxiang");
         GameSession.Wait(4f);
         Assert.True(Panle_GameOver.Self.IsShow);
+        // A click passes the result to the experience bar, which fills levels 1 and 2, then shows level 3 filling to 10.
+        EventSystem.Click(Panle_GameOver.Self.tran_img_back.gameObject);
+        GameSession.Wait(9f);
+        Assert.Equal("3", EventSystem.TextOf(Panle_GameOver.Self.tran_text_lv.gameObject));
+        Assert.Equal("10/300", EventSystem.TextOf(Panle_GameOver.Self.tran_text_currExp.gameObject));
+        Assert.Equal(new[] { 1, 2, 3 }, GameStaticData.levelExpConfigDic.Values.Select(c => c.level).OrderBy(l => l).ToArray());
 
         GameSession.Click(Fight + "canvas_UI_Win/Panle_GameOver(Clone)/tran_btn_2");
         GameSession.Wait(2f);

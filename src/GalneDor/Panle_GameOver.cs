@@ -658,9 +658,7 @@ namespace GalneDor
                 ExpAnim(lastexp_old, levelExp_old.exp, levelExp_old, (float _val) =>
                 {
                     tran_img_exp.GetChild(0).gameObject.SetActive(true);
-                    // Post-increment: SetNextLevel gets the current level, and levelExp_old.level
-                    // goes up by one on the shared config object.
-                    SetNextLevel(levelExp_old.level++, _exp, 1);
+                    SetNextLevel(levelExp_old.level + 1, _exp, 1);
                 });
 
                 // Queues the reward of every level crossed, from the one after the old level up to
