@@ -66,11 +66,13 @@ public class BattleTests
         GameSession.Click(Fight + "canvas_UI_Win/Panel_ExitGame(Clone)/tran_btn_touxiang");
         GameSession.Wait(4f);
         Assert.True(Panle_GameOver.Self.IsShow);
-        // A click passes the result to the experience bar, which fills levels 1 and 2, then shows level 3 filling to 10.
+        // A click passes the result to the experience bar, which fills levels 1 and 2, then shows level 3 filling to 10;
+        // the rewards of levels 2 and 3 are listed once each.
         EventSystem.Click(Panle_GameOver.Self.tran_img_back.gameObject);
         GameSession.Wait(9f);
         Assert.Equal("3", EventSystem.TextOf(Panle_GameOver.Self.tran_text_lv.gameObject));
         Assert.Equal("10/300", EventSystem.TextOf(Panle_GameOver.Self.tran_text_currExp.gameObject));
+        Assert.Equal(new[] { "1001:2", "1001:3" }, Panle_GameOver.Self.awardList.Select(a => a.str).ToArray());
         Assert.Equal(new[] { 1, 2, 3 }, GameStaticData.levelExpConfigDic.Values.Select(c => c.level).OrderBy(l => l).ToArray());
 
         GameSession.Click(Fight + "canvas_UI_Win/Panle_GameOver(Clone)/tran_btn_2");

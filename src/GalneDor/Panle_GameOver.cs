@@ -622,7 +622,7 @@ namespace GalneDor
                     ExpShowUpdate(nextLevel.level, 0, nextLevel.exp);
                     lastexp_old = 0;
                     levelExp_old = nextLevel;
-                    SetAddExp(_exp);
+                    SetAddExp(_exp, false);
                 }
             });
         }
@@ -630,9 +630,9 @@ namespace GalneDor
         /// Animates the bar from lastexp_old to the reward total _exp. It reads levelExp_old and
         /// lastexp_old as the bar's current state, so those must be set before the call. If _exp
         /// stays in the same level it fills once and ends. Otherwise it fills to the top and calls
-        /// SetNextLevel, which moves to the next level and calls this again.
+        /// SetNextLevel, which moves to the next level and calls this again without _addAward.
         /// </summary>
-        public void SetAddExp(int _exp)
+        public void SetAddExp(int _exp, bool _addAward = true)
         {
             int last_lastexp_new = 0;
             LevelExpConfig levelExp_last = UserInfoModel.Instance.GetLevelByExp(_exp, out last_lastexp_new);
@@ -661,9 +661,9 @@ namespace GalneDor
                     SetNextLevel(levelExp_old.level + 1, _exp, 1);
                 });
 
-                // Queues the reward of every level crossed, from the one after the old level up to
-                // the new level. Missing level configs are skipped.
-                for (int i = levelExp_old.level + 1; i <= levelExp_last.level; i++)
+                // The first call queues the reward of every level crossed, from the one after the
+                // old level up to the new level. Missing level configs are skipped.
+                for (int i = levelExp_old.level + 1; _addAward && i <= levelExp_last.level; i++)
                 {
                     LevelExpConfig levelExp = UserInfoModel.GetLevelData(i);
                     if (levelExp != null)
