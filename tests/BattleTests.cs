@@ -52,6 +52,18 @@ public class BattleTests
         GameSession.Reply("TiredCardHandler", "{ \"state\": \"1\" }");
         CombatManage.Self.Send_TiredCardHanlder("a1");
         Assert.Equal(completed + 1, GameSession.Sent("ActionCompletedHandler", completed + 1));
+        // In the choice of a unit to exhaust, a second own melee unit clicked while the window fades out after the
+        // first pick picks nothing more.
+        var panel = Panle_SelectCardFromFight.Init(CombatManage.Self.canvas_UI, CombatManage.Self);
+        int picks = 0;
+        panel.SetData(card => picks++, null);
+        var units = CombatManage.Self.handCardManage_self.handCardList_Phone.Take(2).Select(c => CombatDataManage.Self.InsCombatCardObj(
+            CombatEum.PlayerType.self, CombatManage.Self.canvas_3D, new CardData(c.fightCard.Clone()))).ToArray();
+        CombatDataManage.Self.SetOnClickItem(units[0]);
+        CombatDataManage.Self.SetOnClickItem(units[1]);
+        Assert.Equal(1, picks);
+        GameSession.Wait(1f);
+        foreach (var unit in units) unit.Destroy();
 
         // The robot's turn comes back with a drawn card.
         GameSession.Click(Fight + "canvas_3D/CombatDesktop(Clone)/tran_btn_make_self");

@@ -705,6 +705,11 @@ namespace GalneDor
                 {
                     return;
                 }
+                if (isClick)
+                {
+                    return;
+                }
+                isClick = true;
                 if (CombatDataManage.Self != null)
                 {
                     CombatDataManage.Self.HideFightTired();
