@@ -137,6 +137,29 @@ public class StartTests
         Assert.True(MainHallPanelController.Instance.IsShow);
     }
 
+    [Fact]
+    public void ARememberedAccountKeepsItsNameNotItsPasswordAndLogsInAgain()
+    {
+        GameSession.LoginScreen();
+        GameSession.Click(GameSession.Login + "AccountLogin/resAccBtn");
+        GameSession.Type(GameSession.Login + "AccountLogin/IDInput", "tester");
+        GameSession.Type(GameSession.Login + "AccountLogin/PWInput", "secret");
+        GameSession.Click(GameSession.Login + "enterBtn");
+        Assert.True(GameSession.Until(() => !LoginRegisterPanelControler.Instance.IsShow));
+        Assert.Contains("tester&", PlayerPrefsX.GetStringList("IDPWD"));
+        Assert.DoesNotContain(PlayerPrefsX.GetStringList("IDPWD"), account => account.Contains("secret"));
+
+        // Back at login the account is filled in; with remembering turned off again, one click logs in.
+        GameSession.LoginScreen();
+        Assert.Equal("tester", LoginPanelView.Instance.idInput.text);
+        GameSession.Click(GameSession.Login + "AccountLogin/noresAccBtn");
+        int logins = GameSession.Sent("LoginHandler");
+        GameSession.Click(GameSession.Login + "enterBtn");
+        Assert.Equal(logins + 1, GameSession.Sent("LoginHandler", logins + 1));
+        Assert.True(GameSession.Until(() => !LoginRegisterPanelControler.Instance.IsShow));
+        Assert.True(MainHallPanelController.Instance.IsShow);
+    }
+
     // What the last command's screen shows.
     static string LastScreen(string output) => output.Substring(output.IndexOf('\n', output.LastIndexOf("\nclick ") + 1));
 

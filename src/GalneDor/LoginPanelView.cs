@@ -468,7 +468,7 @@ namespace GalneDor
             if (isremAcc)
             {
                 PlayerPrefs.SetInt("remAccNum", 1);
-                t_pswAccoun.Add(idInput.text + "&" + pswInput.text);
+                t_pswAccoun.Add(idInput.text + "&");
             }
             else
             {
