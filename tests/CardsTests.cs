@@ -306,6 +306,29 @@ public class CardsTests
     }
 
     [Fact]
+    public void ExtractingMoreCardsThanTheUnflashedWarnsInTheGamesLanguage()
+    {
+        GameSession.Hall();
+        // Three unbound copies, one of them flashed; extracting all three destroys one flash film.
+        Reply("GetUserCardNumHandler", "{ \"state\": \"1\", \"type\": \"GetUserCardNumRes\", \"body\": { \"cid\": 10101, \"notBindNum\": 3, \"flashNum\": 1 } }");
+        Reply("GetNftCardHandler", "{ \"state\": \"1\", \"type\": \"GetNftCardRes\", \"body\": { \"cid\": 10101, \"feeType\": 1, \"handlingFee\": \"10\", \"lkey\": \"key1\" } }");
+        const string Panel = "CardDetailsPanel(Clone)/ExtractViewPanel/bg/right/";
+        bool english = GameStaticData.language == LanguageENUM.EN;
+        GameSession.Click(Middle + "rightPanel/buttonGo/button01/button");
+        GameSession.Wait(1f);
+        GameSession.Click(Tile + "NewCardItem/tran_CardData/tran_img_coin");
+        GameSession.Wait(0.5f);
+        GameSession.Click("CardDetailsPanel(Clone)/leftbtnBg/extractBtn");
+        Assert.Equal(english ? " cards Number: 3" : "当前拥有卡牌数量：3", Text(Panel + "xuantxt"));
+        GameSession.Type(Panel + "InputFieldNum", "3");
+        GameSession.Click(Panel + "sureBtn");
+        Assert.Contains(english ? "destroy 1 flashcard film" : "销毁1张镀闪卡膜", Text("PopupWindowsPanel(Clone)/ContentTxt"));
+        GameSession.Click("PopupWindowsPanel(Clone)/LeftBut");
+        GameSession.Click("CardDetailsPanel(Clone)/closeBtn");
+        GameSession.Click(Back);
+    }
+
+    [Fact]
     public void CraftingAGreyCardShowsItsPanelAddsOneCopyAClickAndSendsOneRequest()
     {
         // Only the Archer is free this week, so the third Footman of an imported deck is grey.

@@ -168,7 +168,7 @@ namespace GalneDor
                     int itemNum = (allNum - flashNum);
                     int lastNum = willmakeNum - itemNum;
                     string str = "";
-                    if (GameStaticData.language == LanguageENUM.EN)
+                    if (GameStaticData.language == LanguageENUM.CH)
                     {
                         str = "当前提取数量会销毁" + lastNum + "张镀闪卡膜，是否继续提取";
                     }
@@ -261,7 +261,7 @@ namespace GalneDor
             {
                 chipImg.sprite = ResMgr.Ins.Load<Sprite>("ui_art/phone.ab", "btn_top_silv.png");
             }
-            if (GameStaticData.language == LanguageENUM.EN)
+            if (GameStaticData.language == LanguageENUM.CH)
             {
                 xuanTxt.text = "当前拥有卡牌数量：" + nobindNum;
             }
@@ -337,7 +337,7 @@ namespace GalneDor
                 IdList.Remove(tokenId);
             }
             shuiTxt.text = (willmakeNum * int.Parse(NftCardRes.HandlingFee)).ToString();
-            if (GameStaticData.language == LanguageENUM.EN)
+            if (GameStaticData.language == LanguageENUM.CH)
             {
                 xuanTxt.text = "您已选择" + willmakeNum + "张";
             }
