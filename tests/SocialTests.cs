@@ -230,6 +230,12 @@ public class SocialTests
         GameSession.Wait(0.5f);
         Assert.Equal(2, mine.changeNum);
         Assert.Equal(sent + 1, GameSession.Sent("FriendTradeLockHandler", sent + 1));
+        // The amount field emptied and left keeps the amount offered.
+        mine.ShowOrHideBtn(true);
+        EventSystem.Type(mine.numInput.gameObject, "");
+        Assert.Equal(2, mine.changeNum);
+        Assert.Equal("2", mine.numInput.text);
+        Assert.True(mine.IsShow);
         GameSession.Click(Trade + "tradebg/lockBtn");
         Assert.Equal("Archer", Text(Trade + "tradebg/otherCardsScroll/Viewport/otherViewContent/cardItem(Clone)/cardbg/nameTxt"));
         Close();

@@ -81,9 +81,9 @@ namespace GalneDor
                     IsShow = false;
                 }
             });
-            // int.Parse throws on empty or non-numeric text, so the input field is expected to
-            // allow only integer entry.
+            // Text that is not a whole number, such as an emptied field, keeps the amount offered.
             numInput.onEndEdit.AddListener((string name)=> {
+                name = int.TryParse(name, out _) ? name : changeNum.ToString();
                 if(int.Parse(name) <= 0)
                 {
                     FriendTradeView.Instance.RemoveMeCardForItem(cardIconName);
