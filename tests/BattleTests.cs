@@ -213,5 +213,16 @@ public class BattleTests
         GameSession.Wait(0.1f);
         Assert.False(item.isDestroyed);
         item.Destroy();
+
+        // A hand cell is given the card a draw sorts in before the one it showed: that card, played into a troop
+        // (its data destroyed), no longer takes the cell's handlers off the new card, whose updates still show.
+        CardData drawn = new CardData(new Lorlania.FightCard { Id = "a4", Cid = 10101 });
+        HandCardItem cell = BrinoVex.ViewFactory.Create<HandCardItem>(Zero.ResMgr.Ins.Load<GameObject>("combat.ab", "HandCardItem.prefab"), null);
+        cell.SetCardItemData(CombatEum.PlayerType.self, archer);
+        cell.SetCardItemData(CombatEum.PlayerType.self, drawn);
+        archer.CardDataDestroy();
+        drawn.CardDataUpdate(new Lorlania.FightCard { Id = "a4", Cid = 10101, Attack = 5, Defense = 2 });
+        Assert.Equal("5", EventSystem.TextOf(cell.tran_text_atk.gameObject));
+        cell.Destroy();
     }
 }

@@ -293,6 +293,7 @@ namespace GalneDor
         public void SetCardItemData(CombatEum.PlayerType _playerType, CardData _data)
         {
             playerType = _playerType;
+            ClearEvent();
             cardData = _data;
             SetCardBaseData(cardData);
             SetEffData(cardData);
