@@ -224,5 +224,14 @@ public class BattleTests
         drawn.CardDataUpdate(new Lorlania.FightCard { Id = "a4", Cid = 10101, Attack = 5, Defense = 2 });
         Assert.Equal("5", EventSystem.TextOf(cell.tran_text_atk.gameObject));
         cell.Destroy();
+
+        // The hand's entry preview, shown for one dragged card and then for the next, no longer ends with the first.
+        Panle_CardInfoItem preview = BrinoVex.ViewFactory.Create<Panle_CardInfoItem>(Zero.ResMgr.Ins.Load<GameObject>("combat.ab", "Panle_CardInfoItem.prefab"), null);
+        preview.SetCardData_HandShow(footman, null);
+        preview.SetCardData_HandShow(drawn, null);
+        footman.CardDataDestroy();
+        GameSession.Wait(0.1f);
+        Assert.False(preview.isDestroyed);
+        preview.Destroy();
     }
 }

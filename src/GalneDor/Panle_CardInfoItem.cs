@@ -101,6 +101,7 @@ namespace GalneDor
         /// <param name="_selsctEvent"></param>
         public void SetCardData_HandShow(CardData _data, Action<Panle_CardInfoItem> _selsctEvent)
         {
+            ClearEvent();
             cardData = _data;
             selsctEvent = _selsctEvent;
 
