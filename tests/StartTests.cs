@@ -1,5 +1,7 @@
 using BrinoVex;
 using GalneDor;
+using Google.Protobuf;
+using Lorlania;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
@@ -135,6 +137,20 @@ public class StartTests
         Assert.Equal(logins + 1, GameSession.Sent("LoginHandler", logins + 1));
         Assert.True(GameSession.Until(() => !LoginRegisterPanelControler.Instance.IsShow));
         Assert.True(MainHallPanelController.Instance.IsShow);
+    }
+
+    [Fact]
+    public void AReconnectPastTheFirstGuideStepChecksTheMailAsALoginWould()
+    {
+        GameSession.Hall();
+        // A step after 10001 is a finished guide at login: the reconnect's reply takes it so too.
+        GameSession.Reply("ReConnectHandler", "{ \"state\": \"1\", \"type\": \"ReConnectResponse\", \"body\": { \"step\": \"10005\" } }");
+        int mails = GameSession.Sent("GetIsHaveEmailHandler");
+        var request = new ReConnectRequest { Uid = UserInfoModel.Instance.uid };
+        MainNetController.Ins.SendMessage("ReConnectHandler", request, request.ToByteArray(), "", "");
+        Assert.Equal(mails + 1, GameSession.Sent("GetIsHaveEmailHandler", mails + 1));
+        GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/battleBtn");
+        Assert.Equal(mails + 2, GameSession.Sent("GetIsHaveEmailHandler", mails + 2));
     }
 
     [Fact]

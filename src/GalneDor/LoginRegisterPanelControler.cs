@@ -1681,8 +1681,8 @@ namespace GalneDor
 
 
 
-                    // Same step normalisation as login, without the 10086 promotion. Only a step
-                    // of 10086 or higher counts as a finished guide below.
+                    // Same step normalisation as login: any value above 10001 is a finished guide
+                    // (10086 below).
                     if (string.IsNullOrEmpty(ReConnectRes.Step))
                     {
                         GameStaticData.strpid = 0;
@@ -1694,6 +1694,10 @@ namespace GalneDor
                         {
                             GameStaticData.strpid = 0;
                         }
+                    }
+                    if(GameStaticData.strpid > 10001)
+                    {
+                        GameStaticData.strpid = 10086;
                     }
 
                     Loom.QueueOnMainThread(() =>
