@@ -513,6 +513,11 @@ public class HASocket
                 connectDone = new ManualResetEvent(false);
                 sendDone = new ManualResetEvent(false);
                 receiveDone = new ManualResetEvent(false);
+            }
+            // A connect that timed out (Connet's own call) is still under way and reports when it
+            // ends: no second one is started beside it.
+            if (TimeoutObject.WaitOne(0))
+            {
                 Connet(500, ac);
                 Debug.Log("reconnect");
             }
@@ -525,6 +530,9 @@ public class HASocket
                 connectDone = new ManualResetEvent(false);
                 sendDone = new ManualResetEvent(false);
                 receiveDone = new ManualResetEvent(false);
+            }
+            if (TimeoutObject.WaitOne(0))
+            {
                 Connet(500, ac);
                 Debug.Log("reconnect");
             }

@@ -90,6 +90,27 @@ public class NetworkTests
         Assert.True(connected);
     }
 
+    // A link that the server dropped is connected again: once with the link marked lost, as the AI battle's
+    // error handler asks, once with it still thought up.
+    [Fact]
+    public void AReconnectAfterADroppedLinkConnectsAgain()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        var socket = new HASocket();
+        socket.Init("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port, ok => { }, (type, r) => { }, () => { });
+        listener.AcceptTcpClient().Close();
+        socket.IsConnectionSuccessful = false;
+        socket.Reconnect();
+        bool connected = listener.Server.Poll(3000000, SelectMode.SelectRead);
+        if (connected) listener.AcceptTcpClient().Close();
+        socket.Reconnect();
+        connected = connected && listener.Server.Poll(3000000, SelectMode.SelectRead);
+        socket.CloseSocket();
+        listener.Stop();
+        Assert.True(connected);
+    }
+
     [Fact]
     public void QuittingWhileRepliesArriveEndsTheReceiveThreadQuietly()
     {
