@@ -238,6 +238,16 @@ public class SocialTests
         Assert.True(mine.IsShow);
         GameSession.Click(Trade + "tradebg/lockBtn");
         Assert.Equal("Archer", Text(Trade + "tradebg/otherCardsScroll/Viewport/otherViewContent/cardItem(Clone)/cardbg/nameTxt"));
+        // Alder changes his offer (an unlocked update) as we lock again: we are unlocked and send him our offer, unlocked.
+        GameSession.Click(Trade + "tradebg/unLockBtn");
+        GameSession.Reply("FriendTradeLockHandler", "{ \"state\": \"1\", \"type\": \"FriendTradeLockRes\", \"body\": { \"friendUserName\": \"player\" }, \"pushes\": [ { \"serviceName\": \"FriendTradeLockHandler\", \"state\": \"1\", \"type\": \"FriendTradeLockRes\", \"body\": { \"friendUserName\": \"friend1\", \"list\": [ \"10201@1\" ], \"money\": \"0\", \"type\": \"2\" } } ] }");
+        FriendTradeLock echoed = null;
+        MainNetController.Ins.AddMessage("FriendTradeLockHandler", r => echoed = FriendTradeLock.Parser.ParseFrom(r.ReqBody));
+        GameSession.Click(Trade + "tradebg/lockBtn");
+        GameSession.Wait(1f);
+        Assert.True(GameObject.Find(Trade + "tradebg/lockBtn").activeSelf);
+        Assert.Equal("2", echoed.Type);
+        Assert.Equal(new[] { "10101@2" }, echoed.List);
         Close();
         // A second trade: the card picker, shown again, has one version row each and a filter that one click turns on.
         Agree();

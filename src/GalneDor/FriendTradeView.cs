@@ -314,16 +314,20 @@ namespace GalneDor
                     Lorlania.CardProperty cardpro = GalneDor.GameStaticData.GetCardProperty(card.Cpid);
                     AddOtherTradeCard(cardpro,card.Icon,int.Parse(carts[1]));
                 }
-                // An unlocked update from the partner also unlocks our side and tells the server,
-                // so neither side stays locked on an offer that has changed.
+                // An unlocked update from the partner also unlocks our side, and a locked side tells
+                // the server with its offer as an unlocked update, so neither side stays locked on an
+                // offer that has changed and the partner still sees ours.
                 if(TradeLockRes.Type == "1")
                 {
                     SetOtherLockState(true);
                 }
                 else
                 {
+                    if (meSure)
+                    {
+                        SendTradeLock(2);
+                    }
                     SetMeLockState(false);
-                    SendTradeLock(0);
                     SetOtherLockState(false);
                 }
             }
