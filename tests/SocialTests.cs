@@ -236,6 +236,12 @@ public class SocialTests
         Assert.Equal(2, mine.changeNum);
         Assert.Equal("2", mine.numInput.text);
         Assert.True(mine.IsShow);
+        // A lone minus sign in the coin field counts as 0, an amount past an int's range as the player's gold.
+        FriendTradeView trade = FriendView.Instance.tradeController.tradeView;
+        EventSystem.Type(trade.meCoinInput.gameObject, "-");
+        Assert.Equal("0", trade.meCoinInput.text);
+        EventSystem.Type(trade.meCoinInput.gameObject, "99999999999");
+        Assert.Equal(UserInfoModel.Instance.goldenMoney, trade.meCoinInput.text);
         GameSession.Click(Trade + "tradebg/lockBtn");
         Assert.Equal("Archer", Text(Trade + "tradebg/otherCardsScroll/Viewport/otherViewContent/cardItem(Clone)/cardbg/nameTxt"));
         // Alder changes his offer (an unlocked update) as we lock again: we are unlocked and send him our offer, unlocked.

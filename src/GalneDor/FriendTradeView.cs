@@ -102,8 +102,10 @@ namespace GalneDor
                     return;
                 }
 
-                // int.Parse throws on text that is not a number or is too large for an int.
-                if (int.Parse(name) <= 0)
+                // Text that is not a number (a lone minus sign) counts as 0; a long holds amounts
+                // past an int's range.
+                long.TryParse(name, out long coin);
+                if (coin <= 0)
                 {
                     meCoinInput.text = "0";
                 }
@@ -111,7 +113,7 @@ namespace GalneDor
                 {
                     // Amounts of 1000000 or more become 999999, and then are capped at the
                     // player's gold, which is also parsed from a string.
-                    if (int.Parse(name) >= 1000000)
+                    if (coin >= 1000000)
                     {
                         name = "999999";
                     }
