@@ -193,6 +193,26 @@ public class LobbyTests : IDisposable
         Assert.Null(LoginRegisterPanelControler.TaskPanel);
     }
 
+    // A goods mail shows its item; one with an empty item, or with none, shows the panel too: each is claimed.
+    [Fact]
+    public void AGoodsMailShowsItsItemAndItsClaimClosesThePanel()
+    {
+        GameSession.Hall();
+        int claims = GameSession.Sent("GetEmailHandler");
+        foreach (var (mail, num) in new (object, string)[] { (new { emailid = "11", items = "1001:2" }, "2"), (new { emailid = "12", items = "" }, "0"), (new { emailid = "13" }, "0") })
+        {
+            Reply("GetIsHaveEmailHandler", new { state = "1", type = "GetIsHaveEmailResponse", body = new { type = 5, jsonstr = JsonSerializer.Serialize(mail) } });
+            GameSession.Click(Top + "battleBtn");
+            GameSession.Wait(1f);
+            Dispose();
+            Assert.Equal(num, EventSystem.TextOf(GameObject.Find("GetNewGoodsPanel(Clone)/item/ItemObject/NewSprite/num")));
+            GameSession.Click("GetNewGoodsPanel(Clone)/nextbtn");
+            GameSession.Wait(1f);
+            Assert.Equal(++claims, GameSession.Sent("GetEmailHandler"));
+            Assert.Null(LoginRegisterPanelControler.GetNewGoodsPanel);
+        }
+    }
+
     // A first visit shows its function's guide page once (recorded as seen on the server); the task guide's end polls the mail.
     [Fact]
     public void AFirstVisitShowsItsGuideOnceAndTheTaskGuidesEndPollsTheMail()

@@ -144,7 +144,7 @@ namespace GalneDor
                 }
 
                 itemVo_Num = new ItemVo_Num();
-                if (!String.IsNullOrEmpty(emailData.items.Trim()))
+                if (!String.IsNullOrWhiteSpace(emailData.items))
                 {
                     // The item string is ':'-separated. For 41/42 it reads "id:cardId:bind:num",
                     // e.g. "41:120:1:3" gives card 120, bound, count 3. Other known ids read
@@ -219,7 +219,7 @@ namespace GalneDor
                     itemname.text = GameStaticData.GetCardPropLangName(itemVo_Num.card.Cpid);
                     ico.sprite = CardDataTool.GetCardIcon<Sprite>(itemVo_Num.card.Cversion, itemVo_Num.card.Icon, 1);
                 }
-                else
+                else if (itemVo_Num.propItemConfig != null)
                 {
                     GameStaticData.PropItem propItemConfig = GameStaticData.GetPropItem(itemVo_Num.propItemConfig.id);
                     itemname.text = propItemConfig.GetTitle();
