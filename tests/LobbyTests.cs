@@ -182,11 +182,12 @@ public class LobbyTests : IDisposable
         GameSession.Wait(1f);
         Assert.Equal(claims + 1, GameSession.Sent("GetEmailHandler"));
         Assert.Null(LoginRegisterPanelControler.TaskPanel);
-        // A task mail without items shows the panel too, and is claimed.
+        // A task mail without items shows the panel too, with no task (not the one before), and is claimed.
         Reply("GetIsHaveEmailHandler", new { state = "1", type = "GetIsHaveEmailResponse", body = new { type = 4, jsonstr = JsonSerializer.Serialize(new { emailid = "10" }) } });
         GameSession.Click(Top + "battleBtn");
         GameSession.Wait(1f);
         Dispose();
+        Assert.Equal("", EventSystem.TextOf(GameObject.Find(Mail + "jiesuan/tran_text_title")));
         GameSession.Click(Mail + "nextbtn");
         GameSession.Wait(1f);
         Assert.Equal(claims + 2, GameSession.Sent("GetEmailHandler"));

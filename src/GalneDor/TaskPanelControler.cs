@@ -114,6 +114,7 @@ namespace GalneDor
                 {
                     emailData = JsonMapper.ToObject<EmailData>(jsonstr.Trim());
                 }
+                taskdata = null;
                 // items holds a nested JSON string, e.g. {"taskid":12}, which is parsed a second
                 // time into TaskData.
                 if (!string.IsNullOrWhiteSpace(emailData.items))
