@@ -266,4 +266,29 @@ public class StoreTests
             File.WriteAllText(pack, shipped);
         }
     }
+
+    // A bought box (what the store hands the draw scene for a box's answer, Packtype 2), on the phone: once the
+    // box is laid out and tapped, Skip closes the scene on the results.
+    [Fact]
+    public void ABoxIsTappedOpenAndSkipEndsItOnTheResults()
+    {
+        OpenStorePack();
+        CardBoxLocal box = new CardBoxLocal();
+        foreach (string cid in new[] { "10101", "10201" })
+        {
+            CardPackLocal pack = new CardPackLocal();
+            pack.cards.AddRange(Enumerable.Repeat(cid, 6));
+            box.cardPacks.Add(pack);
+        }
+        DrawMainController.Self.SetBox(new[] { box }.ToList());
+        DrawMainBoxControllerMobile view = DrawMainBoxControllerMobile.Self;
+        GameSession.Wait(3f);
+        GameSession.Click("DrawMain_Box_phone/jar_largebox");
+        GameSession.Wait(2f);
+        GameSession.Click("DrawMain_Box_phone/Canvas/TextC");
+        Assert.True(GameSession.Until(() => !view.gameObject.activeSelf));
+        Assert.True(ILContent.UICanvas.gameObject.activeInHierarchy);
+        GameSession.Click(Store + "ResultCardsPanel_phone/closeBtn");
+        LeaveStore();
+    }
 }

@@ -729,6 +729,8 @@ namespace GalneDor
                     {
                         TextD.GetComponent<Animation>().CrossFade("fx_light_start");
                         TextD.GetComponent<Animation>().CrossFade("fx_light_middle");
+                        // The box is laid out: idle until the box (or Skip) is tapped.
+                        animeStage.Basic = BoxAnimeStage.wait;
                     }
                     if (animeState.IsName("cardDrawEnd_BoxA"))
                     {
