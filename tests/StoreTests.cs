@@ -267,10 +267,10 @@ public class StoreTests
         }
     }
 
-    // A bought box (what the store hands the draw scene for a box's answer, Packtype 2), on the phone: once the
-    // box is laid out and tapped, Skip closes the scene on the results.
+    // A bought box (what the store hands the draw scene for a box's answer, Packtype 2), on the phone: after the
+    // fade-in its first pack is dealt, and once the box is laid out and tapped, Skip closes the scene on the results.
     [Fact]
-    public void ABoxIsTappedOpenAndSkipEndsItOnTheResults()
+    public void ABoxDealsItsFirstPackAndSkipEndsItOnTheResults()
     {
         OpenStorePack();
         CardBoxLocal box = new CardBoxLocal();
@@ -283,6 +283,7 @@ public class StoreTests
         DrawMainController.Self.SetBox(new[] { box }.ToList());
         DrawMainBoxControllerMobile view = DrawMainBoxControllerMobile.Self;
         GameSession.Wait(3f);
+        Assert.Equal("Footman", view.FindChild<TextMeshPro>("CardDraw_1/CombatCardChild/tran_CardData/tran_CardUI/tran_text_name").text);
         GameSession.Click("DrawMain_Box_phone/jar_largebox");
         GameSession.Wait(2f);
         GameSession.Click("DrawMain_Box_phone/Canvas/TextC");

@@ -868,17 +868,17 @@ namespace GalneDor
         /// <param name="readyBox"></param>
         public void SetNewPacksOrBoxes(List<CardBoxLocal> readyBox = null)
         {
-            // A null list does nothing. Otherwise the given list becomes the box queue itself, and
-            // turning the view on starts OnEnable and the fade-in draw.
+            // A null list does nothing. Otherwise the view is turned on (OnEnable) before the given
+            // list becomes the box queue itself, so the fade-in's StartDraw deals its first pack.
             if (readyBox != null)
             {
+                gameObject.SetActive(true);
                 cardBoxes = readyBox;
                 // Each box is counted as 15 packs for the "current/total" label. For example, 2
                 // boxes show "n/30". The real number of packs per box is never checked against
                 // this.
                 readyPackageNum = readyBox.Count * 15;
                 curpackageNum = 0;
-                gameObject.SetActive(true);
                 StartShowAnime();
             }
         }
@@ -988,8 +988,8 @@ namespace GalneDor
         {
             base.OnEnable();
             // Every time the view is enabled, the open count, packs-shown count, skip flag, UI
-            // alpha and animation lock are reset, and the first pack is loaded and started from
-            // cardDrawStart.
+            // alpha and animation lock are reset, and cardDrawStart is started; the box queue is
+            // still empty here, the fade-in's StartDraw deals its first pack.
             CardNum.Reset();
             lightTime = 0;
             ILContent.UICamera.gameObject.SetActive(false);
