@@ -320,6 +320,11 @@ public class CardsTests
         GameSession.Wait(0.5f);
         GameSession.Click("CardDetailsPanel(Clone)/leftbtnBg/extractBtn");
         Assert.Equal(english ? " cards Number: 3" : "当前拥有卡牌数量：3", Text(Panel + "xuantxt"));
+        // A lone minus sign counts as none; a count past an int's range is held to the unbound copies.
+        GameSession.Type(Panel + "InputFieldNum", "-");
+        Assert.Equal("0", Text(Panel + "InputFieldNum"));
+        GameSession.Type(Panel + "InputFieldNum", "99999999999");
+        Assert.Equal("3", Text(Panel + "InputFieldNum"));
         GameSession.Type(Panel + "InputFieldNum", "3");
         GameSession.Click(Panel + "sureBtn");
         Assert.Contains(english ? "destroy 1 flashcard film" : "销毁1张镀闪卡膜", Text("PopupWindowsPanel(Clone)/ContentTxt"));

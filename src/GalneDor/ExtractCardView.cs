@@ -107,21 +107,22 @@ namespace GalneDor
                 {
                     return;
                 }
-                // int.Parse throws on text it cannot read as an int, such as a lone "-" or an
-                // out-of-range number.
-                if (int.Parse(num) > nobindNum)
+                // Text that is not a number (a lone "-") counts as 0; a long holds counts past an
+                // int's range.
+                long.TryParse(num, out long count);
+                if (count > nobindNum)
                 {
                     inputNum.text = nobindNum.ToString();
                     willmakeNum = nobindNum;
                 }
-                else if (int.Parse(num) <= 0)
+                else if (count <= 0)
                 {
                     inputNum.text = "0";
                     willmakeNum = 0;
                 }
                 else
                 {
-                    willmakeNum = int.Parse(num);
+                    willmakeNum = (int)count;
                 }
                 // The fee shown is count times the per-card HandlingFee. Example: 3 cards at fee
                 // "10" shows "30".
