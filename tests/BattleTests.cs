@@ -103,6 +103,19 @@ public class BattleTests
         GameSession.Click("MainHallPanel_New(Clone)/topPanel_phone/backBtn");
     }
 
+    // A settlement that lists no entry for the player: after the (empty) tasks its experience shows nothing, and the
+    // next click goes on to the awards.
+    [Fact]
+    public void ASettlementWithoutThePlayerShowsNoExperience()
+    {
+        GameSession.Hall();
+        Panle_GameOver over = Panle_GameOver.Init(null);
+        over.SetData(new Lorlania.Settle { Uid = "rival", Users = { new Lorlania.SettleUser { Uid = "rival", Exp = 50 } } });
+        over.SetTask(over.settleUser);
+        Assert.Equal(4, over.settleStage);
+        over.Destroy();
+    }
+
     const string Self = "canvas_UI/HandCardManage(Clone)_self/tran_playerDate/tran_text_name ";
     const string Other = "canvas_UI/HandCardManage(Clone)_other/tran_playerDate_Other/tran_text_name ";
     const string Login = "type IDInput tester\ntype PWInput secret\nclick enterBtn\nwait 3\n";

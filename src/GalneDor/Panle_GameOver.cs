@@ -543,6 +543,8 @@ namespace GalneDor
         public void SetAddExp(SettleUser settleUser)
         {
             Debug.Log(" --------- 999 --- settleUser = " + settleUser);
+            if (settleUser == null)
+                return;
             int lastexp_new = settleUser.Exp;
             bool _isAi = false;
             lastexp_old = 0;
