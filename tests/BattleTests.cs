@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -64,6 +65,25 @@ public class BattleTests
         Assert.Equal(1, picks);
         GameSession.Wait(1f);
         foreach (var unit in units) unit.Destroy();
+        // In the choice of one target on the board, a unit picked by a click on it (as while its troop window is
+        // open) is unpicked by a click on its card in the troop window.
+        GameStaticData.db.BeginTransaction();
+        GameStaticData.db.Execute("INSERT INTO target_activation VALUES (1, 'destroy', '')");
+        GameStaticData.db = GameStaticData.db;
+        CombatCardChild target = CombatDataManage.Self.SetCardToBattle(CombatEum.PlayerType.self, 1, new CardData(units[0].cardData.fightCard.Clone()));
+        var choice = Panle_SelectCardFromFight.Init(CombatManage.Self.canvas_UI, CombatManage.Self);
+        choice.SetData(new Lorlania.CardEffect { TargetObjectChoose = "card:1-1", TargetActivationId = "1" }, new List<CardData> { target.cardData }, (n, picked) => { }, null);
+        GameStaticData.db.Rollback();
+        GameStaticData.db = GameStaticData.db;
+        var troopCard = BrinoVex.ViewFactory.Create<Panle_SelectTroopCardItem>(Zero.ResMgr.Ins.Load<GameObject>("combat.ab", "Panle_SelectCardItem.prefab"), null);
+        troopCard.SetData(target.cardData, null, false);
+        CombatDataManage.Self.SetOnClickItem(target);
+        choice.SelectFightCard(troopCard);
+        Assert.False(target.isSelect);
+        choice.CloseWin();
+        troopCard.Destroy();
+        CombatDataManage.Self.cardList_self.Remove(1);
+        target.Destroy();
 
         // The robot's turn comes back with a drawn card.
         GameSession.Click(Fight + "canvas_3D/CombatDesktop(Clone)/tran_btn_make_self");

@@ -944,9 +944,7 @@ namespace GalneDor
                             selectItemList.Remove(_combatItem);
                             OpenEff_TiShi(_combatItem);
 
-                            // old_itemUI is set whenever this item was added through this path; a
-                            // card selected by a direct click first would leave it null here.
-                            old_itemUI.SetSelect_Troop(false);
+                            _item.SetSelect_Troop(false);
                             old_itemUI = null;
                         }
                     }
