@@ -84,6 +84,10 @@ public class BattleTests
         troopCard.Destroy();
         CombatDataManage.Self.cardList_self.Remove(1);
         target.Destroy();
+        // An effect's sites beside site 3 of a side: to the left, to the right and on both sides.
+        Assert.Equal(new[] { 2 }, CombatDataManage.Self.getSelectPos(CombatEum.PlayerType.self, 3, "left"));
+        Assert.Equal(new[] { 4 }, CombatDataManage.Self.getSelectPos(CombatEum.PlayerType.self, 3, "right"));
+        Assert.Equal(new[] { 2, 4 }, CombatDataManage.Self.getSelectPos(CombatEum.PlayerType.self, 3, "both"));
 
         // The robot's turn comes back with a drawn card.
         GameSession.Click(Fight + "canvas_3D/CombatDesktop(Clone)/tran_btn_make_self");

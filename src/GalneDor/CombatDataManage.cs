@@ -4204,7 +4204,7 @@ namespace GalneDor
                     }
                 }
             }
-            else if (_selectType == OrienType.back.ToString())
+            else if (_selectType == OrienType.left.ToString())
             {
                 // Sites 1 and 6 are the left edge of each row, so they have no left neighbour.
                 if (_pos == 1 || _pos == 6)
@@ -4217,7 +4217,7 @@ namespace GalneDor
                     _selectPos.Add(_pos - 1);
                 }
             }
-            else if (_selectType == OrienType.back.ToString())
+            else if (_selectType == OrienType.right.ToString())
             {
                 // Sites 5 and 10 are the right edge of each row, so they have no right neighbour.
                 if (_pos == 5 || _pos == 10)
@@ -4230,7 +4230,7 @@ namespace GalneDor
                     _selectPos.Add(_pos + 1);
                 }
             }
-            else if (_selectType == OrienType.back.ToString())
+            else if (_selectType == OrienType.both.ToString())
             {
                 if (_pos == 1 || _pos == 6)
                 {
