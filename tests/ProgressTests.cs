@@ -93,6 +93,23 @@ public class ProgressTests
         GameSession.Wait(1.5f);
     }
 
+    // The profile's guide, given a full-screen page whose entries are none in the table (function_six ships empty), passes it by.
+    [Fact]
+    public void AGuidePageWithNoEntryInTheTableIsPassedBy()
+    {
+        GameSession.Hall();
+        GameStaticData.db.BeginTransaction();
+        GameStaticData.db.Execute("UPDATE function_item SET idlist = '7|8' WHERE id = 7");
+        GameStaticData.db.Execute("UPDATE guide_item SET type = 6, picture1 = '5|x' WHERE id = 8");
+        GameSession.Click(Hall + "bottomPanel_phone/HandRollImg/HandImg");
+        GameSession.Click("FunctionGuidePanel(Clone)/funcBg/funcone/closeBtn");
+        GameStaticData.db.Rollback();
+        GameSession.Wait(1f);
+        Assert.False(MainHallPanelController.Instance.guideController.IsShow);
+        GameSession.Click(Back);
+        GameSession.Wait(1.5f);
+    }
+
     // The head list lists the knight head first, the recruit head (the login's) second; the server keeps the knight head.
     [Fact]
     public void ANewHeadIsKeptWhenTheProfileOpensAgain()

@@ -419,7 +419,12 @@ namespace GalneDor
             }
 
             this.isNeedAutoChange = isNeedAutoChange;
-            // Throws if no id resolved, since the list is empty.
+            // With no id resolved there is no page to show, so the guide moves on.
+            if (readyShowList.Count == 0)
+            {
+                acReturn?.Invoke();
+                return;
+            }
             RefreshByEntity(readyShowList[currentIndex]);
             IsShow = true;
             StartShowView();
