@@ -212,6 +212,16 @@ public class ProgressTests
             GameSession.Wait(1f);
             GameSession.Click(P + "UserHeadPanel_phone/Scroll View/Viewport/Content/headItem(Clone)/headItem(Clone)_0");
             int sent = GameSession.Sent("UpdateUserInfoHandler");
+            // A pick cancelled is not sent by a confirm of the list opened again (the login's head is not in it).
+            GameSession.Click(P + "UserHeadPanel_phone/headBg/cancelBtn");
+            GameSession.Click(P + "personalPanel/leftmiddle/clickbg/headTog");
+            GameSession.Wait(1f);
+            GameSession.Click(P + "UserHeadPanel_phone/headBg/sureBtn");
+            GameSession.Wait(1f);
+            Assert.Equal(sent, GameSession.Sent("UpdateUserInfoHandler"));
+            GameSession.Click(P + "personalPanel/leftmiddle/clickbg/headTog");
+            GameSession.Wait(1f);
+            GameSession.Click(P + "UserHeadPanel_phone/Scroll View/Viewport/Content/headItem(Clone)/headItem(Clone)_0");
             GameSession.Click(P + "UserHeadPanel_phone/headBg/sureBtn");
             Assert.Equal(sent + 1, GameSession.Sent("UpdateUserInfoHandler", sent + 1));
 

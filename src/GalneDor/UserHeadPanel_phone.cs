@@ -128,6 +128,7 @@ namespace GalneDor
             // The destroyed children are only removed at the end of the frame. Because of that,
             // childCount still includes them until then.
             this.ClearHeads();
+            this.headIndex = 0;
             this.SetCardBackData(UserInfoModel.Instance.headPicture);
             for (int i = 0; i < this.headList.Count; i++)
             {
@@ -155,7 +156,7 @@ namespace GalneDor
                 // change does not fire selection logic or play a sound.
                 toggle.isOn = false;
                 // The row whose icon matches the current profile picture becomes the preselected
-                // one. If no row matches, headIndex keeps its previous value.
+                // one. If no row matches, headIndex stays 0 until a row is picked.
                 if (config.icon.Equals(UserInfoModel.Instance.headPicture))
                 {
                     this.headIndex = headId;
