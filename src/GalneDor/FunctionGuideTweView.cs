@@ -45,7 +45,8 @@ namespace GalneDor
 
 
         /// <summary>
-        /// Runs when the closing fade ends, before IsShow is cleared.
+        /// Runs when the closing fade ends, after IsShow is cleared, so that the guide's next page
+        /// may show this panel again.
         /// </summary>
         public Action ac;
         #endregion
@@ -483,8 +484,8 @@ namespace GalneDor
             quenceHideAni.Join(this.canBg.DOFade(0, 0.5f));
             quenceHideAni.AppendCallback(() =>
             {
-                ac?.Invoke();
                 IsShow = false;
+                ac?.Invoke();
             });
             quenceHideAni.Play();
         }
