@@ -93,8 +93,9 @@ public class ProgressTests
         GameSession.Wait(1.5f);
     }
 
-    // The profile's guide, given two picture pages and a full-screen page whose entries are none in the table (function_six
-    // ships empty): the second picture page shows after the first, and the last page is passed by.
+    // The profile's guide, given two picture pages (the second with no title) and a full-screen page whose entries are none
+    // in the table (function_six ships empty): the second picture page shows after the first, without its title, and the
+    // last page is passed by.
     [Fact]
     public void AGuideShowsItsPicturePagesInTurnAndPassesAPageWithNoEntry()
     {
@@ -104,13 +105,14 @@ public class ProgressTests
         try
         {
             GameStaticData.db.Execute("UPDATE function_item SET idlist = '7|8|10|12' WHERE id = 7");
-            GameStaticData.db.Execute("UPDATE guide_item SET type = CASE id WHEN 12 THEN 6 ELSE 2 END, picture1 = CASE id WHEN 12 THEN '5|x' ELSE '0' END WHERE id IN (8, 10, 12)");
+            GameStaticData.db.Execute("UPDATE guide_item SET type = CASE id WHEN 12 THEN 6 ELSE 2 END, picture1 = CASE id WHEN 12 THEN '5|x' ELSE '0' END, title = CASE id WHEN 10 THEN '0' ELSE title END WHERE id IN (8, 10, 12)");
             GameSession.Click(Hall + "bottomPanel_phone/HandRollImg/HandImg");
             GameSession.Click("FunctionGuidePanel(Clone)/funcBg/funcone/closeBtn");
             Assert.Equal("World", GameSession.Text(Page + "title"));
             GameSession.Click(Page + "closeBtn");
             GameSession.Wait(1f);
             Assert.Equal("Choose a deck for a ranked match.", GameSession.Text(Page + "contentTxt"));
+            Assert.Null(GameObject.Find(Page + "title"));
             GameSession.Click(Page + "closeBtn");
         }
         finally

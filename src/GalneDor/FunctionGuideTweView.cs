@@ -142,7 +142,7 @@ namespace GalneDor
             this.titlelist = guideItem.Title.Split('|');
             this.contlist = guideItem.Text.Split('|');
             // Forces the picture and texts fully opaque, since a previous guide may have left them
-            // faded.
+            // faded, and hides them, so that only what this guide's first round holds shows.
             InitObjState();
             SetGuideData();
             //执行效果
@@ -157,6 +157,9 @@ namespace GalneDor
             this.imageOne.color = new Color(1, 1, 1, 1);
             this.titleTxt.alpha = 1;
             this.contentTxt.alpha = 1;
+            this.imageOne.gameObject.SetActive(false);
+            this.titleTxt.gameObject.SetActive(false);
+            this.contentTxt.gameObject.SetActive(false);
         }
 
         /// <summary>
@@ -270,8 +273,8 @@ namespace GalneDor
         /// </summary>
         public void SetGuideData()
         {
-            // Absent slots are neither hidden nor cleared here; they keep the previous round's
-            // content at whatever alpha the hide fades left.
+            // Absent slots are neither hidden nor cleared here; within a guide they keep the
+            // previous round's content at whatever alpha the hide fades left.
             if (!string.IsNullOrEmpty(pic1list[runIndex].Trim()) && !pic1list[runIndex].Trim().Equals("0"))
             {
                 imageOne.gameObject.SetActive(true);
