@@ -404,7 +404,8 @@ public class ProgressTests
         Assert.Contains("ValiantWritPanel(Clone)/ValiantBg/topbg/middle/midbot/rdcard2/numBg/numTxt \"1\"", screen);
     }
 
-    // On the PC layout, with an empty badge answer (no badge data), a badge is picked in edit mode and leaving it sends the pick.
+    // On the PC layout, with an empty badge answer (no badge data), a badge is picked in edit mode and leaving it sends the pick;
+    // a name of seven Chinese characters typed there is kept whole.
     [Fact]
     public void OnThePcLayoutABadgeIsPickedAndSentWithoutBadgeData()
     {
@@ -413,11 +414,13 @@ public class ProgressTests
         int sent = GameSession.Sent("SelectUserBadegeHandler");
         const string Me = "click UserInfoPanel(Clone)/personalPanel/leftmiddle/";
         var run = GameSession.Typed(string.Join("\n", "type IDInput tester", "type PWInput secret", "click enterBtn", "wait 3",
-            "click bottomPanel/HandRollImg/HandImg", "wait 2", Me + "amendBtn", "wait 1", Me + "right/nobigbadgeGo", "wait 2",
+            "click bottomPanel/HandRollImg/HandImg", "wait 2", Me + "amendBtn", "wait 1",
+            "type UserInfoPanel(Clone)/personalPanel/leftmiddle/userNameInput 七个汉字的名字", Me + "right/nobigbadgeGo", "wait 2",
             "click UserBadgePanel/BadgeBg/Scroll View/Viewport/Content/badgeItem(Clone)/badgeItem(Clone)_0", "click UserBadgePanel/BadgeBg/sureBtn",
-            "wait 1", Me + "amendBtn", "wait 1", "quit\n"), false);
+            "wait 1", Me + "amendBtn", "wait 1", "screen", "quit\n"), false);
         Assert.DoesNotContain("Exception", run.errors);
         Assert.Equal(sent + 1, GameSession.Sent("SelectUserBadegeHandler", sent + 1));
+        Assert.Contains("leftmiddle/userName \"七个汉字的名字\"", run.output);
     }
 
     // The replay file is not on this machine, so its download button first asks to fetch it.

@@ -321,9 +321,10 @@ namespace GalneDor{
                     {
                         // For 10 characters all above 127 and a limit of 18: the loop stops after
                         // 9 characters (18 bytes), target drops from 18 to 9, is bumped to 10, and
-                        // Substring keeps 10 characters.
+                        // Substring keeps 10 characters. A cut point past the end (7 characters
+                        // above 127 give 12) keeps the whole name.
                         int num = ReturnStrNumber(name, 18);
-                        name = name.Substring(0, num);
+                        name = name.Substring(0, Math.Min(num, name.Length));
                         UnityEngine.Debug.Log("++++++++++++++++ The str is:   "+ name);
                     }
                     // olduserName holds the last accepted name. Empty or sensitive input falls
