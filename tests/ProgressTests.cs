@@ -106,7 +106,9 @@ public class ProgressTests
         {
             GameStaticData.db.Execute("UPDATE function_item SET idlist = '7|8|10|12' WHERE id = 7");
             GameStaticData.db.Execute("UPDATE guide_item SET type = CASE id WHEN 12 THEN 6 ELSE 2 END, picture1 = CASE id WHEN 12 THEN '5|x' ELSE '0' END, title = CASE id WHEN 10 THEN '0' ELSE title END WHERE id IN (8, 10, 12)");
+            int seen = GameSession.Sent("UserCompleteGuideHandler");
             GameSession.Click(Hall + "bottomPanel_phone/HandRollImg/HandImg");
+            GameSession.Sent("UserCompleteGuideHandler", seen + 1);
             GameSession.Click("FunctionGuidePanel(Clone)/funcBg/funcone/closeBtn");
             Assert.Equal("World", GameSession.Text(Page + "title"));
             GameSession.Click(Page + "closeBtn");
