@@ -77,6 +77,10 @@ public class ProgressTests
         const string P = Hall + "UserInfoPanel_phone(Clone)/personalPanel/leftmiddle/gameobjectBg/";
         Assert.Equal("player", EventSystemText(P + "userName"));
         Assert.Equal("新兵", EventSystemText(P + "left/rankTxt"));
+        // A new name of seven Chinese characters is kept whole.
+        GameSession.Click(P + "changeNameBtn");
+        GameSession.Type(P + "userNameInput", "七个汉字的名字");
+        Assert.Equal("七个汉字的名字", EventSystemText(P + "userName"));
 
         GameSession.Click(Back);
         GameSession.Wait(1.5f);

@@ -414,11 +414,12 @@ namespace GalneDor
                 {
                     // Only names longer than 18 bytes, in the platform default encoding, are
                     // shortened. The cut point comes from ReturnStrNumber, which weighs chars
-                    // above 127 as two units.
+                    // above 127 as two units. A cut point past the end (7 characters above 127
+                    // give 12) keeps the whole name.
                     if (System.Text.Encoding.Default.GetBytes(name).Length > 18)
                     {
                         int length = ReturnStrNumber(name, 18);
-                        name = name.Substring(0, length);
+                        name = name.Substring(0, Math.Min(length, name.Length));
                         Debug.Log("++++++++++++++++ The str is:   " + name);
                     }
                     // olduserName holds the accepted name. SendUserInfoRequest reads it, so it
