@@ -465,10 +465,10 @@ public class FunctionGuideOneView : BrinoVex.AView
         quenceHideAni.Join(canBg.DOFade(0f, 0.5f));
         quenceHideAni.AppendCallback(() =>
         {
-            // Notifies the owner only after the fade completes. Killing this sequence first skips
-            // the notification.
-            ac?.Invoke();
+            // Notifies the owner only after the fade completes and the page is hidden, so that the
+            // guide's next page may show it again. Killing this sequence first skips the notification.
             IsShow = false;
+            ac?.Invoke();
         });
         quenceHideAni.Play();
     }

@@ -97,29 +97,35 @@ public class ProgressTests
         GameSession.Wait(1.5f);
     }
 
-    // The profile's guide, given two picture pages (the second with no title) and a full-screen page whose entries are none
-    // in the table (function_six ships empty): the second picture page shows after the first, without its title, and the
-    // last page is passed by.
+    // The profile's guide, given two text pages, two picture pages (the second with no title) and a full-screen page whose
+    // entries are none in the table (function_six ships empty): each second page shows after the first, the picture page
+    // without its title, and the last page is passed by.
     [Fact]
     public void AGuideShowsItsPicturePagesInTurnAndPassesAPageWithNoEntry()
     {
-        const string Page = "FunctionGuidePanel(Clone)/funcBg/functwe/";
+        const string Guide = "FunctionGuidePanel(Clone)/funcBg/";
         GameSession.Hall();
         GameStaticData.db.BeginTransaction();
         try
         {
-            GameStaticData.db.Execute("UPDATE function_item SET idlist = '7|8|10|12' WHERE id = 7");
+            GameStaticData.db.Execute("UPDATE function_item SET idlist = '7|11|8|10|12' WHERE id = 7");
             GameStaticData.db.Execute("UPDATE guide_item SET type = CASE id WHEN 12 THEN 6 ELSE 2 END, picture1 = CASE id WHEN 12 THEN '5|x' ELSE '0' END, title = CASE id WHEN 10 THEN '0' ELSE title END WHERE id IN (8, 10, 12)");
             int seen = GameSession.Sent("UserCompleteGuideHandler");
             GameSession.Click(Hall + "bottomPanel_phone/HandRollImg/HandImg");
             GameSession.Sent("UserCompleteGuideHandler", seen + 1);
-            GameSession.Click("FunctionGuidePanel(Clone)/funcBg/funcone/closeBtn");
-            Assert.Equal("World", GameSession.Text(Page + "title"));
-            GameSession.Click(Page + "closeBtn");
+            GameSession.Click(Guide + "funcone/closeBtn");
             GameSession.Wait(1f);
-            Assert.Equal("Choose a deck for a ranked match.", GameSession.Text(Page + "contentTxt"));
-            Assert.Null(GameObject.Find(Page + "title"));
-            GameSession.Click(Page + "closeBtn");
+            Assert.Equal("Casual battle", GameSession.Text(Guide + "funcone/title"));
+            GameSession.Click(Guide + "funcone/closeBtn");
+            foreach (var (page, title, text) in new[] { ("functwe/", "World", "Choose a deck for a ranked match.") })
+            {
+                Assert.Equal(title, GameSession.Text(Guide + page + "title"));
+                GameSession.Click(Guide + page + "closeBtn");
+                GameSession.Wait(1f);
+                Assert.Equal(text, GameSession.Text(Guide + page + "contentTxt"));
+                Assert.Null(GameObject.Find(Guide + page + "title"));
+                GameSession.Click(Guide + page + "closeBtn");
+            }
         }
         finally
         {
