@@ -366,13 +366,13 @@ public class FunctionGuideThreeView : BrinoVex.AView
 
         canBg.gameObject.SetActive(true);
         // The fade-out always starts from full opacity, then the owner is notified in the
-        // callback.
+        // callback, once the page is hidden, so that the guide's next page may show it again.
         canBg.alpha = 1f;
         quenceHideAni.Join(canBg.DOFade(0f, 0.5f));
         quenceHideAni.AppendCallback(() =>
         {
-            ac?.Invoke();
             IsShow = false;
+            ac?.Invoke();
         });
         quenceHideAni.Play();
     }
