@@ -96,10 +96,14 @@ public class FunctionGuideThreeView : BrinoVex.AView
     
     public void InitObjState()
     {
-        // Restores full alpha so a reused view does not start with a faded image or text.
+        // Restores full alpha so a reused view does not start with a faded image or text, and
+        // hides them, so that only what the new guide's first page holds shows.
         imageOne.color = new Color(1f,1f,1f,1f);
         titleTxt.alpha = 1f;
         contentTxt.alpha = 1f;
+        imageOne.gameObject.SetActive(false);
+        titleTxt.gameObject.SetActive(false);
+        contentTxt.gameObject.SetActive(false);
     }
 
     public void FindWhichChange()
@@ -196,8 +200,8 @@ public class FunctionGuideThreeView : BrinoVex.AView
 
     public void SetGuideData()
     {
-        // Blank or "0" means empty. Elements are never deactivated here, so an empty slot keeps
-        // old content.
+        // Blank or "0" means empty. Elements are never deactivated here, so within a guide an
+        // empty slot keeps old content.
         if (!string.IsNullOrEmpty(pic1list[runIndex].Trim()) && !pic1list[runIndex].Trim().Equals("0"))
         {
             imageOne.gameObject.SetActive(true);
