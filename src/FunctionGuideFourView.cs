@@ -483,12 +483,12 @@ public class FunctionGuideFourView : AView
         quenceHideAni.AppendCallback(
             () =>
             {
-                // ac runs before IsShow turns false, so the controller's next step starts while
-                // this view is still being hidden.
-                ac?.Invoke();
+                // ac runs after IsShow turns false, so that the controller's next step may show
+                // this view again.
                 IsNeedUpdate = false;
                 IsStart = false;
                 IsShow = false;
+                ac?.Invoke();
             }
         );
 
