@@ -145,6 +145,8 @@ public class FunctionGuideFourView : AView
         imageOne.color = new Color(imageOne.color.r, imageOne.color.g, imageOne.color.b, 0);
         titleTxt.color = new Color(titleTxt.color.r, titleTxt.color.g, titleTxt.color.b, 0);
         contentTxt.color = new Color(contentTxt.color.r, contentTxt.color.g, contentTxt.color.b, 0);
+        titleTxt.gameObject.SetActive(false);
+        contentTxt.gameObject.SetActive(false);
     }
 
     public void FindWhichChange()

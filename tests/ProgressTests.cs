@@ -97,9 +97,9 @@ public class ProgressTests
         GameSession.Wait(1.5f);
     }
 
-    // The profile's guide, given two text pages, two picture pages, two video-frame pages (each second one with no title), two
-    // video pages and a full-screen page whose entries are none in the table (function_six ships empty): each second page
-    // shows after the first, without its title but the video page's, and the last page is passed by.
+    // The profile's guide, given two text pages, two picture pages, two video-frame pages and two video pages (each second one
+    // with no title) and a full-screen page whose entries are none in the table (function_six ships empty): each second
+    // page shows after the first, without its title, and the last page is passed by.
     [Fact]
     public void AGuideShowsItsPicturePagesInTurnAndPassesAPageWithNoEntry()
     {
@@ -110,7 +110,7 @@ public class ProgressTests
         {
             GameStaticData.db.Execute("UPDATE function_item SET idlist = '7|11|8|10|17|20|27|28|12' WHERE id = 7");
             GameStaticData.db.Execute("UPDATE guide_item SET type = CASE id WHEN 12 THEN 6 WHEN 17 THEN 3 WHEN 20 THEN 3 ELSE 2 END, picture1 = CASE id WHEN 12 THEN '5|x' ELSE '0' END, title = CASE WHEN id IN (10, 20) THEN '0' ELSE title END WHERE id IN (8, 10, 12, 17, 20)");
-            GameStaticData.db.Execute("INSERT INTO guide_item SELECT id + 20, '0', '0', 1, text, title, 4, '0' FROM guide_item WHERE id IN (7, 8)");
+            GameStaticData.db.Execute("INSERT INTO guide_item SELECT id + 20, '0', '0', 1, text, CASE id WHEN 8 THEN '0' ELSE title END, 4, '0' FROM guide_item WHERE id IN (7, 8)");
             int seen = GameSession.Sent("UserCompleteGuideHandler");
             GameSession.Click(Hall + "bottomPanel_phone/HandRollImg/HandImg");
             GameSession.Sent("UserCompleteGuideHandler", seen + 1);
@@ -119,7 +119,7 @@ public class ProgressTests
             Assert.Equal("Casual battle", GameSession.Text(Guide + "funcone/title"));
             GameSession.Click(Guide + "funcone/closeBtn");
             foreach (var (page, title, text) in new[] { ("functwe/", "World", "Choose a deck for a ranked match."),
-                ("functhree/", "Tasks", "Add cards to your deck.") })
+                ("functhree/", "Tasks", "Add cards to your deck."), ("funcfour/", "Profile", "The story of the world.") })
             {
                 Assert.Equal(title, GameSession.Text(Guide + page + "title"));
                 GameSession.Click(Guide + page + "closeBtn");
@@ -128,11 +128,6 @@ public class ProgressTests
                 Assert.Null(GameObject.Find(Guide + page + "title"));
                 GameSession.Click(Guide + page + "closeBtn");
             }
-            Assert.Equal("Profile", GameSession.Text(Guide + "funcfour/title"));
-            GameSession.Click(Guide + "funcfour/closeBtn");
-            GameSession.Wait(1f);
-            Assert.Equal("The story of the world.", GameSession.Text(Guide + "funcfour/contentTxt"));
-            GameSession.Click(Guide + "funcfour/closeBtn");
         }
         finally
         {
