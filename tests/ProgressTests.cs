@@ -437,6 +437,22 @@ public class ProgressTests
         Assert.Contains("leftmiddle/userName \"七个汉字的名字\"", run.output);
     }
 
+    // On the PC layout, with one head offered (the login's is not among them), a head picked and left with the profile is
+    // not taken by a confirm of the list opened again.
+    [Fact]
+    public void OnThePcLayoutAHeadPickedAndLeftIsNotTakenByTheNextConfirm()
+    {
+        GameSession.Boot();
+        GameSession.Reply("GetUserHeadPackHandler", "{ \"state\": \"1\", \"type\": \"GetUserHeadPackRes\", \"body\": { \"list\": [ { \"headid\": \"1001\" } ] } }");
+        const string Me = "click UserInfoPanel(Clone)/personalPanel/leftmiddle/";
+        string open = string.Join("\n", "click bottomPanel/HandRollImg/HandImg", "wait 2", Me + "amendBtn", "wait 1", Me + "changeHeadGo", "wait 2");
+        var run = GameSession.Typed(string.Join("\n", "type IDInput tester", "type PWInput secret", "click enterBtn", "wait 3", open,
+            "click UserHeadPanel/headBg/Scroll View/Viewport/Content/headItem(Clone)/headItem(Clone)_1", "click topPanel/backBtn", "wait 2",
+            open, "click UserHeadPanel/headBg/sureBtn", "wait 1", "quit\n"), false);
+        Assert.DoesNotContain("Exception", run.errors);
+        Assert.DoesNotContain("The Click Choice Head", run.errors);
+    }
+
     // The replay file is not on this machine, so its download button first asks to fetch it.
     [Fact]
     public void ProfileRecordTabListsTheServersGamesAndAReplayAsksToDownload()

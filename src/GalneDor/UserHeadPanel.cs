@@ -79,6 +79,7 @@ namespace GalneDor
         {
             headList = userheadRes.List;
             ClearHeads();
+            headIndex = 0;
             for (int i = 0; i < headList.Count; i++)
             {
                 // Headid arrives as a string and is parsed as an integer item id; a value that is
@@ -95,7 +96,8 @@ namespace GalneDor
                 Toggle tog = headItemClones.transform.GetChild(1).GetComponent<Toggle>();
                 tog.isOn = false;
                 // The current head is matched by icon name, so if two items share an icon, the
-                // last matching one sets headIndex.
+                // last matching one sets headIndex. If none matches, headIndex stays 0 until a
+                // head is picked.
                 if (item.icon.Equals(UserInfoModel.Instance.headPicture))
                 {
                     headIndex = itemid;
