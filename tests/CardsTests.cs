@@ -325,6 +325,13 @@ public class CardsTests
         Assert.Equal("0", Text(Panel + "InputFieldNum"));
         GameSession.Type(Panel + "InputFieldNum", "99999999999");
         Assert.Equal("3", Text(Panel + "InputFieldNum"));
+        // A count typed and then cleared counts as none: the field stays empty, the fee is 0 and confirm sends nothing.
+        int sent = GameSession.Sent("WithdrawNftCardHandler");
+        GameSession.Type(Panel + "InputFieldNum", "2");
+        GameSession.Type(Panel + "InputFieldNum", "");
+        Assert.Equal(("", "0"), (Text(Panel + "InputFieldNum"), Text(Panel + "num")));
+        GameSession.Click(Panel + "sureBtn");
+        Assert.Equal(sent, GameSession.Sent("WithdrawNftCardHandler"));
         GameSession.Type(Panel + "InputFieldNum", "3");
         GameSession.Click(Panel + "sureBtn");
         Assert.Contains(english ? "destroy 1 flashcard film" : "销毁1张镀闪卡膜", Text("PopupWindowsPanel(Clone)/ContentTxt"));

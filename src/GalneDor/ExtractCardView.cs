@@ -101,10 +101,12 @@ namespace GalneDor
             // Example: nobindNum 5 and input "9" gives the text "5" and willmakeNum 5.
             inputNum.onValueChanged.AddListener(num =>
             {
-                // An empty field returns early, so willmakeNum and the fee text keep their
-                // previous values.
+                // An empty field counts as 0 for willmakeNum and the fee text, but stays empty so
+                // a new count can be typed.
                 if (string.IsNullOrEmpty(num))
                 {
+                    willmakeNum = 0;
+                    shuiTxt.text = "0";
                     return;
                 }
                 // Text that is not a number (a lone "-") counts as 0; a long holds counts past an
