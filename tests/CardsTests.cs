@@ -37,12 +37,16 @@ public class CardsTests
     public void ACollectionTileOpensTheCardsDetails()
     {
         GameSession.Hall();
+        // Three unbound copies of the Footman, a 原石 card, whose rarity is kept from extraction.
+        Reply("GetUserCardNumHandler", "{ \"state\": \"1\", \"type\": \"GetUserCardNumRes\", \"body\": { \"cid\": 10101, \"notBindNum\": 3 } }");
         GameSession.Click(Middle + "rightPanel/buttonGo/button01/button");
         GameSession.Wait(1f);
         GameSession.Click(Tile + "NewCardItem/tran_CardData/tran_img_coin");
         Assert.True(NewCardDetailsPanelController.Instance.IsShow);
         Assert.Equal(GameStaticData.GetCardPropLangName(101), Text("CardDetailsPanel(Clone)/NewCardItem/tran_CardData/tran_CardUI/tran_text_name"));
         Assert.Equal("3", Text("CardDetailsPanel(Clone)/rightBg/Scroll View/Viewport/Content/detailbg/numlimitbg/limitnum"));
+        Assert.True(GameSession.Until(() => Text("CardDetailsPanel(Clone)/rightBg/Scroll View/Viewport/Content/detailbg/bindbg/nobindNum") == "3"));
+        Assert.False(NewCardDetailsPanelController.Instance.extractBtn.enabled);
         GameSession.Click("CardDetailsPanel(Clone)/closeBtn");
         GameSession.Click(Back);
         GameSession.Wait(0.5f);
@@ -314,30 +318,37 @@ public class CardsTests
         Reply("GetNftCardHandler", "{ \"state\": \"1\", \"type\": \"GetNftCardRes\", \"body\": { \"cid\": 10101, \"feeType\": 1, \"handlingFee\": \"10\", \"lkey\": \"key1\" } }");
         const string Panel = "CardDetailsPanel(Clone)/ExtractViewPanel/bg/right/";
         bool english = GameStaticData.language == LanguageENUM.EN;
-        GameSession.Click(Middle + "rightPanel/buttonGo/button01/button");
-        GameSession.Wait(1f);
-        GameSession.Click(Tile + "NewCardItem/tran_CardData/tran_img_coin");
-        GameSession.Wait(0.5f);
-        GameSession.Click("CardDetailsPanel(Clone)/leftbtnBg/extractBtn");
-        Assert.Equal(english ? " cards Number: 3" : "当前拥有卡牌数量：3", Text(Panel + "xuantxt"));
-        // A lone minus sign counts as none; a count past an int's range is held to the unbound copies.
-        GameSession.Type(Panel + "InputFieldNum", "-");
-        Assert.Equal("0", Text(Panel + "InputFieldNum"));
-        GameSession.Type(Panel + "InputFieldNum", "99999999999");
-        Assert.Equal("3", Text(Panel + "InputFieldNum"));
-        // A count typed and then cleared counts as none: the field stays empty, the fee is 0 and confirm sends nothing.
-        int sent = GameSession.Sent("WithdrawNftCardHandler");
-        GameSession.Type(Panel + "InputFieldNum", "2");
-        GameSession.Type(Panel + "InputFieldNum", "");
-        Assert.Equal(("", "0"), (Text(Panel + "InputFieldNum"), Text(Panel + "num")));
-        GameSession.Click(Panel + "sureBtn");
-        Assert.Equal(sent, GameSession.Sent("WithdrawNftCardHandler"));
-        GameSession.Type(Panel + "InputFieldNum", "3");
-        GameSession.Click(Panel + "sureBtn");
-        Assert.Contains(english ? "destroy 1 flashcard film" : "销毁1张镀闪卡膜", Text("PopupWindowsPanel(Clone)/ContentTxt"));
-        GameSession.Click("PopupWindowsPanel(Clone)/LeftBut");
-        GameSession.Click("CardDetailsPanel(Clone)/closeBtn");
-        GameSession.Click(Back);
+        // The Footman is 原石, a rarity kept from extraction; as a 铸银 card it may be extracted.
+        CardProperty footman = GameStaticData.GetCardProperty(101);
+        footman.ReraDegree = "铸银";
+        try
+        {
+            GameSession.Click(Middle + "rightPanel/buttonGo/button01/button");
+            GameSession.Wait(1f);
+            GameSession.Click(Tile + "NewCardItem/tran_CardData/tran_img_coin");
+            GameSession.Wait(0.5f);
+            GameSession.Click("CardDetailsPanel(Clone)/leftbtnBg/extractBtn");
+            Assert.Equal(english ? " cards Number: 3" : "当前拥有卡牌数量：3", Text(Panel + "xuantxt"));
+            // A lone minus sign counts as none; a count past an int's range is held to the unbound copies.
+            GameSession.Type(Panel + "InputFieldNum", "-");
+            Assert.Equal("0", Text(Panel + "InputFieldNum"));
+            GameSession.Type(Panel + "InputFieldNum", "99999999999");
+            Assert.Equal("3", Text(Panel + "InputFieldNum"));
+            // A count typed and then cleared counts as none: the field stays empty, the fee is 0 and confirm sends nothing.
+            int sent = GameSession.Sent("WithdrawNftCardHandler");
+            GameSession.Type(Panel + "InputFieldNum", "2");
+            GameSession.Type(Panel + "InputFieldNum", "");
+            Assert.Equal(("", "0"), (Text(Panel + "InputFieldNum"), Text(Panel + "num")));
+            GameSession.Click(Panel + "sureBtn");
+            Assert.Equal(sent, GameSession.Sent("WithdrawNftCardHandler"));
+            GameSession.Type(Panel + "InputFieldNum", "3");
+            GameSession.Click(Panel + "sureBtn");
+            Assert.Contains(english ? "destroy 1 flashcard film" : "销毁1张镀闪卡膜", Text("PopupWindowsPanel(Clone)/ContentTxt"));
+            GameSession.Click("PopupWindowsPanel(Clone)/LeftBut");
+            GameSession.Click("CardDetailsPanel(Clone)/closeBtn");
+            GameSession.Click(Back);
+        }
+        finally { footman.ReraDegree = "原石"; }
     }
 
     [Fact]

@@ -1096,9 +1096,9 @@ namespace GalneDor
                             flashCan.alpha = 1;
                         }
                         // Whenever a count reply for this card arrives, the extract button is
-                        // switched on or off by the unbound count alone. This replaces the
-                        // rarity-based state set in InitCardsData.
-                        if (thisCardNums.nobindNum == 0)
+                        // switched on only for unbound copies of a rarity that InitCardsData does
+                        // not block.
+                        if (thisCardNums.nobindNum == 0 || cardPro.ReraDegree.Equals("原石") || cardPro.ReraDegree.Equals("黄铜"))
                         {
                             extractBtn.enabled = false;
                             extractTxt.text = GameStaticData.GetWordValue(734);
