@@ -256,7 +256,10 @@ public class SocialTests
         Assert.Equal(new[] { "10101@2" }, echoed.List);
         Close();
         // A second trade: the card picker, shown again, has one version row each and a filter that one click turns on.
+        // Its opening (the coin reset) sends Alder an offer without the first trade's card.
+        echoed = null;
         Agree();
+        Assert.Empty(echoed.List);
         CanBuyCardsView cards = FriendView.Instance.tradeController.cardView;
         // The picker's card, shown again: one click offers one copy, once.
         sent = GameSession.Sent("FriendTradeLockHandler");

@@ -464,12 +464,13 @@ namespace GalneDor
         public void ClearData()
         {
             OtherTradeLock = null;
+            // Our cards are cleared first: the coin reset sends the partner the cards still shown.
+            ClearMineCardList();
             meCoinInput.text = "0";
             otherCoin.text = "0";
             SetMeLockState(false);
             SetOtherLockState(false);
             //清除交易卡牌
-            ClearMineCardList();
             ClearOtherCardList();
         }
 
