@@ -345,6 +345,14 @@ public class CardsTests
             GameSession.Click(Panel + "sureBtn");
             Assert.Contains(english ? "destroy 1 flashcard film" : "销毁1张镀闪卡膜", Text("PopupWindowsPanel(Clone)/ContentTxt"));
             GameSession.Click("PopupWindowsPanel(Clone)/LeftBut");
+            // A refused withdrawal leaves the panel free to be closed.
+            Reply("WithdrawNftCardHandler", "{ \"state\": \"0\", \"msg\": \"2\" }");
+            GameSession.Type(Panel + "InputFieldNum", "2");
+            GameSession.Click(Panel + "sureBtn");
+            Assert.True(GameSession.Until(() => PopupWindowsController.Instance.IsShow));
+            GameSession.Click("PopupWindowsPanel(Clone)/MiddleBut");
+            GameSession.Click("CardDetailsPanel(Clone)/ExtractViewPanel");
+            Assert.True(GameSession.Until(() => !NewCardDetailsPanelController.Instance.extractView.IsShow));
             GameSession.Click("CardDetailsPanel(Clone)/closeBtn");
             GameSession.Click(Back);
         }

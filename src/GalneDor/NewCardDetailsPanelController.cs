@@ -1174,6 +1174,8 @@ namespace GalneDor
                 }
                 else
                 {
+                    // A refused withdrawal frees the extract panel's confirm and background again.
+                    extractView.clickExtract = false;
                     if (_msg.Msg == "2")
                     {
                         string str = GameStaticData.GetWordValue(266);
