@@ -71,6 +71,13 @@ public class BattleTests
         GameStaticData.db.Execute("INSERT INTO target_activation VALUES (1, 'destroy', '')");
         GameStaticData.db = GameStaticData.db;
         CombatCardChild target = CombatDataManage.Self.SetCardToBattle(CombatEum.PlayerType.self, 1, new CardData(units[0].cardData.fightCard.Clone()));
+        // An effect with no target-choose value (no ':') asks for one target: the one clicked is confirmed.
+        var area = Panle_SelectCardFromFight.Init(CombatManage.Self.canvas_UI, CombatManage.Self);
+        SectorItem_Base[] confirmed = null;
+        area.SetData(new Lorlania.CardEffect { TargetActivationId = "1" }, new List<CardData> { target.cardData }, (n, picked) => confirmed = picked.ToArray(), null);
+        CombatDataManage.Self.SetOnClickItem(target);
+        GameSession.Click(Fight + "canvas_UI/Panle_SelectCardFromFight(Clone)/tran_btn_confirm");
+        Assert.Equal(new SectorItem_Base[] { target }, confirmed);
         var choice = Panle_SelectCardFromFight.Init(CombatManage.Self.canvas_UI, CombatManage.Self);
         choice.SetData(new Lorlania.CardEffect { TargetObjectChoose = "card:1-1", TargetActivationId = "1" }, new List<CardData> { target.cardData }, (n, picked) => { }, null);
         GameStaticData.db.Rollback();

@@ -1029,14 +1029,13 @@ namespace GalneDor
                     tran_btn_cancel.gameObject.SetActive(false);
                 }
             }
-            // _strs[1] is read even when TargetObjectChoose has no ':'; such input throws
-            // IndexOutOfRangeException here, so every effect reaching this method must carry a
-            // "kind:min-max" style value.
-            if (_strs[1].Contains("max"))
+            // With no ':' in TargetObjectChoose (e.g. an empty value) the count stays 1 and
+            // numType 0, so exactly one target is picked.
+            if (_strs.Length > 1 && _strs[1].Contains("max"))
             {
                 numType = 1;
             }
-            else if (_strs[1].Contains("min"))
+            else if (_strs.Length > 1 && _strs[1].Contains("min"))
             {
                 numType = 2;
             }
